@@ -1,0 +1,26 @@
+using Avalonia.Interactivity;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Configuracao.Manutencao;
+using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao;
+
+public partial class ApresentacaoConfiguracaoFertilMotor : UserControl<ModeloApresentacaoConfiguracaoMotor,
+    IdentidadeTipoControlador[], Void>
+{
+    public ApresentacaoConfiguracaoFertilMotor()
+    {
+        InitializeComponent();
+    }
+
+    protected override void OnLoaded(RoutedEventArgs e)
+    {
+        base.OnLoaded(e);
+        ModeloApresentacao.ShowPopupSalvar = popUpCalibracaoCompleta.OpenDialogCommand;
+    }
+
+    private void Button_OnClick(object? sender, RoutedEventArgs e)
+    {
+        ModeloApresentacao.ComandoVoltar.Execute(null);
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using Avalonia.Markup.Xaml;
+using Avalonia.Media;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas;
+
+public class ApresentacaoConfiguracaoDoAplicativo : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoConfiguracaoDoAplicativoHidraulico, Void, Void>
+{
+    public ApresentacaoConfiguracaoDoAplicativo()
+    {
+        InitializeComponent();
+    }
+    
+    public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
+    
+    public void InitializeComponent(bool loadXaml = true)
+    {
+        if (loadXaml)
+        {
+            AvaloniaXamlLoader.Load(this);
+        }
+    }
+}
