@@ -1431,5 +1431,114 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets {
                 return ResourceManager.GetString("Voltar", resourceCulture);
             }
         }
+    
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dose 1.
+        /// </summary>
+        public static string DoseUm {
+            get {
+                return ResourceManager.GetString("DoseUm", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dose 2.
+        /// </summary>
+        public static string DoseDois {
+            get {
+                return ResourceManager.GetString("DoseDois", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dose 3.
+        /// </summary>
+        public static string DoseTres {
+            get {
+                return ResourceManager.GetString("DoseTres", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Não.
+        /// </summary>
+        public static string OperacaoPopUpDoseNao {
+            get {
+                return ResourceManager.GetString("OperacaoPopUpDoseNao", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sim.
+        /// </summary>
+        public static string OperacaoPopUpDoseSim {
+            get {
+                return ResourceManager.GetString("OperacaoPopUpDoseSim", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nenhum planejamento foi selecionado para a operação..
+        /// </summary>
+        public static string OperacaoPopUpDoseText1 {
+            get {
+                return ResourceManager.GetString("OperacaoPopUpDoseText1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Deseja continuar sem planejamento?.
+        /// </summary>
+        public static string OperacaoPopUpDoseText2 {
+            get {
+                return ResourceManager.GetString("OperacaoPopUpDoseText2", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dados.
+        /// </summary>
+        public static string TelaSelecaoMenuInstalarDados {
+            get {
+                return ResourceManager.GetString("TelaSelecaoMenuInstalarDados", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Instalação.
+        /// </summary>
+        public static string TelaSelecaoMenuInstalarInstalacao {
+            get {
+                return ResourceManager.GetString("TelaSelecaoMenuInstalarInstalacao", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Manutenção.
+        /// </summary>
+        public static string TelaSelecaoMenuInstalarManutencao {
+            get {
+                return ResourceManager.GetString("TelaSelecaoMenuInstalarManutencao", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Operação.
+        /// </summary>
+        public static string TelaSelecaoMenuInstalarOperacao {
+            get {
+                return ResourceManager.GetString("TelaSelecaoMenuInstalarOperacao", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Menu Principal.
+        /// </summary>
+        public static string TelaSelecaoMenuInstalarTitle {
+            get {
+                return ResourceManager.GetString("TelaSelecaoMenuInstalarTitle", resourceCulture);
+            }
+        }
     }
 }

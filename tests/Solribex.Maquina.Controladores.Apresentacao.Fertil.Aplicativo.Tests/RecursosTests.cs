@@ -1,0 +1,16 @@
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Resources;
+using Xunit;
+
+namespace Fertil.Tests;
+
+public class RecursosTests
+{
+    [Fact]
+    public void TextosEImagensSaoLidosDosRecursosEmbutidos()
+    {
+        Assert.Equal("Abastecer", LanguageResourcesFertil.Abastecer);
+        Assert.Equal("Capacidade do Tanque (Kg)", LanguageResourcesFertil.CapacidadeTanqueKg);
+        Assert.StartsWith("\x89PNG", System.Text.Encoding.Latin1.GetString(FertilRecurso.imgVoltar, 0, 4));
+    }
+}
