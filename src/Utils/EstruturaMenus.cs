@@ -19,7 +19,7 @@ public class EstruturaMenus : INotifyPropertyChanged
 
     public event PropertyChangedEventHandler PropertyChanged;
 
-    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action commandoBotao, bool isVisible)
+    public EstruturaMenus(string nomeBotao, string tituloBotao, IEnumerable<byte> icone, Action commandoBotao, bool isVisible = true)
     {
         NomeBotao = nomeBotao;
         TituloBotao = tituloBotao;
@@ -57,6 +57,10 @@ public class EstruturaMenus : INotifyPropertyChanged
         }
     }
     public ICommand Command { get; set; }
+    // The menus' templates bind these names.
+    public ICommand Comando => Command;
+    public string Texto => TituloBotao;
+    public IEnumerable<byte> Imagem => Icone;
 
     protected virtual void OnPropertyChanged(string propertyName)
     {
