@@ -13,7 +13,7 @@ using Solribex.Infraestrutura.Dependency;
 namespace Solribex.Apresentacao.Avalonia.Preview
 {
     /// <summary>A change of the model that the screen is told of.</summary>
-    public class ModelEventArgs : EventArgs
+    public class ModelEventArgs : System.EventArgs
     {
         public ModelEventArgs(string? propertyName) => PropertyName = propertyName;
 
@@ -155,6 +155,14 @@ namespace Solribex.Apresentacao.Avalonia.Definitions
     public class UserControl : global::Avalonia.Controls.UserControl
     {
         public Type? DataType { get; set; }
+
+        public UserControl() => RecursosSolribex.Garantir();
+
+        protected override void OnAttachedToVisualTree(global::Avalonia.VisualTreeAttachmentEventArgs e)
+        {
+            base.OnAttachedToVisualTree(e);
+            PopUp.Sobreposicao.TopLevelAtual = global::Avalonia.Controls.TopLevel.GetTopLevel(this) ?? PopUp.Sobreposicao.TopLevelAtual;
+        }
 
         protected override Type StyleKeyOverride => typeof(global::Avalonia.Controls.UserControl);
     }

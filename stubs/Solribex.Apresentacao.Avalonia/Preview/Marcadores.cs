@@ -1,0 +1,23 @@
+// Stand-in for the Solribex control library's Preview marker types: generic arguments of the screens' base
+// that carry nothing.
+namespace Solribex.Apresentacao.Avalonia.Preview;
+
+public enum EmptyEnum
+{
+}
+
+public sealed class EmptyCommands
+{
+}
+
+public sealed class EmptyValueParameter
+{
+}
+
+public sealed class VoidAtualizacao
+{
+}
+
+public sealed class VoidSolicitacao
+{
+}
