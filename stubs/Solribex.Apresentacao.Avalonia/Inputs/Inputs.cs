@@ -24,7 +24,11 @@ public partial class VTextBoxWithLabel : TemplatedControl
         fundoDescricao.Child = descricao;
         painel.Children.AddRange(new Control[] { fundoDescricao, caixa });
         Template = new FuncControlTemplate((_, _) => painel);
-        caixa.TextChanged += (_, _) => TextoDigitado();
+        caixa.PropertyChanged += (_, e) =>
+        {
+            if (e.Property == TextBox.TextProperty)
+                TextoDigitado();
+        };
         caixa.GotFocus += (_, _) => Atualizar();
         caixa.LostFocus += (_, _) => Atualizar();
         caixa.Bind(TextInputOptions.ContentTypeProperty, this.GetObservable(TextInputOptions.ContentTypeProperty));

@@ -66,7 +66,11 @@ namespace Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericNullTextBoxe
         {
             painel.Children.AddRange(new Control[] { descricao, caixa });
             Template = new FuncControlTemplate((_, _) => painel);
-            caixa.TextChanged += (_, _) => TextoDigitado();
+            caixa.PropertyChanged += (_, e) =>
+        {
+            if (e.Property == TextBox.TextProperty)
+                TextoDigitado();
+        };
             caixa.GotFocus += (_, _) => { SetCurrentValue(IsFocusedProperty, true); Atualizar(); };
             caixa.LostFocus += (_, _) => { SetCurrentValue(IsFocusedProperty, false); Atualizar(); };
             caixa.Bind(TextInputOptions.ContentTypeProperty, this.GetObservable(TextInputOptions.ContentTypeProperty));
