@@ -73,7 +73,7 @@ public partial class VTextBoxWithLabel : TemplatedControl
         caixa.FontWeight = VContentFontWeight;
         caixa.Padding = VTextBoxPadding;
         caixa.TextAlignment = VTextBoxTextAlignment;
-        caixa.Width = VWidth;
+        painel.Width = VWidth;
         caixa.Height = VHeight;
     }
 }
