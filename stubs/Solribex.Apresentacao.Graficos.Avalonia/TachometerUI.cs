@@ -1,5 +1,5 @@
-// Stand-in for the Solribex charts library's speedometer: a dial drawn from MinAngle to MaxAngle (degrees,
-// clockwise from the top) for values 0..MaxValor, with ticks every Scale, the MinLimit..MaxLimit band marked,
+// Stand-in for the Solribex charts library's speedometer: a dial drawn from MinAngle to MaxAngle (degrees, as on
+// screen: 0 points right and angles grow clockwise) for values 0..MaxValor, with ticks every Scale, the MinLimit..MaxLimit band marked,
 // and a needle and the number at Valor.
 using System.Globalization;
 using Avalonia;
@@ -13,8 +13,8 @@ public class TachometerUI : TemplatedControl
     public static readonly StyledProperty<double> ValorProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(Valor));
     public static readonly StyledProperty<double> MaxValorProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MaxValor), 50);
     public static readonly StyledProperty<double> ScaleProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(Scale), 5);
-    public static readonly StyledProperty<double> MinAngleProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MinAngle), -135);
-    public static readonly StyledProperty<double> MaxAngleProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MaxAngle), 135);
+    public static readonly StyledProperty<double> MinAngleProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MinAngle), 135);
+    public static readonly StyledProperty<double> MaxAngleProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MaxAngle), 405);
     public static readonly StyledProperty<double> MinLimitProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MinLimit));
     public static readonly StyledProperty<double> MaxLimitProperty = AvaloniaProperty.Register<TachometerUI, double>(nameof(MaxLimit));
 
@@ -46,7 +46,7 @@ public class TachometerUI : TemplatedControl
         Point Ponto(double angulo, double r)
         {
             var rad = angulo * Math.PI / 180;
-            return new Point(centro.X + r * Math.Sin(rad), centro.Y - r * Math.Cos(rad));
+            return new Point(centro.X + r * Math.Cos(rad), centro.Y + r * Math.Sin(rad));
         }
         var limites = new Pen(Brushes.LimeGreen, 6);
         for (var v = MinLimit; MaxLimit > MinLimit && v < Math.Min(MaxLimit, MaxValor); v += Math.Max(MaxValor / 100, 0.01))
