@@ -6,6 +6,7 @@ using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Layout;
 using Avalonia.Media;
+using Avalonia.Threading;
 using Avalonia.VisualTree;
 
 namespace Solribex.Apresentacao.Avalonia.PopUp;
@@ -79,12 +80,18 @@ public static class Sobreposicao
     }
 }
 
-/// <summary>A command that runs an action.</summary>
+/// <summary>A command that runs an action on the UI thread (models may run it from theirs).</summary>
 internal sealed class ComandoAcao(Action acao) : ICommand
 {
     public event EventHandler? CanExecuteChanged { add { } remove { } }
 
     public bool CanExecute(object? parameter) => true;
 
-    public void Execute(object? parameter) => acao();
+    public void Execute(object? parameter)
+    {
+        if (Dispatcher.UIThread.CheckAccess())
+            acao();
+        else
+            Dispatcher.UIThread.Post(acao);
+    }
 }
