@@ -12,30 +12,12 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Modul
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
 
-public class ApresentacaoOpcoesControlador :
+public partial class ApresentacaoOpcoesControlador :
     UserControl<ModeloApresentacaoOpcoesControlador, Void, Void>
 {
-    internal VCardController? VccCardFertilHidraulico;
-
-    internal VCardController? VccCardFertilEletrico;
-
-    internal VCardController? VccCardFertilHTresProdutos;
-
     public ApresentacaoOpcoesControlador()
     {
         InitializeComponent();
         LanguageResourcesFertil.Culture = new("pt-BR");
-    }
-
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
-
-        VccCardFertilHidraulico = this.FindNameScope()?.Find<VCardController>("VccCardFertilHidraulico");
-        VccCardFertilEletrico = this.FindNameScope()?.Find<VCardController>("VccCardFertilEletrico");
-        VccCardFertilHTresProdutos = this.FindNameScope()?.Find<VCardController>("VccCardFertilHTresProdutos");
     }
 }

@@ -22,7 +22,6 @@ using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletri
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dados;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dose;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.ModuloPrincipal;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Operacao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas;
@@ -75,24 +74,24 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             // Electric-module screens start here and run through ApresentacaoStatusEletrico.
             // ApresentacaoListaDeAlarmes and ApresentacaoDoseTaxaVariada carry no Eletrico suffix
             // but sit inside that group.
-            yield return CreateTransient<ApresentacaoOpcoesControladorFertil>();
+            yield return CreateTransient<ApresentacaoOpcoesControlador>();
             yield return CreateTransient<ApresentacaoConfiguracaoFertilEletrico>();
             yield return CreateTransient<ApresentacaoDoseTeoricaEletrico>();
-            yield return CreateTransient<ApresentacaoConfiguracaoDoAplicativoEletrico>();
+            yield return CreateTransient<ModuloHidraulico.Sistemas.ApresentacaoConfiguracaoDoAplicativo>();
             yield return CreateTransient<ApresentacaoInformacaoDoSistemaEletrico>();
-            yield return CreateTransient<ApresentacaoTesteCalibracaoEletrico>();
+            yield return CreateTransient<ApresentacaoCalibracao>();
             yield return CreateTransient<ApresentacaoSeletorFertilEletricoMapas>();
             yield return CreateTransient<ApresentacaoTabelaDeDosesEletrico>();
             yield return CreateTransient<ApresentacaoTesteRPMMaximoEletrico>();
-            yield return CreateTransient<ApresentacaoListaDeAlarmes>();
+            yield return CreateTransient<ModuloEletrico.Operacao.ApresentacaoListaDeAlarmes>();
             yield return CreateTransient<ApresentacaoNavegacaoFertil3DEletrico>();
             yield return CreateTransient<ApresentacaoNavegacaoFertil2DEletrico>();
             yield return CreateTransient<ApresentacaoOperacaoFertilEletrico>();
-            yield return CreateTransient<ApresentacaoQuantidadeDeProdutoEletrico>();
-            yield return CreateTransient<ApresentacaoConfiguracaoDoReservatorio>();
+            yield return CreateTransient<ApresentacaoQuantidadeDeProduto>();
+            yield return CreateTransient<Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoReservatorio>();
             yield return CreateTransient<ApresentacaoMapaEletrico>();
-            yield return CreateTransient<ApresentacaoRelatorioEletrico>();
-            yield return CreateTransient<ApresentacaoConfiguracoesGpsFertilEletrico>();
+            yield return CreateTransient<ApresentacaoRelatorio>();
+            yield return CreateTransient<ModuloEletricoTaxaFixa.GPS.ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa>();
             yield return CreateTransient<ApresentacaoInformacoesGpsFertilEletrico>();
             yield return CreateTransient<ApresentacaoDoseTaxaVariada>();
             yield return CreateTransient<ApresentacaoStatusEletrico>();
@@ -102,16 +101,16 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             // hydraulic one.
             yield return CreateTransient<ApresentacaoTabelaDeDosesHidraulico>();
             yield return CreateTransient<ApresentacaoTesteCalibracaoHidraulico>();
-            yield return CreateTransient<ApresentacaoTesteRPMMaximoHidraulico>();
-            yield return CreateTransient<ApresentacaoMapaHidraulico>();
+            yield return CreateTransient<ApresentacaoTesteRPMMaximo>();
+            yield return CreateTransient<TelasGeraisDeConfiguracao.ApresentacaoMapa>();
             yield return CreateTransient<ApresentacaoRelatorioHidraulico>();
-            yield return CreateTransient<ApresentacaoDoseTeoricaHidraulico>();
+            yield return CreateTransient<ApresentacaoDoseTeoricaTaxaFixa>();
             yield return CreateTransient<ApresentacaoInformacoesGpsFertilHidraulico>();
-            yield return CreateTransient<ApresentacaoNavegacaoFertil2DHidraulico>();
+            yield return CreateTransient<ModuloHidraulico.ApresentacaoNavegacaoFertil2DHidraulico>();
             yield return CreateTransient<ApresentacaoConfiguracaoDoReservatorioHidraulico>();
-            yield return CreateTransient<ApresentacaoListaDeAlarmesHidraulico>();
-            yield return CreateTransient<ApresentacaoOperacaoFertilHidraulico>();
-            yield return CreateTransient<ApresentacaoQuantidadeDeProdutoHidraulico>();
+            yield return CreateTransient<TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes>();
+            yield return CreateTransient<ApresentacaoOperacaoFertil>();
+            yield return CreateTransient<ApresentacaoQuantidadeDeProduto>();
             yield return CreateTransient<ApresentacaoConfiguracaoDoAplicativoHidraulico>();
             yield return CreateTransient<ApresentacaoInformacaoDoSistemaHidraulico>();
             yield return CreateTransient<ApresentacaoSeletorFertilHidraulicoMapas>();
@@ -122,20 +121,22 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             // The single type from the ModuloNenhum namespace, followed by the start screen and
             // the installation-selection menus.
             yield return CreateTransient<ApresentacaoFertilNenhum>();
+            // The three-product module's screen, which the controller chooser opens.
+            yield return CreateTransient<ModuloHidraulicoTresProdutos.ApresentacaoFertilMotorHidraulicoTresProdutos>();
             // The selection screens nest by name (installation, then operation, then calibration),
             // but each is registered independently, so their order in this list does not express
             // that nesting.
             yield return CreateTransient<ApresentacaoTelaInicialFertil>();
-            yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoFertil>();
+            yield return CreateTransient<TelasMenus.ApresentacaoTelaSelecaoMenuInstalar>();
             yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoOperacaoFertil>();
             yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoOperacaoCalibracaoFertil>();
             yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil>();
-            yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoInstalacaoGpsFertil>();
-            yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoRelatorioFertil>();
-            yield return CreateTransient<ApresentacaoTelaSelecaoInstalacaoManutencaoFertil>();
+            yield return CreateTransient<TelasMenus.ApresentacaoTelaSelecaoMenuGps>();
+            yield return CreateTransient<TelasMenus.ApresentacaoTelaSelecaoMenuRelatorio>();
+            yield return CreateTransient<TelasMenus.ApresentacaoTelaSelecaoMenuManutencao>();
             // The two closing entries are unsuffixed screens shared across modules. Nothing here
             // removes duplicates, so listing a type twice yields two separate registrations.
-            yield return CreateTransient<ApresentacaoConfiguracaoDoAplicativo>();
+            yield return CreateTransient<Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo>();
             yield return CreateTransient<ApresentacaoConfiguracaoFertilMotor>();
         }
     }
