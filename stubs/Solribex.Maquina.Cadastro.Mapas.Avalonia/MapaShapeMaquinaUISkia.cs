@@ -1,0 +1,66 @@
+// Stand-in for the machine map control: the plain map of MapaShapeSkia plus what a machine screen hands it -
+// devices, implements and vehicles (kept for the screens that bind them), the kd-tree tuning values (kept, no
+// kd-tree is built) - and the clean-up calls.
+using System.Collections;
+using Avalonia;
+
+namespace Solribex.Maquina.Cadastro.Mapas.Avalonia;
+
+public class MapaShapeMaquinaUISkia : MapaShapeSkia, IDisposable
+{
+    public static readonly StyledProperty<IEnumerable?> DispositivosTrabalhandoPorAplicacaoProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, IEnumerable?>(nameof(DispositivosTrabalhandoPorAplicacao));
+
+    public static readonly StyledProperty<IEnumerable?> ImplementsProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, IEnumerable?>(nameof(Implements));
+
+    public static readonly StyledProperty<object?> SelectedVehicleProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, object?>(nameof(SelectedVehicle));
+
+    public static readonly StyledProperty<IEnumerable?> VeiculosProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, IEnumerable?>(nameof(Veiculos));
+
+    public static readonly StyledProperty<bool> SetUpdateSelectedVehicleFloorLinesProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, bool>(nameof(SetUpdateSelectedVehicleFloorLines));
+
+    public IEnumerable? DispositivosTrabalhandoPorAplicacao { get => GetValue(DispositivosTrabalhandoPorAplicacaoProperty); set => SetValue(DispositivosTrabalhandoPorAplicacaoProperty, value); }
+
+    public IEnumerable? Implements { get => GetValue(ImplementsProperty); set => SetValue(ImplementsProperty, value); }
+
+    public object? SelectedVehicle { get => GetValue(SelectedVehicleProperty); set => SetValue(SelectedVehicleProperty, value); }
+
+    public IEnumerable? Veiculos { get => GetValue(VeiculosProperty); set => SetValue(VeiculosProperty, value); }
+
+    public bool SetUpdateSelectedVehicleFloorLines { get => GetValue(SetUpdateSelectedVehicleFloorLinesProperty); set => SetValue(SetUpdateSelectedVehicleFloorLinesProperty, value); }
+
+    /// <summary>Redraw when what is drawn changes (the renderer's option; this control always does).</summary>
+    public bool InvalidateDrawBoolean { get; set; } = true;
+
+    public int QuantidadeMaximaGeometriasKdTree { get; set; } = 1000;
+
+    public int DistanciaMaximaKdTreeEmMetros { get; set; } = 500;
+
+    public int DistanciaUpdateKdTreeEmMetros { get; set; } = 30;
+
+    public bool UpdateSelectedVehicleStatus { get; set; }
+
+    public bool Descartado { get; private set; }
+
+    /// <summary>Removes everything drawn (shapes, vehicle marks, the tapped polygon) until new shapes arrive.</summary>
+    public void ClearAllPrimitivesAndVehicles()
+    {
+        PrimitivasLimpas = true;
+        LimparClique();
+        SetCurrentValue(ValoresGeometriaClickadaProperty, null);
+        InvalidateVisual();
+    }
+
+    public void Dispose()
+    {
+        if (Descartado)
+            return;
+        Descartado = true;
+        PararDeObservarColecoes();
+        ClearAllPrimitivesAndVehicles();
+    }
+}
