@@ -47,6 +47,9 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
 
     public ConfiguracaoFertil Configuracao { get; }
 
+    /// <summary>GPS receiver and antenna/implement geometry settings.</summary>
+    public ConfiguracaoGpsFertil Gps { get; } = new();
+
     public SensoresFertilLeitura Sensores { get; } = new();
 
     /// <summary>The parameters in force (what the controller holds). Change them with <see cref="AlterarParametros"/>.</summary>
