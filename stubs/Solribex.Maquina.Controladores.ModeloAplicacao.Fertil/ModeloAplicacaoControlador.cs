@@ -59,6 +59,9 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Fertil
         {
             ParametrosEditavel.CopiarDe(controlador.Parametros);
             ComandoAtual.CopiarDe(controlador.Comando);
+            // What the controller holds changes from other screens and tests too: the copies follow it.
+            controlador.Parametros.PropertyChanged += (_, _) => ParametrosEditavel.CopiarDe(controlador.Parametros);
+            controlador.Comando.PropertyChanged += (_, _) => ComandoAtual.CopiarDe(controlador.Comando);
             controlador.StatusControlador.PropertyChanged += (_, e) =>
             {
                 if (e.PropertyName == nameof(StatusControlador.Status))
@@ -80,11 +83,7 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Fertil
             ComandoAlterarStatusSecao = new Comando(p => { if (p is ConfiguracaoSecao s) Simulador.AlterarStatusSecao(s); });
             ComandoAlterarCorteSecaoSecao = new Comando(p => { if (p is ConfiguracaoSecao s) Simulador.AlterarCorteSecaoSecao(s); });
             ComandoAlterarComando = new Comando(() => Simulador.AlterarComando(ComandoAtual));
-            ComandoAlteraParametroFertil = new Comando(() =>
-            {
-                Simulador.AlterarParametros(ParametrosEditavel);
-                ParametrosEditavel.CopiarDe(Simulador.Parametros);
-            });
+            ComandoAlteraParametroFertil = new Comando(() => Simulador.AlterarParametros(ParametrosEditavel));
             ComandoCarregarShape = new Comando(() => CarregarShapeSolicitado?.Invoke(this, EventArgs.Empty));
         }
 
@@ -179,18 +178,10 @@ namespace Solribex.Maquina.Controladores.ModeloAplicacao.Fertil
         public Task<bool> AlterarStatusSecaoManual(ConfiguracaoSecao secao) => Task.FromResult(Simulador.AlterarStatusSecao(secao));
 
         /// <summary>Makes preset dose n (1-3) the commanded dose, in the controller and in <see cref="ComandoAtual"/>.</summary>
-        public void SelecionarDose(int n)
-        {
-            Simulador.SelecionarDose(n);
-            ComandoAtual!.DoseProduto1 = Simulador.Comando.DoseProduto1;
-        }
+        public void SelecionarDose(int n) => Simulador.SelecionarDose(n);
 
         /// <summary>Commands a dose (kg/ha) directly.</summary>
-        public void ComandarDose(float doseKgHa)
-        {
-            ComandoAtual!.DoseProduto1 = doseKgHa;
-            Simulador.ComandarDose(doseKgHa);
-        }
+        public void ComandarDose(float doseKgHa) => Simulador.ComandarDose(doseKgHa);
 
         public void DefinirVelocidadeSimulada(float kmH) => Simulador.DefinirVelocidadeSimulada(kmH);
     }

@@ -145,13 +145,17 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
 
     public void AlterarComando(ComandoFertil novo)
     {
-        Comando.CopiarDe(novo);
+        var copia = new ComandoFertil();
+        copia.CopiarDe(novo);
+        Comando.CopiarDe(copia);
         Recalcular();
     }
 
     /// <summary>Takes new parameters: product 1's doses, name and factor, the speed and RPM limits.</summary>
-    public void AlterarParametros(ParametrosFertil novos)
+    public void AlterarParametros(ParametrosFertil enviados)
     {
+        var novos = new ParametrosFertil();
+        novos.CopiarDe(enviados);
         Produto1.Dose1 = novos.Dose1 ?? Produto1.Dose1;
         Produto1.Dose2 = novos.Dose2 ?? Produto1.Dose2;
         Produto1.Dose3 = novos.Dose3 ?? Produto1.Dose3;
