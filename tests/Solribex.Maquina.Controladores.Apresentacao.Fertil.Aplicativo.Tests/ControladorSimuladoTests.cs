@@ -31,7 +31,7 @@ public class ControladorSimuladoTests
         Assert.Equal(40, c.Motor.RpmReal, 3);
         Assert.Equal(100, c.Sensores.DoseRealUm, 1);
         Assert.Equal(980, c.Produto1.QuantidadeKg, 1);
-        Assert.Equal(10 * 12 / 600.0 / 60 * 60, c.Indicadores.AreaTrabalhada, 3);
+        Assert.Equal(0.2f, c.Indicadores.AreaTrabalhada.Value, 3);
 
         c.AlterarStatusSecao(c.Secoes[0]);
         Assert.Equal(30, c.Motor.RpmComandado, 3);

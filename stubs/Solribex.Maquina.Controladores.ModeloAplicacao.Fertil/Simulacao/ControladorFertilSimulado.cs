@@ -10,6 +10,8 @@ using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarmeResu
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Resources;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Utils;
 using Solribex.Maquina.Mensagens.ModuloOperacao.ApontamentosAlarme.Dados;
+using Solribex.Mathematics.Model.Dimensions.Area;
+using Solribex.Mathematics.Model.Dimensions.Time;
 
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 
@@ -85,7 +87,10 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
     public float LarguraTotal => Secoes.Sum(s => s.Largura ?? 0);
 
     /// <summary>On, moving, with at least one section applying.</summary>
-    public bool Trabalhando => StatusControlador.Status && StatusControlador.Velocidade > 0 && LarguraAtiva > 0;
+    public bool Trabalhando => StatusControlador.Status && Velocidade > 0 && LarguraAtiva > 0;
+
+    /// <summary>Ground speed in km/h.</summary>
+    private float Velocidade => StatusControlador.Velocidade.Value;
 
     /// <summary>Product 1's metering: dose kg/ha × speed km/h × width m / 600 = kg/min; ÷ kg per revolution = RPM.</summary>
     public static float CalcularRpm(float doseKgHa, float velocidadeKmH, float larguraM, float kgPorGiro)
@@ -117,7 +122,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
     public void DefinirVelocidadeSimulada(float kmH)
     {
         Sensores.VelocidadeSimulada = Math.Max(0, kmH);
-        StatusControlador.Velocidade = Sensores.VelocidadeSimulada.Value;
+        StatusControlador.Velocidade = Sensores.VelocidadeSimulada!.Value;
         Sensores.Velocidade = StatusControlador.Velocidade;
         Recalcular();
     }
@@ -283,25 +288,25 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         }
 
         // Distance, position, area and time.
-        var km = StatusControlador.Velocidade * dt.TotalHours;
+        var km = Velocidade * dt.TotalHours;
         var rumo = StatusControlador.Heading * Math.PI / 180;
         var posicao = StatusControlador.Posicao;
         posicao.Latitude += km / 111.32 * Math.Cos(rumo);
         posicao.Longitude += km / (111.32 * Math.Cos(posicao.Latitude * Math.PI / 180)) * Math.Sin(rumo);
         StatusControlador.Horario += dt;
         Indicadores.DistanciaPercorrida += (float)km;
-        Indicadores.AreaPercorrida += (float)(km * LarguraTotal / 10);
+        Indicadores.AreaPercorrida = Indicadores.AreaPercorrida.Value + (float)(km * LarguraTotal / 10);
         if (Trabalhando)
         {
-            Indicadores.AreaTrabalhada += (float)(km * LarguraAtiva / 10);
-            Indicadores.TempoProdutivo += dt;
+            Indicadores.AreaTrabalhada = Indicadores.AreaTrabalhada.Value + (float)(km * LarguraAtiva / 10);
+            Indicadores.TempoProdutivo = Indicadores.TempoProdutivo.Value + segundos;
         }
-        else if (StatusControlador.Velocidade > 0)
-            Indicadores.Translado += dt;
+        else if (Velocidade > 0)
+            Indicadores.Translado = Indicadores.Translado.Value + segundos;
         else if (StatusControlador.Status)
-            Indicadores.TempoParado += dt;
-        Indicadores.Rendimento = Indicadores.TempoProdutivo.TotalHours > 0
-            ? (float)(Indicadores.AreaTrabalhada / Indicadores.TempoProdutivo.TotalHours) : 0;
+            Indicadores.TempoParado = Indicadores.TempoParado.Value + segundos;
+        Indicadores.Rendimento = Indicadores.TempoProdutivo.Value > 0
+            ? Indicadores.AreaTrabalhada.Value / (Indicadores.TempoProdutivo.Value / 3600) : 0;
 
         AtualizarIndicadoresTanque();
         AtualizarSensores();
@@ -344,7 +349,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
     /// <summary>Recomputes the commanded RPM from dose, speed and width, and the readings that follow from it.</summary>
     private void Recalcular()
     {
-        Motor.RpmComandado = Trabalhando ? CalcularRpm(Comando.DoseProduto1, StatusControlador.Velocidade, LarguraAtiva, Produto1.KgPorGiro) : 0;
+        Motor.RpmComandado = Trabalhando ? CalcularRpm(Comando.DoseProduto1, Velocidade, LarguraAtiva, Produto1.KgPorGiro) : 0;
         Notificar(nameof(LarguraAtiva));
         Notificar(nameof(Trabalhando));
         AtualizarSensores();
@@ -356,7 +361,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         Sensores.Velocidade = StatusControlador.Velocidade;
         Sensores.RpmRealUm = Motor.RpmReal;
         Sensores.DoseTeoricaUm = Trabalhando ? Comando.DoseProduto1 : 0;
-        var haPorMinuto = StatusControlador.Velocidade * LarguraAtiva / 600f;
+        var haPorMinuto = Velocidade * LarguraAtiva / 600f;
         Sensores.DoseRealUm = Trabalhando && haPorMinuto > 0 ? Motor.RpmReal * Produto1.KgPorGiro / haPorMinuto : 0;
         Calibracao.RpmAtual = Motor.RpmReal;
     }
@@ -394,9 +399,9 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
             && Math.Abs(Sensores.DoseRealUm - Sensores.DoseTeoricaUm) > ToleranciaDose * Sensores.DoseTeoricaUm,
             Sensores.DoseRealUm, false, StringsFertil.ValorDaDoseForaDaConfiguracao);
         Avaliar(FabricaIdentidadeAlarmeFertil.VelocidadeMaxima, SensoresFertil.Velocidade,
-            status.Status && status.Velocidade > (Parametros.VelocidadeMaxima ?? float.MaxValue), status.Velocidade, false, "Velocidade máxima");
+            status.Status && Velocidade > (Parametros.VelocidadeMaxima ?? float.MaxValue), Velocidade, false, "Velocidade máxima");
         Avaliar(FabricaIdentidadeAlarmeFertil.VelocidadeMinima, SensoresFertil.Velocidade,
-            status.Status && status.Velocidade > 0 && status.Velocidade < (Parametros.VelocidadeMinima ?? 0), status.Velocidade, false, "Velocidade mínima");
+            status.Status && Velocidade > 0 && Velocidade < (Parametros.VelocidadeMinima ?? 0), Velocidade, false, "Velocidade mínima");
     }
 
     private void Avaliar(IdentidadeAlarme identidade, SensoresFertil sensor, bool condicao, float valor, bool critico, string texto)

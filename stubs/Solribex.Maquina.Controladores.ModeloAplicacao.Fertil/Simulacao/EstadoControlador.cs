@@ -2,6 +2,9 @@
 // motor, GPS status, sensor readings, parameters, the current command, work indicators and the two tests.
 using System.Collections.ObjectModel;
 using Solribex.Maquina.Controladores.Mensagens.Fertil;
+using Solribex.Mathematics.Model.Dimensions.Area;
+using Solribex.Mathematics.Model.Dimensions.Speed;
+using Solribex.Mathematics.Model.Dimensions.Time;
 
 namespace Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 
@@ -125,7 +128,8 @@ public sealed class PosicaoGps : Notificador
 public sealed class StatusControlador : Notificador
 {
     private bool status, corteSecao, sinalGps = true;
-    private float velocidade, pDop = 0.9f, heading, altitude = 550;
+    private KilometrePerHour velocidade;
+    private float pDop = 0.9f, heading, altitude = 550;
     private int qualidade = 1, numSatelites = 12;
     private DateTime horario = DateTime.Now;
 
@@ -133,8 +137,8 @@ public sealed class StatusControlador : Notificador
 
     public bool CorteSecao { get => corteSecao; set => Definir(ref corteSecao, value); }
 
-    /// <summary>Ground speed in km/h.</summary>
-    public float Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
+    /// <summary>Ground speed.</summary>
+    public KilometrePerHour Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
 
     public DateTime Horario { get => horario; set => Definir(ref horario, value); }
 
@@ -157,10 +161,11 @@ public sealed class StatusControlador : Notificador
 /// <summary>Live readings of product 1's metering.</summary>
 public sealed class SensoresFertilLeitura : Notificador
 {
-    private float velocidade, rpmRealUm, doseRealUm, doseTeoricaUm;
+    private KilometrePerHour velocidade;
+    private float rpmRealUm, doseRealUm, doseTeoricaUm;
     private float? velocidadeSimulada = 0;
 
-    public float Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
+    public KilometrePerHour Velocidade { get => velocidade; set => Definir(ref velocidade, value); }
 
     /// <summary>The speed the simulation drives at, in km/h.</summary>
     public float? VelocidadeSimulada { get => velocidadeSimulada; set => Definir(ref velocidadeSimulada, value); }
@@ -252,19 +257,20 @@ public sealed class ComandoFertil : Notificador
     }
 }
 
-/// <summary>Work indicators: areas (ha), distance (km), times, yield (ha/h) and product quantities (kg).</summary>
+/// <summary>Work indicators: areas, distance (km), times, yield (ha/h) and product quantities (kg).</summary>
 public sealed class IndicadoresTrabalho : Notificador
 {
-    private float areaTrabalhada, areaPercorrida, distanciaPercorrida, rendimento, quantidadeProduto1, produtoAplicado;
-    private TimeSpan tempoProdutivo, translado, tempoParado;
+    private Hectare areaTrabalhada, areaPercorrida;
+    private float distanciaPercorrida, rendimento, quantidadeProduto1, produtoAplicado;
+    private Second tempoProdutivo, translado, tempoParado;
 
-    public float AreaTrabalhada { get => areaTrabalhada; set => Definir(ref areaTrabalhada, value); }
+    public Hectare AreaTrabalhada { get => areaTrabalhada; set => Definir(ref areaTrabalhada, value); }
 
-    public float AreaPercorrida { get => areaPercorrida; set => Definir(ref areaPercorrida, value); }
+    public Hectare AreaPercorrida { get => areaPercorrida; set => Definir(ref areaPercorrida, value); }
 
     public float DistanciaPercorrida { get => distanciaPercorrida; set => Definir(ref distanciaPercorrida, value); }
 
-    public TimeSpan TempoProdutivo
+    public Second TempoProdutivo
     {
         get => tempoProdutivo;
         set
@@ -274,11 +280,11 @@ public sealed class IndicadoresTrabalho : Notificador
         }
     }
 
-    public TimeSpan TempoTrabalhado => TempoProdutivo;
+    public Second TempoTrabalhado => TempoProdutivo;
 
-    public TimeSpan Translado { get => translado; set => Definir(ref translado, value); }
+    public Second Translado { get => translado; set => Definir(ref translado, value); }
 
-    public TimeSpan TempoParado { get => tempoParado; set => Definir(ref tempoParado, value); }
+    public Second TempoParado { get => tempoParado; set => Definir(ref tempoParado, value); }
 
     public float Rendimento { get => rendimento; set => Definir(ref rendimento, value); }
 
