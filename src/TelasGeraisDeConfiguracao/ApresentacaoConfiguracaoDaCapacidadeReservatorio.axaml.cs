@@ -11,19 +11,10 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGer
 {
     public partial class ApresentacaoConfiguracaoDaCapacidadeReservatorio : UserControl<ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio, IdentidadeTipoControlador[], Void>
     {
-        [SuppressMessage("Style", "IDE0090:Usar 'new(...)'", Justification = "<Pendentes>")]
-        public ApresentacaoConfiguracaoDaCapacidadeReservatorio()
-        {
-            InitializeComponent(true);
-        }
         protected override void OnLoaded(RoutedEventArgs e)
         {
             base.OnLoaded(e);
             ModeloApresentacao.ShowPopupSalvar = SalvarPopUp.OpenDialogCommand;
-        }
-        private void PopupSalvarFechar_OnClick(object? sender, RoutedEventArgs e)
-        {
-            ModeloApresentacao.ComandoVoltar.Execute(null);
         }
     }
 }

@@ -17,11 +17,6 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGer
 {
     public partial class ApresentacaoListaDeAlarmes : UserControl<ModeloApresentacaoListaDeAlarmes, IdentidadeTrabalho, Void>
     {
-        public ApresentacaoListaDeAlarmes()
-        {
-            InitializeComponent();
-        }
-
         protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)
         {
             base.OnAttachedToVisualTree(e);

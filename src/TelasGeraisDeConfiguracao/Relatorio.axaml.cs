@@ -13,11 +13,4 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGer
 public partial class ApresentacaoRelatorio : UserControl<ModeloApresentacaoRelatorioTrabalho, IdentidadeTrabalho, Void>
 {
 
-    public ApresentacaoRelatorio()
-    {
-
-        InitializeComponent();
-    }
-
-
 }
