@@ -90,6 +90,15 @@ public sealed class MotorFertil : Notificador
 
     /// <summary>A jammed motor (set to simulate a fault) does not turn whatever it is asked.</summary>
     public bool Travado { get => travado; set => Definir(ref travado, value); }
+
+    /// <summary>The speed loop's PID gains and the PWM (%) the motor starts at, as the maintenance screen set them.</summary>
+    public float Proporcional { get; set; } = 1;
+
+    public float Integral { get; set; } = 0.1f;
+
+    public float Derivativa { get; set; }
+
+    public float PotenciaInicialPwm { get; set; } = 20;
 }
 
 public sealed class PosicaoGps : Notificador

@@ -22,5 +22,11 @@ public class ComandoConfigurarCapacidadeDoReservatorio
             if (alarme > capacidade)
                 throw new InvalidOperationException($"Produto {i + 1}: o alarme passa da capacidade do tanque.");
         }
+        for (var i = 0; i < capacidades.Length; i++)
+        {
+            if (!string.IsNullOrWhiteSpace(modelo.Nomes[i]))
+                modelo.Controlador.Produtos[i].Nome = modelo.Nomes[i];
+            modelo.Controlador.ConfigurarTanque(i + 1, capacidades[i]!.Value, alarmes[i]!.Value);
+        }
     }
 }

@@ -3,6 +3,7 @@
 // sends them to the controller and shows the screen's "saved" popup. Cancelar drops the edits and goes back.
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Commands;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
@@ -13,12 +14,15 @@ public class ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio : ModeloApre
     private float? capacidadeTanque1, capacidadeTanque2, capacidadeTanque3;
     private float? alarmesTanque1, alarmesTanque2, alarmesTanque3;
 
-    public ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio(Navegador navegador) : base(navegador)
+    public ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        Controlador = controlador;
         FormatarSalvar = new Comando(Salvar, () => PodeSalvar);
         FormatarCancelar = new Comando(Cancelar);
         Ler();
     }
+
+    public ControladorFertilSimulado Controlador { get; }
 
     public ICommand FormatarSalvar { get; }
 
@@ -54,6 +58,10 @@ public class ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio : ModeloApre
 
     private void Ler()
     {
+        var p = Controlador.Produtos;
+        (CapacidadeTanque1STR, CapacidadeTanque2STR, CapacidadeTanque3STR) = (p[0].Nome, p[1].Nome, p[2].Nome);
+        (CapacidadeTanque1, CapacidadeTanque2, CapacidadeTanque3) = (p[0].CapacidadeKg, p[1].CapacidadeKg, p[2].CapacidadeKg);
+        (AlarmesTanque1, AlarmesTanque2, AlarmesTanque3) = (p[0].NivelAlarmeKg, p[1].NivelAlarmeKg, p[2].NivelAlarmeKg);
     }
 
     private void Salvar()

@@ -1,28 +1,36 @@
-// Stand-in for the application-settings presentation model (Configuracoes): shows the control type, motor
-// count and working width; edits the test turns, the test RPM, the product name and the theoretical speed;
-// Salvar sends them to the controller and shows the screen's "saved" popup.
+// Stand-in for the application-settings presentation model (Configuracoes): shows the control type (fixed or
+// variable rate), the motor count and the working width (the sections' widths added up); edits the
+// calibration test's revolutions and RPM, product 1's name and the theoretical work speed (the speed the
+// controller simulates); Salvar sends them to the controller and shows the screen's "saved" popup.
 using System.Windows.Input;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Configuracao.Instalacao.Instalacao;
 
 public class ModeloApresentacaoConfiguracaoDoAplicativo : ModeloApresentacaoBase
 {
+    private readonly ControladorFertilSimulado controlador;
     private int quantidadeGirosTeste;
     private float rpmTesteMotor;
-    private string nomeProduto = "";
+    private string nomeProduto;
     private float velocidadeTeoricaTrabalho;
 
-    public ModeloApresentacaoConfiguracaoDoAplicativo(Navegador navegador) : base(navegador)
+    public ModeloApresentacaoConfiguracaoDoAplicativo(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        this.controlador = controlador;
         ComandoSalvar = new Comando(Salvar);
+        quantidadeGirosTeste = controlador.Calibracao.GirosAlvo;
+        rpmTesteMotor = controlador.Calibracao.RpmCalibracao;
+        nomeProduto = controlador.Produto1.Nome;
+        velocidadeTeoricaTrabalho = controlador.Sensores.VelocidadeSimulada ?? 0;
     }
 
-    public string TipoControle { get; private set; } = "";
+    public string TipoControle => controlador.Comando.TaxaVariada ? "Taxa Variada" : "Taxa Fixa";
 
-    public int QuantidadeMotores { get; private set; }
+    public int QuantidadeMotores => controlador.Configuracao.Hidraulico.Motores.Count;
 
-    public float LarguraTrabalho { get; private set; }
+    public float LarguraTrabalho => controlador.LarguraTotal;
 
     public int QuantidadeGirosTeste { get => quantidadeGirosTeste; set => Definir(ref quantidadeGirosTeste, value); }
 
@@ -36,6 +44,13 @@ public class ModeloApresentacaoConfiguracaoDoAplicativo : ModeloApresentacaoBase
 
     private void Salvar()
     {
+        controlador.Calibracao.GirosAlvo = QuantidadeGirosTeste;
+        controlador.Calibracao.RpmCalibracao = RpmTesteMotor;
+        var parametros = new ParametrosFertil();
+        parametros.CopiarDe(controlador.Parametros);
+        parametros.NomeProdutoP1 = NomeProduto;
+        controlador.AlterarParametros(parametros);
+        controlador.DefinirVelocidadeSimulada(VelocidadeTeoricaTrabalho);
         ShowPopupSalvar?.Execute(null);
     }
 }

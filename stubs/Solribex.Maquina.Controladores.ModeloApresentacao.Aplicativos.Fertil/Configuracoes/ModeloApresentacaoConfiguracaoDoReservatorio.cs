@@ -1,6 +1,7 @@
-// Stand-in for the reservoir presentation model (Configuracoes): edits the tank capacity and alarm level (kg);
-// Salvar sends them to the controller and shows the screen's "saved" popup.
+// Stand-in for the reservoir presentation model (Configuracoes): edits product 1's tank capacity and alarm
+// level (kg); Salvar sends them to the controller and shows the screen's "saved" popup.
 using System.Windows.Input;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Configuracao.Instalacao.Instalacao;
@@ -10,9 +11,14 @@ public class ModeloApresentacaoConfiguracaoDoReservatorio : ModeloApresentacaoBa
     private float capacidadeTanque;
     private float alarmeTanque;
 
-    public ModeloApresentacaoConfiguracaoDoReservatorio(Navegador navegador) : base(navegador)
+    private readonly ControladorFertilSimulado controlador;
+
+    public ModeloApresentacaoConfiguracaoDoReservatorio(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        this.controlador = controlador;
         ComandoSalvar = new Comando(Salvar);
+        CapacidadeTanque = controlador.Produto1.CapacidadeKg;
+        AlarmeTanque = controlador.Produto1.NivelAlarmeKg;
     }
 
     public float CapacidadeTanque { get => capacidadeTanque; set => Definir(ref capacidadeTanque, value); }
@@ -23,6 +29,7 @@ public class ModeloApresentacaoConfiguracaoDoReservatorio : ModeloApresentacaoBa
 
     private void Salvar()
     {
+        controlador.ConfigurarTanque(1, CapacidadeTanque, AlarmeTanque);
         ShowPopupSalvar?.Execute(null);
     }
 }

@@ -1,25 +1,31 @@
-// Stand-in for the motor-maintenance presentation model: shows the motor (section) count, edits the pulses per
-// revolution, the PID gains and the initial PWM; Calibrar sends them to the controller and shows the screen's
-// "Calibração Completa" popup.
+// Stand-in for the motor-maintenance presentation model: shows the motor (section) count, edits the encoder's
+// pulses per revolution, the PID gains and the initial PWM (%); Calibrar sends them to the controller's motor
+// and shows the screen's "Calibração Completa" popup.
 using System.Windows.Input;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Configuracao.Manutencao;
 
 public class ModeloApresentacaoConfiguracaoMotor : ModeloApresentacaoBase
 {
+    private readonly ControladorFertilSimulado controlador;
     private float pulsosPorVolta;
     private float proporcional;
     private float integral;
     private float derivativa;
     private float potenciaInicialPwm;
 
-    public ModeloApresentacaoConfiguracaoMotor(Navegador navegador) : base(navegador)
+    public ModeloApresentacaoConfiguracaoMotor(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        this.controlador = controlador;
         ComandoCalibrar = new Comando(Calibrar);
+        var motor = controlador.Motor;
+        (pulsosPorVolta, proporcional, integral, derivativa, potenciaInicialPwm) =
+            (controlador.Produto1.PulsosPorGiro, motor.Proporcional, motor.Integral, motor.Derivativa, motor.PotenciaInicialPwm);
     }
 
-    public int QuantidadeMotores { get; private set; }
+    public int QuantidadeMotores => controlador.Secoes.Count;
 
     public float PulsosPorVolta { get => pulsosPorVolta; set => Definir(ref pulsosPorVolta, value); }
 
@@ -35,6 +41,12 @@ public class ModeloApresentacaoConfiguracaoMotor : ModeloApresentacaoBase
 
     private void Calibrar()
     {
+        var parametros = new ParametrosFertil();
+        parametros.CopiarDe(controlador.Parametros);
+        parametros.PulsosPorGiroP1 = (int)MathF.Round(PulsosPorVolta);
+        controlador.AlterarParametros(parametros);
+        var motor = controlador.Motor;
+        (motor.Proporcional, motor.Integral, motor.Derivativa, motor.PotenciaInicialPwm) = (Proporcional, Integral, Derivativa, PotenciaInicialPwm);
         ShowPopupSalvar?.Execute(null);
     }
 }

@@ -11,7 +11,7 @@ public class ModeloApresentacaoDoseTeoricaMapa : ModeloApresentacaoBase
     private static readonly Color[] Cores = [Colors.Red, Colors.Orange, Colors.Yellow, Colors.LimeGreen, Colors.DeepSkyBlue, Colors.MediumPurple];
     private int indice;
     private IReadOnlyList<ItemLegendaDose> itensLegenda = [];
-    private Color corSelecionada;
+    private System.Drawing.Color? corSelecionada;
     private string doseSelecionada = "";
 
     public ModeloApresentacaoDoseTeoricaMapa(Navegador navegador) : base(navegador)
@@ -31,7 +31,7 @@ public class ModeloApresentacaoDoseTeoricaMapa : ModeloApresentacaoBase
 
     public object? Mapa { get; set; }
 
-    public Color CorSelecionada { get => corSelecionada; set => Definir(ref corSelecionada, value); }
+    public System.Drawing.Color? CorSelecionada { get => corSelecionada; set => Definir(ref corSelecionada, value); }
 
     public string DoseSelecionada { get => doseSelecionada; set => Definir(ref doseSelecionada, value); }
 
@@ -68,7 +68,8 @@ public class ModeloApresentacaoDoseTeoricaMapa : ModeloApresentacaoBase
 
     public void Selecionar(ItemLegendaDose item)
     {
-        CorSelecionada = ((ISolidColorBrush)item.Cor).Color;
+        var cor = ((ISolidColorBrush)item.Cor).Color;
+        CorSelecionada = System.Drawing.Color.FromArgb(cor.A, cor.R, cor.G, cor.B);
         DoseSelecionada = item.Dose.ToString("0.##");
     }
 }
