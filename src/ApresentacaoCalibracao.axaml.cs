@@ -10,7 +10,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Modul
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
 
-public class ApresentacaoCalibracao : 
+public partial class ApresentacaoCalibracao : 
     UserControl<ModeloApresentacaoConfiguracaoCalibracaoHidraulico, Void, Void>  
 {
     public System.Action<OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
@@ -18,13 +18,5 @@ public class ApresentacaoCalibracao :
     public ApresentacaoCalibracao()
     {
         InitializeComponent(true);
-    }
-
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
     }
 }

@@ -9,13 +9,5 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
         {
             InitializeComponent();
         }
-
-        public void InitializeComponent(bool loadXaml = true)
-        {
-            if (loadXaml)
-            {
-                global::Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load(this);
-            }
-        }
     }
 }

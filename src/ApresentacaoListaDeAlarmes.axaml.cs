@@ -13,21 +13,13 @@ using Solribex.Maquina.Controladores.Mensagens;
 using System;
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
 {
-    public class ApresentacaoListaDeAlarmes : UserControl
+    public partial class ApresentacaoListaDeAlarmes : UserControl
     {
         public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
 
         public ApresentacaoListaDeAlarmes()
         {
             InitializeComponent();
-        }
-
-        public void InitializeComponent(bool loadXaml = true)
-        {
-            if (loadXaml)
-            {
-                AvaloniaXamlLoader.Load(this);
-            }
         }
     }
 }

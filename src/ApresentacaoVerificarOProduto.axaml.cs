@@ -1,6 +1,5 @@
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Presentation.View;

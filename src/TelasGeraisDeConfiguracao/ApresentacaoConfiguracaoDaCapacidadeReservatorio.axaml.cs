@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
-using Solribex.Maquina.Controladores.Mensagens.ModuloControlador.ReservatorioMaquina.ElementosDeConfiguracao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao

@@ -13,7 +13,6 @@ using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
-using Solribex.Maquina.Controladores.Mensagens.ModuloCapacidade.Logs.DominioControlodor;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao;
 

@@ -10,7 +10,6 @@ using Solribex.Apresentacao.Avalonia.Shared;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
 using Solribex.Mathematics.Model;
-using Solribex.Maquina.Mensagens.ModuloCapacidade.ClienteMapas.DominioMapa;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao

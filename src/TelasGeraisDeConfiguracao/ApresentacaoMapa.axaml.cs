@@ -5,9 +5,7 @@ using Solribex.Apresentacao.Mapa3DLight.Avalonia;
 using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
-using Solribex.Maquina.Mensagens.Aplicativos.Mapa;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
-using Solribex.Maquina.Mensagens.ModuloRede.DadosCadastro;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao
 {

@@ -1,5 +1,6 @@
-// Stand-in for a product as the dose map shows it: its name and the zones of its variable-rate map, each with
-// its dose (kg/ha) and area (ha).
+// Stand-in for a product as the dose map shows it: its name and the polygons of its variable-rate map, each
+// with its dose (kg/ha).
+using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.Trabalhos.Dados;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
@@ -12,5 +13,5 @@ public class ModeloApresentacaoConfiguracaoProduto : ModeloApresentacaoBase
 
     public string Nome { get; set; } = "";
 
-    public IReadOnlyList<(float Dose, double Area)> Zonas { get; set; } = [];
+    public IReadOnlyList<InformacaoShapePoligono> Poligonos { get; set; } = [];
 }

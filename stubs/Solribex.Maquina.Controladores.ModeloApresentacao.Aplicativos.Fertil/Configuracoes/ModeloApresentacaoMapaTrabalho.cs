@@ -1,11 +1,39 @@
-// Stand-in for the shared work-map screen's presentation model.
+// Stand-in for the shared work-map screen's presentation model: the track the machine worked, as the
+// controller reports its position (metres east and south of where the track began), drawn as wide as the
+// working width; it grows while the screen is open and the machine works.
+using Avalonia;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
 
 public class ModeloApresentacaoMapaTrabalho : ModeloApresentacaoBase
 {
-    public ModeloApresentacaoMapaTrabalho(Navegador navegador) : base(navegador)
+    private const double MetrosPorGrau = 111_320;
+    private readonly ControladorFertilSimulado controlador;
+    private readonly List<(double Leste, double Norte)> pontos = [];
+    private IList<Point> trilha = [];
+
+    public ModeloApresentacaoMapaTrabalho(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        this.controlador = controlador;
+        controlador.StatusControlador.Posicao.PropertyChanged += AoMudarPosicao;
     }
+
+    public IList<Point> Trilha { get => trilha; private set => Definir(ref trilha, value); }
+
+    public double LarguraTrabalho => controlador.LarguraAtiva;
+
+    private void AoMudarPosicao(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
+    {
+        if (!controlador.Trabalhando || e.PropertyName != nameof(PosicaoGps.Longitude))
+            return;
+        var posicao = controlador.StatusControlador.Posicao;
+        pontos.Add((posicao.Longitude * MetrosPorGrau * Math.Cos(posicao.Latitude * Math.PI / 180), posicao.Latitude * MetrosPorGrau));
+        var (oeste, norte) = (pontos.Min(p => p.Leste), pontos.Max(p => p.Norte));
+        Trilha = pontos.Select(p => new Point(p.Leste - oeste, norte - p.Norte)).ToList();
+        Notificar(nameof(LarguraTrabalho));
+    }
+
+    public override void Dispose() => controlador.StatusControlador.Posicao.PropertyChanged -= AoMudarPosicao;
 }

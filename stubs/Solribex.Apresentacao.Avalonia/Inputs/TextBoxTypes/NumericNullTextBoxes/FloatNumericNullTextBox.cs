@@ -55,7 +55,7 @@ namespace Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericNullTextBoxe
     {
         /// <summary>Bindable focus: true while the box has the keyboard; setting it true gives it the keyboard.</summary>
         public new static readonly StyledProperty<bool> IsFocusedProperty =
-            AvaloniaProperty.Register<FloatNumericNullTextBox, bool>(nameof(IsFocused), defaultBindingMode: BindingMode.TwoWay);
+            AvaloniaProperty.Register<FloatNumericNullTextBox, bool>(nameof(IsFocused), defaultBindingMode: BindingMode.OneWay);
 
         private readonly StackPanel painel = new();
         private readonly TextBlock descricao = new() { Foreground = Brushes.White };
