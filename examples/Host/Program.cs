@@ -52,6 +52,7 @@ public sealed class JanelaPrincipal : Window
     [
         new FrameworkContainerRegistration(),
         new ModeloApresentacaoFertilContainerRegistration(),
+        new Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoFertilContainerRegistration(),
     ];
 
     public static JanelaPrincipal Criar(string? telaInicial)

@@ -1,6 +1,6 @@
 // Stand-in for the shared work-map screen's presentation model: the track the machine worked, as the
-// controller reports its position (metres east and south of where the track began), drawn as wide as the
-// working width; it grows while the screen is open and the machine works.
+// controller reports its position at each step of its clock (metres east and south of the track's north-west
+// corner), drawn as wide as the working width; it grows while the screen is open and the machine works.
 using Avalonia;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
@@ -17,7 +17,7 @@ public class ModeloApresentacaoMapaTrabalho : ModeloApresentacaoBase
     public ModeloApresentacaoMapaTrabalho(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
         this.controlador = controlador;
-        controlador.StatusControlador.Posicao.PropertyChanged += AoMudarPosicao;
+        controlador.StatusControlador.PropertyChanged += AoMudarPosicao;
     }
 
     public IList<Point> Trilha { get => trilha; private set => Definir(ref trilha, value); }
@@ -26,7 +26,7 @@ public class ModeloApresentacaoMapaTrabalho : ModeloApresentacaoBase
 
     private void AoMudarPosicao(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        if (!controlador.Trabalhando || e.PropertyName != nameof(PosicaoGps.Longitude))
+        if (!controlador.Trabalhando || e.PropertyName != nameof(StatusControlador.Horario))
             return;
         var posicao = controlador.StatusControlador.Posicao;
         pontos.Add((posicao.Longitude * MetrosPorGrau * Math.Cos(posicao.Latitude * Math.PI / 180), posicao.Latitude * MetrosPorGrau));
@@ -35,5 +35,5 @@ public class ModeloApresentacaoMapaTrabalho : ModeloApresentacaoBase
         Notificar(nameof(LarguraTrabalho));
     }
 
-    public override void Dispose() => controlador.StatusControlador.Posicao.PropertyChanged -= AoMudarPosicao;
+    public override void Dispose() => controlador.StatusControlador.PropertyChanged -= AoMudarPosicao;
 }

@@ -1,0 +1,247 @@
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.LogicalTree;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using Avalonia.Input;
+using Avalonia;
+using Microsoft.Extensions.DependencyInjection;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Inputs;
+using Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericNullTextBoxes;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Instalacao;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao;
+using Solribex.Apresentacao.Mapa3DLight.Avalonia;
+using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.Trabalhos.Dados;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
+using Xunit;
+
+namespace Fertil.Tests;
+
+public class ConfiguracoesTests
+{
+    private static ControladorFertilSimulado Controlador(Window janela) =>
+        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<ControladorFertilSimulado>();
+
+    private static T Botao<T>(Control raiz, string texto) where T : Button =>
+        raiz.GetVisualDescendants().OfType<T>().First(b => (b as VButton)?.VText == texto || b.Content as string == texto);
+
+    private static void Digitar(Control caixa, string texto)
+    {
+        caixa.GetVisualDescendants().OfType<TextBox>().First().Text = texto;
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    private static Func<bool> Voltou(Fertil.Host.JanelaPrincipal janela)
+    {
+        var voltou = false;
+        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
+        return () => voltou;
+    }
+
+    private static bool Mostra(Control raiz, string texto) =>
+        raiz.GetVisualDescendants().OfType<TextBlock>().Any(t => t.IsEffectivelyVisible && t.Text == texto);
+
+    [AvaloniaFact]
+    public void ConfiguracaoDoAplicativoSalvaNoControladorEMostraConfiguracoesSalvas()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoAplicativo>();
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox3"), "Ureia");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox1"), "25");
+        janela.Tocar(tela.Achar<VButton>("saveButton"));
+
+        Assert.Equal("Ureia", Controlador(janela).Produto1.Nome);
+        Assert.Equal(25, Controlador(janela).Calibracao.GirosAlvo);
+        Assert.True(Mostra(tela, "Configurações Salvas"));
+
+        var voltou = Voltou(janela);
+        janela.Tocar(Botao<VButton>(tela, "Fechar"));
+        Assert.True(voltou());
+    }
+
+    [AvaloniaFact]
+    public void ReservatorioSalvaCapacidadeEAlarmeDoTanque()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoReservatorio>();
+        var caixas = tela.GetLogicalDescendants().OfType<VTextBoxWithLabel>().ToList();
+        Digitar(caixas[0], "800");
+        Digitar(caixas[1], "120");
+        janela.Tocar(Botao<VButton>(tela, "Salvar"));
+
+        Assert.Equal(800, Controlador(janela).Produto1.CapacidadeKg);
+        Assert.Equal(120, Controlador(janela).Produto1.NivelAlarmeKg);
+        Assert.True(Mostra(tela, "Sucesso!"));
+    }
+
+    [AvaloniaFact]
+    public void CalibrarMotorEnviaAConfiguracaoEMostraCalibracaoCompleta()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoFertilMotor>();
+        var caixas = tela.GetLogicalDescendants().OfType<VTextBoxWithLabel>().ToList();
+        Digitar(caixas[0], "90");
+        Digitar(caixas[1], "2");
+        janela.Tocar(Botao<VButton>(tela, "Calibrar"));
+
+        Assert.Equal(90, Controlador(janela).Produto1.PulsosPorGiro);
+        Assert.Equal(2, Controlador(janela).Motor.Proporcional);
+        Assert.True(Mostra(tela, "Calibração Completa"));
+    }
+
+    [AvaloniaFact]
+    public void CapacidadeDosProdutosChegaAoControladorEATelaDoTanque()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDaCapacidadeReservatorio>();
+        var caixas = tela.GetLogicalDescendants().OfType<FloatNumericNullTextBox>().ToList();
+        Digitar(caixas[2], "2000");
+        janela.Tocar(Botao<VButton>(tela, "Salvar"));
+
+        Assert.Equal(2000, Controlador(janela).Produtos[1].CapacidadeKg);
+        Assert.True(Mostra(tela, "Salvo!"));
+        var tanque = new ApresentacaoConfiguracaoTanque();
+        Assert.Equal(2000, tanque.ModeloApresentacao.Tanque2.CapacidadeTotal);
+    }
+
+    [AvaloniaFact]
+    public void CancelarCapacidadeDescartaOQueFoiDigitadoEVolta()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDaCapacidadeReservatorio>();
+        Digitar(tela.GetVisualDescendants().OfType<FloatNumericNullTextBox>().First(), "10");
+        var voltou = Voltou(janela);
+        janela.Tocar(Botao<VButton>(tela, "Voltar"));
+
+        Assert.True(voltou());
+        Assert.Equal(1000, Controlador(janela).Produtos[0].CapacidadeKg);
+        Assert.Equal(1000, tela.ModeloApresentacao.CapacidadeTanque1);
+    }
+
+    [AvaloniaFact]
+    public void SalvarCapacidadeSoComTodosOsValoresEAlarmeAteACapacidade()
+    {
+        var (_, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDaCapacidadeReservatorio>();
+        var salvar = Botao<VButton>(tela, "Salvar");
+        var caixas = tela.GetLogicalDescendants().OfType<FloatNumericNullTextBox>().ToList();
+        Assert.True(salvar.IsEffectivelyEnabled);
+        Digitar(caixas[0], "");
+        Assert.False(salvar.IsEffectivelyEnabled);
+        Digitar(caixas[0], "50");
+        Assert.False(salvar.IsEffectivelyEnabled);
+        Digitar(caixas[1], "40");
+        Assert.True(salvar.IsEffectivelyEnabled);
+    }
+
+    [AvaloniaFact]
+    public void AbastecerSomaAQuantidadeDigitadaAoTanqueSelecionado()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoTanque>();
+        var produto = Controlador(janela).Produtos[0];
+        produto.QuantidadeKg = 300;
+        var abastecer = Botao<VButton>(tela, "Abastecer");
+        Assert.False(abastecer.IsEffectivelyEnabled);
+
+        janela.Tocar(tela.GetLogicalDescendants().OfType<Avalonia.Controls.Primitives.ToggleButton>().First());
+        Digitar(tela.Achar<FloatNumericNullTextBox>("TanqueProduto1"), "200");
+        janela.Tocar(abastecer);
+
+        Assert.Equal(500, produto.QuantidadeKg);
+        Assert.Equal(50, tela.GetLogicalDescendants().OfType<Solribex.Apresentacao.Avalonia.ProgressBars.VProgressBar>().First().Value);
+    }
+
+    [AvaloniaFact]
+    public void AbastecerEnchiSoOTanqueSelecionadoENaoPassaDaCapacidade()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoTanque>();
+        var produtos = Controlador(janela).Produtos;
+        (produtos[1].QuantidadeKg, produtos[2].QuantidadeKg) = (500, 900);
+        var modelo = tela.ModeloApresentacao;
+        (modelo.Tanque3.Selecionado, modelo.Tanque3.QuantidadeAbastecer, modelo.Tanque2.QuantidadeAbastecer) = (true, 500, 100);
+        modelo.ComandoAbastecer.Execute(null);
+
+        Assert.Equal(produtos[2].CapacidadeKg, produtos[2].QuantidadeKg);
+        Assert.Equal(500, produtos[1].QuantidadeKg);
+        Assert.True(modelo.Tanque3.PercentualNivel == 100 && !modelo.Tanque3.ExibirAlerta);
+    }
+
+    [AvaloniaFact]
+    public void ListaDeAlarmesOrdenaPelaColunaTocada()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoListaDeAlarmes>();
+        var controlador = Controlador(janela);
+        controlador.DefinirSinalGps(false);
+        controlador.Produtos[0].QuantidadeKg = 0;
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        var grade = tela.Achar<DataGrid>("GradeAlarmes");
+        var cabecalho = grade.GetVisualDescendants().OfType<DataGridColumnHeader>().First(c => c.Content as string == "Nome do Alarme");
+        janela.Tocar(cabecalho);
+
+        var nomes = tela.ModeloApresentacao.Alarmes.Select(a => a.Descricao).ToList();
+        Assert.True(nomes.Count >= 2);
+        Assert.Equal(nomes.Order().ToList(), nomes);
+        Assert.Equal("Descricao", tela.ModeloApresentacao.SortColumnName);
+    }
+
+    [AvaloniaFact]
+    public void MapaDeDosesPassaDeProdutoEMostraALegenda()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoDoseTeoricaMapa>();
+        static InformacaoShapePoligono Quadrado(int id, double lado, float dose) =>
+            new(id, [[new(0, 0), new(lado, 0), new(lado, lado), new(0, lado)]], [dose]);
+        var produto = (string nome, InformacaoShapePoligono[] poligonos) => new ModeloApresentacaoConfiguracaoProduto(new()) { Nome = nome, Poligonos = poligonos };
+        tela.ModeloApresentacao.DefinirProdutos([produto("A", [Quadrado(1, 300, 100), Quadrado(2, 100, 200)]), produto("B", [Quadrado(3, 100, 50)])]);
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(Mostra(tela, "A"));
+        Assert.True(Mostra(tela, "90.0") || Mostra(tela, "90,0"));
+        Assert.Equal(2, tela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Poligonos.Count());
+
+        janela.Tocar(tela.GetVisualDescendants().OfType<Button>().First(b => b.Command == tela.ModeloApresentacao.ComandoProximoProduto));
+        Assert.True(Mostra(tela, "B"));
+        Assert.True(Mostra(tela, "100.0") || Mostra(tela, "100,0"));
+        Assert.True(Mostra(tela, "1.0") || Mostra(tela, "1,0"));
+    }
+
+    [AvaloniaFact]
+    public void RelatorioMostraOsIndicadoresDoTrabalho()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoRelatorio>();
+        var controlador = Controlador(janela);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+        controlador.Avancar(TimeSpan.FromMinutes(90));
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.Equal("1h:30m", tela.Achar<TextBlock>("TextoHorasTrabalhadas").Text);
+        Assert.Equal(controlador.Indicadores.AreaTrabalhada.ToString("F1") + " ha", tela.Achar<TextBlock>("TextoAreaTrabalhada").Text);
+    }
+
+    [AvaloniaFact]
+    public void MapaDoTrabalhoTracaOPercursoTrabalhado()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoMapa>();
+        var controlador = Controlador(janela);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+        controlador.Avancar(TimeSpan.FromMinutes(1));
+        controlador.Avancar(TimeSpan.FromMinutes(1));
+        Dispatcher.UIThread.RunJobs();
+
+        var trilha = tela.Achar<Avalonia.Controls.Shapes.Polyline>("TrilhaTrabalho");
+        Assert.Equal(2, trilha.Points.Count);
+        Assert.InRange(Math.Abs(trilha.Points[1].Y - trilha.Points[0].Y), 160, 175);
+    }
+
+    [AvaloniaFact]
+    public void DoseTeoricaFechaOPopupDeSalvoEVolta()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoDoseTeorica>();
+        var voltou = Voltou(janela);
+        Dispatcher.UIThread.RunJobs();
+        tela.ModeloApresentacao.ShowPopupSalvar!.Execute(null);
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(Mostra(tela, "Sucesso"));
+
+        janela.Tocar(Botao<VButton>(tela, "Fechar"));
+        Assert.True(voltou());
+        Assert.False(tela.Achar<Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost>("salvarPopUp").IsOpen);
+    }
+}
