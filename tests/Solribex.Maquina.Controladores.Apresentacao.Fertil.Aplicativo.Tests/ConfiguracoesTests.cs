@@ -211,7 +211,7 @@ public class ConfiguracoesTests
         Dispatcher.UIThread.RunJobs();
 
         Assert.Equal("1h:30m", tela.Achar<TextBlock>("TextoHorasTrabalhadas").Text);
-        Assert.Equal(controlador.Indicadores.AreaTrabalhada.ToString("F1") + " ha", tela.Achar<TextBlock>("TextoAreaTrabalhada").Text);
+        Assert.Equal(controlador.Indicadores.AreaTrabalhada.Value.ToString("F1") + " ha", tela.Achar<TextBlock>("TextoAreaTrabalhada").Text);
     }
 
     [AvaloniaFact]

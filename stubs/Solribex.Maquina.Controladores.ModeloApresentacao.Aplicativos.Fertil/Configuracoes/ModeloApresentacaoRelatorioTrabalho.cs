@@ -21,11 +21,13 @@ public class ModeloApresentacaoRelatorioTrabalho : ModeloApresentacaoBase
 
     public string TempoParado => Horas(indicadores.TempoParado);
 
-    public float AreaTrabalhada => indicadores.AreaTrabalhada;
+    public float AreaTrabalhada => indicadores.AreaTrabalhada.Value;
 
-    public float AreaPercorrida => indicadores.AreaPercorrida;
+    public float AreaPercorrida => indicadores.AreaPercorrida.Value;
 
     public float Rendimento => indicadores.Rendimento;
+
+    private static string Horas(Solribex.Mathematics.Model.Dimensions.Time.Second segundos) => Horas(TimeSpan.FromSeconds(segundos.Value));
 
     private static string Horas(TimeSpan tempo) => $"{(int)tempo.TotalHours}h:{tempo.Minutes:00}m";
 
