@@ -34,15 +34,30 @@ public class MapaShapeMaquinaUISkia : MapaShapeSkia, IDisposable
     public bool SetUpdateSelectedVehicleFloorLines { get => GetValue(SetUpdateSelectedVehicleFloorLinesProperty); set => SetValue(SetUpdateSelectedVehicleFloorLinesProperty, value); }
 
     /// <summary>Redraw when what is drawn changes (the renderer's option; this control always does).</summary>
-    public bool InvalidateDrawBoolean { get; set; } = true;
+    public static readonly StyledProperty<bool> InvalidateDrawBooleanProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, bool>(nameof(InvalidateDrawBoolean), true);
 
-    public int QuantidadeMaximaGeometriasKdTree { get; set; } = 1000;
+    public bool InvalidateDrawBoolean { get => GetValue(InvalidateDrawBooleanProperty); set => SetValue(InvalidateDrawBooleanProperty, value); }
 
-    public int DistanciaMaximaKdTreeEmMetros { get; set; } = 500;
+    public static readonly StyledProperty<int> QuantidadeMaximaGeometriasKdTreeProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, int>(nameof(QuantidadeMaximaGeometriasKdTree), 1000);
 
-    public int DistanciaUpdateKdTreeEmMetros { get; set; } = 30;
+    public int QuantidadeMaximaGeometriasKdTree { get => GetValue(QuantidadeMaximaGeometriasKdTreeProperty); set => SetValue(QuantidadeMaximaGeometriasKdTreeProperty, value); }
 
-    public bool UpdateSelectedVehicleStatus { get; set; }
+    public static readonly StyledProperty<int> DistanciaMaximaKdTreeEmMetrosProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, int>(nameof(DistanciaMaximaKdTreeEmMetros), 500);
+
+    public int DistanciaMaximaKdTreeEmMetros { get => GetValue(DistanciaMaximaKdTreeEmMetrosProperty); set => SetValue(DistanciaMaximaKdTreeEmMetrosProperty, value); }
+
+    public static readonly StyledProperty<int> DistanciaUpdateKdTreeEmMetrosProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, int>(nameof(DistanciaUpdateKdTreeEmMetros), 30);
+
+    public int DistanciaUpdateKdTreeEmMetros { get => GetValue(DistanciaUpdateKdTreeEmMetrosProperty); set => SetValue(DistanciaUpdateKdTreeEmMetrosProperty, value); }
+
+    public static readonly StyledProperty<bool> UpdateSelectedVehicleStatusProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, bool>(nameof(UpdateSelectedVehicleStatus), false);
+
+    public bool UpdateSelectedVehicleStatus { get => GetValue(UpdateSelectedVehicleStatusProperty); set => SetValue(UpdateSelectedVehicleStatusProperty, value); }
 
     public bool Descartado { get; private set; }
 
