@@ -8,6 +8,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
         ApresentacaoConfiguracaoFertilEletrico,
         ApresentacaoConfiguracaoFertilEletricoTaxaFixa,
         ApresentacaoOperacao,
-        ApresentacaoDados
+        ApresentacaoDados,
+        ApresentacaoOpcoesControlador,
+        ApresentacaoConfiguracao
     }
 }

@@ -38,21 +38,21 @@ public partial class ApresentacaoConfiguracaoFertilEletrico : Solribex.Apresenta
     public ObservableCollection<EstruturaMenus> ListaBotoesMenuSub { get; } = new();
     public event Action<TiposTelas>? ShowScreenAction;
 
-    private readonly ApresentacaoConfiguracaoDoAplicativoEletrico apresentacaoConfiguracaoDoAplicativoEletrico;
-    private readonly ApresentacaoConfiguracaoFertilMotorEletrico apresentacaoConfiguracaoFertilMotorEletrico;
-    private readonly ApresentacaoTesteCalibracaoEletrico apresentacaoTesteCalibracaoEletrico;
+    private readonly Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo apresentacaoConfiguracaoDoAplicativoEletrico;
+    private readonly Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorEletrico;
+    private readonly ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico apresentacaoTesteCalibracaoEletrico;
     private readonly ApresentacaoDoseTeoricaEletrico apresentacaoDoseTeoricaEletrico;
     private readonly ApresentacaoTesteRPMMaximoEletrico apresentacaoTesteRPMMaximoEletrico;
     private readonly ApresentacaoTabelaDeDosesEletrico apresentacaoTabelaDeDosesEletrico;
-    private readonly ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes;
+    private readonly Operacao.ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes;
     private readonly ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacaoControladorFertilMotorEletrico;
 
     private bool ocultarVisualizarTitulo = false;
 
-    public ApresentacaoConfiguracaoFertilEletrico(ApresentacaoConfiguracaoDoAplicativoEletrico apresentacaoConfiguracaoDoAplicativoEletrico,
-        ApresentacaoConfiguracaoFertilMotorEletrico apresentacaoConfiguracaoFertilMotorEletrico,
-        ApresentacaoTesteCalibracaoEletrico apresentacaoTesteCalibracaoEletrico,
-        ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes,
+    public ApresentacaoConfiguracaoFertilEletrico(Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo apresentacaoConfiguracaoDoAplicativoEletrico,
+        Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorEletrico,
+        ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico apresentacaoTesteCalibracaoEletrico,
+        Operacao.ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmes,
         ApresentacaoDoseTeoricaEletrico apresentacaoDoseTeoricaEletrico,
         ApresentacaoTesteRPMMaximoEletrico apresentacaoTesteRPMMaximoEletrico,
         ApresentacaoTabelaDeDosesEletrico apresentacaoTabelaDeDosesEletrico,

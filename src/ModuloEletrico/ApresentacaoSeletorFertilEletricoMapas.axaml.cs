@@ -28,7 +28,7 @@ public partial class ApresentacaoSeletorFertilEletricoMapas : UserControl<Modelo
     private readonly ApresentacaoNavegacaoFertil2DEletrico apresentacaoNavegacaoFertil2DEletrico;
     private readonly ApresentacaoNavegacaoFertil3DEletrico apresentacaoNavegacaoFertil3DEletrico;
     private readonly ApresentacaoOperacaoFertilEletrico apresentacaoOperacaoFertilEletrico;
-    private readonly ApresentacaoRelatorioEletrico apresentacaoRelatorioFertilEletrico;
+    private readonly ModuloHidraulico.Dados.ApresentacaoRelatorioHidraulico apresentacaoRelatorioFertilEletrico;
 
     public ObservableCollection<PathIcon> IconsBarraStatus {get;}
 
@@ -37,7 +37,7 @@ public partial class ApresentacaoSeletorFertilEletricoMapas : UserControl<Modelo
         ApresentacaoNavegacaoFertil2DEletrico apresentacaoNavegacaoFertil2DEletrico,
         ApresentacaoNavegacaoFertil3DEletrico apresentacaoNavegacaoFertil3DEletrico,
         ApresentacaoOperacaoFertilEletrico apresentacaoOperacaoFertilEletrico,
-        ApresentacaoRelatorioEletrico apresentacaoRelatorioFertilEletrico)
+        ModuloHidraulico.Dados.ApresentacaoRelatorioHidraulico apresentacaoRelatorioFertilEletrico)
         {
             InitializeComponent();
             this.apresentacaoConfiguracaoFertilEletrico = apresentacaoConfiguracaoFertilEletrico;

@@ -57,16 +57,6 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
 
     #endregion
 
-    #region Construção
-
-    public ApresentacaoNavegacaoFertil2DEletrico()
-    {
-        InitializeComponent();
-        DataContext = this;
-    }
-
-    #endregion
-
     #region Layout
 
     private Grid ConteudoNavegacaoFertil;
@@ -149,7 +139,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             CbUncheckedIconForeground = Cor(0xFF43B6DB),
             ExpandDirection = ButtonExpandDirection.Right,
             IconForeground = Cor(0xFF9DFDFF),
-            [!ButtonExpanderBase.IsExpandedProperty] = new Binding("OpcoesExpandidas") { Source = this },
+            [!ButtonExpanderBase.IsExpandedProperty] = new Binding(nameof(MenuOpcoesFechar)) { Source = this, Mode = BindingMode.TwoWay },
             OpenLength = 440,
             Items =
             {
@@ -246,7 +236,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             CbBorderBrushChecked = Cor(0xFF76FD9E),
             CbBorderBrushUnchecked = Cor(0xFFE20613),
             CheckedBackground = Cor(0xFF323232),
-            [!CustomButton.CommandProperty] = new Binding("ComandoLigarDesligar"),
+            [!CustomButton.CommandProperty] = new Binding("ModeloApresentacao.ComandoLigarDesligar"),
             IconForegroundChecked = Cor(0xFF76FD9E),
             IconForegroundUnchecked = Cor(0xFFE20613),
             IconHeight = 88,
@@ -323,7 +313,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
         taxaVariadaOff = new StackPanel
         {
             Name = nameof(taxaVariadaOff),
-            [!Visual.IsVisibleProperty] = new Binding("TaxaVariadaDesligada") { Source = this },
+            [!Visual.IsVisibleProperty] = new Binding(nameof(FixaHabilitada)) { Source = this },
             Children = { BtDoseUm, BtDoseDois, BtDoseTres }
         };
 
@@ -366,7 +356,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
                             taxaVariadaOff,
                             new StackPanel
                             {
-                                [!Visual.IsVisibleProperty] = new Binding("TaxaVariadaLigada") { Source = this }
+                                [!Visual.IsVisibleProperty] = new Binding(nameof(VariadaHabilitada)) { Source = this }
                             }
                         }
                     }
@@ -396,14 +386,14 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             }
         };
 
-        var corTexto = RecursoEstatico("textForegroundConverter") as IValueConverter;
+        var corTexto = RecursoEstatico("TextForegroundConverter") as IValueConverter;
 
         botaoAbastecer = new VIconButton
         {
             Name = nameof(botaoAbastecer),
             Width = 90,
             Height = 90,
-            [!Button.CommandProperty] = new Binding("ComandoAbastecer"),
+            [!Button.CommandProperty] = new Binding("ModeloApresentacao.ComandoAbastecer"),
             [!InputElement.IsEnabledProperty] = new Binding("!ModeloApresentacao.AplicativoTrabalho.Status.Ligado"),
             VCornerRadius = new CornerRadius(100),
             VIconHeight = 28,
@@ -799,138 +789,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
     
 #region Manipulador de eventos
     
-    private void BotaoConfiguracao_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-            
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleConfiguracaoFerti2DEletricaName,
-                    ModuleConstants.ModulePaginaCentralConfiguracaoEletricoName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-        }
-        catch (Exception exception)
-        {
-            
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
-    private void  BotaoDados_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-            
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleDadosFerti2DEletricoName,
-                    ModuleConstants.ModuleDadosFerti2DEletricaPaginaCentralName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
-    private void BotaoOperacao_OnTapped(object? sender, TappedEventArgs e)
-    {
-        
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-
-            if (ModeloApresentacao.ModuloOperacaoMapa)
-            {
-               ModeloApresentacao.ModuloOperacaoMapa = false;
-               return;
-            }
-
-            ModeloApresentacao.MaquinaTomaDecisao.MontagemControlador
-                .MontagemControladorEmbarcado();
-
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleOperacaoFerti2DEletricoName,
-                    ModuleConstants.ModuleOperacaoFerti2DEletricaPaginaCentralName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-            
-        
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-        
-    }
-
-    private void PausarGravar_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.PausarTrabalho)
-            {
-                ModeloApresentacao.PausarTrabalho = true;
-            }
-            else ModeloApresentacao.PausarTrabalho = false;
-            
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
    
     
-    private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseUmOn = !DoseUmOn;
-
-        if (DoseUmOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem01;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseUm);
-                DoseDoisOn = false;
-                DoseTresOn = false;
-        }
-    }
-
-    private void  ComandoDoseDois_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseDoisOn = !DoseDoisOn;
-        if (DoseDoisOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem02;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseDois);
-            DoseUmOn = false;
-            DoseTresOn = false;
-        }
-    }
-
-    private void  ComandoDoseTres_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseTresOn = !DoseTresOn;
-        if (DoseTresOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem03;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseTres);
-            DoseUmOn = false;
-            DoseDoisOn = false;
-        }
-    }
-
-    private void ExibirOcultarMapaTaxaVariada(object? sender, RoutedEventArgs e)
-    {
-        
-        
-    }
-
 #endregion
 }

@@ -1,8 +1,10 @@
+using System;
 using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Converters;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoTaxaFixaAplicativo;
 
@@ -14,6 +16,15 @@ public partial class ApresentacaoTabelaDeDosesEletricoTaxaFixa : UserControl<Mod
     {
         InitializeComponent();
         AdicionarRecursos();
+    }
+
+    public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
+
+    protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+    {
+        base.OnAttachedToVisualTree(e);
+
+        ModeloApresentacao.GetParameters();
     }
 
     private void AdicionarRecursos()
