@@ -5,7 +5,6 @@ using Avalonia.Media;
 using System;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
-using Solribex.Maquina.Controladores.ModeloApresentacao.ArquivarConfiguracoes.Aplicativos.Fertil;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Calibrar

@@ -1,3 +1,4 @@
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Shapes;
 using Avalonia.Input;
@@ -9,9 +10,7 @@ using System.ComponentModel;
 using System.Linq;
 using Solribex.Apresentacao.Avalonia.BasicNotification;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Framework.Mensagens;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
-using Solribex.Mathematics.Model;
 using System.Collections.Specialized;
 using Avalonia.Controls.Notifications;
 using System.Diagnostics;

@@ -2,7 +2,6 @@ using Avalonia;
 using Avalonia.Layout;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Preview.Attributes;
-using Solribex.Framework.Infraestrutura.Desktop.Windows;
 using System;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
