@@ -256,7 +256,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseUm.IsChecked == false)
+            if (BtDoseUm.IsChecked == true)
             {
                 DoseUm = true;
                 DoseDois = false;
@@ -273,7 +273,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseDois_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseDois.IsChecked == false)
+            if (BtDoseDois.IsChecked == true)
             {
                 DoseUm = false;
                 DoseDois = true;
@@ -290,7 +290,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseTres_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseTres.IsChecked == false)
+            if (BtDoseTres.IsChecked == true)
             {
                 DoseUm = false;
                 DoseDois = false;

@@ -4,7 +4,6 @@ using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Converters;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoTaxaFixaAplicativo;
 

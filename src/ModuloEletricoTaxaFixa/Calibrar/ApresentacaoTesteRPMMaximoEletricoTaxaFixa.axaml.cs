@@ -51,9 +51,4 @@ public partial class ApresentacaoTesteRPMMaximoEletricoTaxaFixa :
         if (test == iniciarTest)
             ModeloApresentacao.ComandoIniciarTesteFertilTestRpm.Execute(null);
     }
-
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml) AvaloniaXamlLoader.Load(this);
-    }
 }

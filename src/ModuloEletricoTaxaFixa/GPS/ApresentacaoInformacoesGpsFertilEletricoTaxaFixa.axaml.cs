@@ -15,9 +15,4 @@ public partial class ApresentacaoInformacoesGpsFertilEletricoTaxaFixa : UserCont
     }
 
     public Action<Configuracao.Converters.OpcoesDeMenuTelas> ? ShowTelaConfiguracaoAction { get; set; }
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-            AvaloniaXamlLoader.Load(this);
-    }
 }

@@ -14,10 +14,4 @@ public partial class ApresentacaoListaDeAlarmesTaxaFixa :
     {
         InitializeComponent(true);
     }
-
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-            AvaloniaXamlLoader.Load(this);
-    }
 }

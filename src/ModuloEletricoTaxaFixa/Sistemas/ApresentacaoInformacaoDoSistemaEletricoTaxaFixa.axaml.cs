@@ -6,20 +6,12 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Modul
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Sistemas;
 
-public class ApresentacaoInformacaoDoSistemaEletricoTaxaFixa : UserControl<ModeloApresentacaoInformacaoDoSistemaEletricoTaxaFixa>
+public partial class ApresentacaoInformacaoDoSistemaEletricoTaxaFixa : UserControl<ModeloApresentacaoInformacaoDoSistemaEletricoTaxaFixa>
 {
     public Action<Configuracao.Converters.OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
 
     public ApresentacaoInformacaoDoSistemaEletricoTaxaFixa()
     {
         InitializeComponent(true);
-    }
-
-    public new void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
     }
 }

@@ -129,21 +129,25 @@ public sealed class AplicativoTrabalhoEletrico
     public StatusTrabalhoEletrico Status { get; }
 }
 
-/// <summary>The variable-rate switch: what the next command sent to the controller will apply.</summary>
+/// <summary>The variable-rate switch: fixed or variable rate, sent to the controller as it changes.</summary>
 public sealed class OpcoesTrabalhoEletrico : Reflexo
 {
-    private readonly ComandoFertil comando;
+    private readonly ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao;
 
-    public OpcoesTrabalhoEletrico(ComandoFertil comando)
+    public OpcoesTrabalhoEletrico(ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao)
     {
-        this.comando = comando;
-        Seguir(comando, (nameof(ComandoFertil.TaxaVariada), nameof(TaxaVariadaAtiva)));
+        this.modeloAplicacao = modeloAplicacao;
+        Seguir(modeloAplicacao.ComandoAtual!, (nameof(ComandoFertil.TaxaVariada), nameof(TaxaVariadaAtiva)));
     }
 
     public bool TaxaVariadaAtiva
     {
-        get => comando.TaxaVariada;
-        set => comando.TaxaVariada = value;
+        get => modeloAplicacao.ComandoAtual!.TaxaVariada;
+        set
+        {
+            modeloAplicacao.ComandoAtual!.TaxaVariada = value;
+            modeloAplicacao.ComandoAlterarComando.Execute(null);
+        }
     }
 }
 
@@ -159,7 +163,7 @@ public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
         var controlador = modeloAplicacao.Simulador;
         DadosTrabalho = new DadosTrabalhoEletrico(controlador);
         AplicativoTrabalho = new AplicativoTrabalhoEletrico(controlador.StatusControlador);
-        OpcoesTrabalho = new OpcoesTrabalhoEletrico(modeloAplicacao.ComandoAtual!);
+        OpcoesTrabalho = new OpcoesTrabalhoEletrico(modeloAplicacao);
         ComandoLigarDesligar = new Comando(() => modeloAplicacao.ComandoAlterarStatus.Execute(null));
         ComandoAbastecer = new Comando(() => controlador.Abastecer(1, controlador.Produto1.CapacidadeKg - controlador.Produto1.QuantidadeKg));
         controlador.StatusControlador.PropertyChanged += (_, e) =>
