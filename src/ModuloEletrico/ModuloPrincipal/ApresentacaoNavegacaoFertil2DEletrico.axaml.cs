@@ -256,7 +256,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseUm.IsChecked == true)
+            if (BtDoseUm.IsChecked == false)
             {
                 DoseUm = true;
                 DoseDois = false;
@@ -273,7 +273,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseDois_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseDois.IsChecked == true)
+            if (BtDoseDois.IsChecked == false)
             {
                 DoseUm = false;
                 DoseDois = true;
@@ -290,7 +290,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private void ComandoDoseTres_Tapped(object? sender, TappedEventArgs e)
         {
-            if (BtDoseTres.IsChecked == true)
+            if (BtDoseTres.IsChecked == false)
             {
                 DoseUm = false;
                 DoseDois = false;
