@@ -135,6 +135,10 @@ public class ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa : ModeloApresent
 
     public ICommand ComandoSalvar => comandoSalvar;
 
+    /// <summary>
+    /// Fills the choices, then reads the receiver's settings once the screen is up: only the baud rate is known
+    /// (9600) until antenna and port are chosen.
+    /// </summary>
     public void InicializarValores()
     {
         foreach (var antena in new[] { "Interna", "Externa" })
@@ -143,11 +147,12 @@ public class ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa : ModeloApresent
             ListaPortasSeriais.Add(p);
         foreach (var b in new[] { 4800, 9600, 19200, 38400, 57600, 115200 })
             ListaBaundrate.Add(b);
-        (tipoAntena, porta, baudrate) = (ListaTipoAntena[0], ListaPortasSeriais[0], 9600);
-        Salvo = (tipoAntena, porta, baudrate);
-        Notificar(nameof(TipoAntenaSelecionado));
-        Notificar(nameof(PortaSerialSelecionada));
-        Notificar(nameof(BaundrateSelecionado));
+        Avalonia.Threading.Dispatcher.UIThread.Post(() =>
+        {
+            baudrate = 9600;
+            Salvo = (tipoAntena, porta, baudrate);
+            Notificar(nameof(BaundrateSelecionado));
+        }, Avalonia.Threading.DispatcherPriority.ApplicationIdle);
     }
 
     private void Alterar<T>(ref T campo, T valor, [System.Runtime.CompilerServices.CallerMemberName] string? nome = null)
