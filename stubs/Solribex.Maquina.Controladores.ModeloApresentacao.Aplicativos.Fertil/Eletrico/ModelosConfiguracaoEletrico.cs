@@ -5,6 +5,7 @@ using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Utils;
+using Solribex.Mathematics.Model.Dimensions.Speed;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
@@ -113,7 +114,7 @@ public sealed class LeituraGpsEletrico : Reflexo
 
     public int Qualidade => status.Qualidade;
 
-    public float Velocidade => status.Velocidade;
+    public KilometrePerHour Velocidade => status.Velocidade;
 
     public float Heading => status.Heading;
 

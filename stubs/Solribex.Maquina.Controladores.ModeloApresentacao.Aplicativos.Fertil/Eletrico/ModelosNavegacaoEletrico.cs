@@ -6,6 +6,9 @@ using System.ComponentModel;
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
+using Solribex.Mathematics.Model.Dimensions.Area;
+using Solribex.Mathematics.Model.Dimensions.Speed;
+using Solribex.Mathematics.Model.Dimensions.Time;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
@@ -98,9 +101,9 @@ public sealed class DadosTrabalhoEletrico : Reflexo
         Seguir(controlador.Produto1, (nameof(ProdutoFertil.PercentualTanque), nameof(NivelTanque)));
     }
 
-    public TimeSpan TempoTrabalhado => controlador.Indicadores.TempoProdutivo;
+    public Second? TempoTrabalhado => controlador.Indicadores.TempoProdutivo;
 
-    public float AreaPercorrida => controlador.Indicadores.AreaTrabalhada;
+    public Hectare? AreaPercorrida => controlador.Indicadores.AreaTrabalhada;
 
     public float Rendimento => controlador.Indicadores.Rendimento;
 
@@ -117,7 +120,7 @@ public sealed class StatusTrabalhoEletrico : Reflexo
         Seguir(status, (nameof(StatusControlador.Velocidade), nameof(Velocidade)), (nameof(StatusControlador.Status), nameof(Ligado)));
     }
 
-    public float Velocidade => status.Velocidade;
+    public KilometrePerHour? Velocidade => status.Velocidade;
 
     public bool Ligado => status.Status;
 }
@@ -193,7 +196,7 @@ public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
     /// <summary>Fills product 1's tank to its capacity.</summary>
     public ICommand ComandoAbastecer { get; }
 
-    public bool velocidadeRodando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.StatusControlador.Velocidade > 0;
+    public bool velocidadeRodando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.StatusControlador.Velocidade.Value > 0;
 
     public bool gravando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.Trabalhando;
 

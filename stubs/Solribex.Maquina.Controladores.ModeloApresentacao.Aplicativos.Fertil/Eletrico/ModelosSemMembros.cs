@@ -12,11 +12,6 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo
 {
-    public class ModeloApresentacaoConfiguracaoDoReservatorio : ModeloApresentacaoBase
-    {
-        public ModeloApresentacaoConfiguracaoDoReservatorio(Navegador navegador) : base(navegador) { }
-    }
-
     public class ModeloApresentacaoEletrico : ModeloApresentacaoBase
     {
         public ModeloApresentacaoEletrico(Navegador navegador) : base(navegador) { }
