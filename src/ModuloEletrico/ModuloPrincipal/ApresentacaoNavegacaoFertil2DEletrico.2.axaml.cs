@@ -181,14 +181,14 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
                             new Thickness(0, 11, 34, 0), "areaSVG",
                             new Binding("ModeloApresentacao.DadosTrabalho.AreaPercorrida")
                             {
-                                Converter = ConvertersFertil.HactarConverter,
+                                Converter = Configuracao.Converters.ConvertersFertil.HactarConverter,
                                 Mode = BindingMode.OneWay
                             }),
                         Indicador("Rendimento", 68, new Thickness(12, 0, 0, 0), 44, new Thickness(23.5, 0, 0, 0),
                             new Thickness(0, 10.5, 33, 0), "hectareSVG",
                             new Binding("ModeloApresentacao.DadosTrabalho.Rendimento")
                             {
-                                Converter = ConvertersFertil.HactarPorHoraConverter,
+                                Converter = Configuracao.Converters.ConvertersFertil.HactarPorHoraConverter,
                                 Mode = BindingMode.OneWay
                             })
                     }
@@ -370,7 +370,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             ShowProgressText = false,
             [!RangeBase.ValueProperty] = new Binding("ModeloApresentacao.DadosTrabalho.NivelTanque")
             {
-                Converter = ConvertersFertil.FloatNullToStringConverter
+                Converter = Configuracao.Converters.ConvertersFertil.FloatNullToStringConverter
             }
         };
 

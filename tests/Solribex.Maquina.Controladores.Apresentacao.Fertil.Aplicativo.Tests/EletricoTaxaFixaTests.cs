@@ -1,0 +1,112 @@
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using Fertil.Host;
+using Microsoft.Extensions.DependencyInjection;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Inputs;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Calibrar;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.GPS;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Operacao;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Sistemas;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
+using Xunit;
+
+namespace Fertil.Tests;
+
+public class EletricoTaxaFixaTests
+{
+    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela)
+    {
+        var controlador = janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
+        controlador.PararRelogio();
+        return controlador;
+    }
+
+    private static List<string?> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
+
+    private static T Achar<T>(Control raiz, Func<T, bool> condicao) where T : Control =>
+        raiz.GetVisualDescendants().OfType<T>().First(condicao);
+
+    [AvaloniaFact]
+    public void TesteRpmMaximoRodaDepoisDoAvisoEMostraORpmAoVivo()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteRPMMaximoEletricoTaxaFixa>();
+        var controlador = Controlador(janela);
+
+        janela.Tocar(Achar<VTextButton>(tela, b => b.VText == "Iniciar Teste"));
+        Dispatcher.UIThread.RunJobs();
+        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Testar"));
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(controlador.TesteRpm.EmAndamento);
+
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Dispatcher.UIThread.RunJobs();
+        Assert.Contains(controlador.Sensores.RpmRealUm.ToString(), Textos(tela));
+        var parar = Achar<VTextButton>(tela, b => b.VText == "Parar Teste");
+        Assert.True(parar.IsEnabled);
+
+        janela.Tocar(parar);
+        Dispatcher.UIThread.RunJobs();
+        Assert.False(controlador.TesteRpm.EmAndamento);
+        Assert.False(parar.IsEnabled);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracoesGpsSalvamSoDepoisDeUmaMudanca()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa>();
+        var salvar = tela.Achar<VTextButton>("SaveButton");
+        Dispatcher.UIThread.RunJobs();
+        Assert.False(salvar.IsEffectivelyEnabled);
+
+        tela.GetVisualDescendants().OfType<VComboBox>().Last().SelectedItem = 115200;
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(salvar.IsEffectivelyEnabled);
+
+        janela.Tocar(salvar);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal(115200, tela.ModeloApresentacao.Salvo.Baudrate);
+        Assert.False(salvar.IsEffectivelyEnabled);
+    }
+
+    [AvaloniaFact]
+    public void InformacoesGpsMostramOStatusDoControlador()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoInformacoesGpsFertilEletricoTaxaFixa>();
+        var controlador = Controlador(janela);
+
+        controlador.StatusControlador.NumSatelites = 9;
+        controlador.StatusControlador.Heading = 271;
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.Contains("9", Textos(tela));
+        Assert.Contains("271", Textos(tela));
+    }
+
+    [AvaloniaFact]
+    public void OperacaoEscolheUmaDoseDeCadaVezEAbastece()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoOperacaoFertilEletricoTaxaFixa>();
+        var controlador = Controlador(janela);
+
+        janela.Tocar(tela.Achar<VToggleButton>("ButtonDose3"));
+        janela.Tocar(tela.Achar<VToggleButton>("ButtonDose2"));
+        Assert.Equal(controlador.Produto1.Dose2, controlador.Comando.DoseProduto1);
+        Assert.Equal([false, true, false], new[] { "ButtonDose1", "ButtonDose2", "ButtonDose3" }.Select(n => tela.Achar<VToggleButton>(n).IsChecked == true));
+
+        controlador.Produto1.QuantidadeKg = 100;
+        janela.Tocar(Achar<VTextButton>(tela, b => b.Command == tela.ModeloApresentacao.ComandoAbrirAbastecimento));
+        Assert.Equal(controlador.Produto1.CapacidadeKg, controlador.Produto1.QuantidadeKg);
+    }
+
+    [AvaloniaFact]
+    public void InformacaoDoSistemaMostraNumeroDeSerieEVersao()
+    {
+        var (_, tela) = Hospedagem.Mostrar<ApresentacaoInformacaoDoSistemaEletricoTaxaFixa>();
+
+        Assert.Contains("7232738557952", Textos(tela));
+        Assert.Contains("1.0.1", Textos(tela));
+    }
+}
