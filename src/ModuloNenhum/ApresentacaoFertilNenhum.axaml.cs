@@ -7,7 +7,7 @@ using Avalonia.Controls;
 using Solribex;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil;
-using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo;
+using Dados = Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloNenhum;
 
