@@ -8,6 +8,10 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
         ApresentacaoConfiguracaoFertilEletrico,
         ApresentacaoConfiguracaoFertilEletricoTaxaFixa,
         ApresentacaoOperacao,
-        ApresentacaoDados
+        ApresentacaoDados,
+        ApresentacaoOpcoesControlador,
+        ApresentacaoConfiguracao,
+        ApresentacaoTanque,
+        ApresentacaoConfigurarTanque
     }
 }

@@ -28,12 +28,12 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
 {
     private readonly ApresentacaoTesteCalibracaoHidraulico apresentacaoTesteCalibracaoHidraulico;
     private readonly ApresentacaoTesteVolumeHidraulico apresentacaoTesteVolumeHidraulico;
-    private readonly ApresentacaoConfiguracaoFertilMotorHidraulico apresentacaoConfiguracaoFertilMotorHidraulico;
+    private readonly Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorHidraulico;
 
-    private readonly ApresentacaoTesteRPMMaximoHidraulico apresentacaoTesteRPMMaximoHidraulico;
+    private readonly ApresentacaoTesteRPMMaximo apresentacaoTesteRPMMaximoHidraulico;
     private readonly ApresentacaoTabelaDeDosesHidraulico apresentacaoTabelaDeDosesHidraulico;
     private readonly
-        ApresentacaoListaDeAlarmesHidraulico apresentacaoListaDeAlarmesHidraulico;
+        TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmesHidraulico;
 
     private readonly
         ApresentacaoTrabalhoHidraulico apresentacaoTrabalhoHidraulico;
@@ -45,10 +45,10 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
 
     public ApresentacaoConfiguracaoFertilHidraulico(ApresentacaoTesteCalibracaoHidraulico apresentacaoTesteCalibracaoHidraulico
         , ApresentacaoTesteVolumeHidraulico apresentacaoTesteVolumeHidraulico
-        , ApresentacaoConfiguracaoFertilMotorHidraulico apresentacaoConfiguracaoFertilMotorHidraulico
-        , ApresentacaoTesteRPMMaximoHidraulico apresentacaoTesteRPMMaximoHidraulico
+        , Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorHidraulico
+        , ApresentacaoTesteRPMMaximo apresentacaoTesteRPMMaximoHidraulico
         , ApresentacaoTabelaDeDosesHidraulico apresentacaoTabelaDeDosesHidraulico
-        , ApresentacaoListaDeAlarmesHidraulico apresentacaoListaDeAlarmesHidraulico
+        , TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes apresentacaoListaDeAlarmesHidraulico
         , ApresentacaoConfiguracaoSecao apresentacaoConfiguracaoSecao
         , ApresentacaoTrabalhoHidraulico apresentacaoTrabalhoHidraulico
         , ApresentacaoConfiguracaoDeslocamentoAntenaGps apresentacaoConfiguracaoDeslocamentoAntenaGps
@@ -56,6 +56,7 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
         , ApresentacaoConfiguracaoGps apresentacaoConfiguracoesGps)
     {
         this.apresentacaoTrabalhoHidraulico = apresentacaoTrabalhoHidraulico;
+        this.apresentacaoTrabalhoHidraulico.ShowScreenAction = FuncaoNavegacaoScreen;
         this.apresentacaoTesteVolumeHidraulico = apresentacaoTesteVolumeHidraulico;
         this.apresentacaoTesteCalibracaoHidraulico = apresentacaoTesteCalibracaoHidraulico;
         this.apresentacaoConfiguracaoFertilMotorHidraulico = apresentacaoConfiguracaoFertilMotorHidraulico;

@@ -23,7 +23,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHi
 {
     public partial class
         ApresentacaoNavegacaoFertil2DHidraulico : UserControl<ModeloApresentacaoNavegacaoHidraulico,
-            Collection<Tuple<TypeOfCommand, ICommand>>, Avalonia.Void>, INotifyPropertyChanged
+            Collection<Tuple<TypeOfCommand, ICommand>>, Void>, INotifyPropertyChanged
     {
         private void ShowPopupAlarmeResumido(
             ApontamentoAlarmeResumidoAlterada<SensoresFertil> alarme)
@@ -145,6 +145,33 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHi
                 }
             });
         }
+
+        /// <summary>Set by the module frame: the screen this one asks for (configuration, tank, data).</summary>
+        public Action<TiposTelas>? ShowScreenAction { get; set; }
+
+        private void BotaoConfiguracao_OnTapped(object? sender, TappedEventArgs e) => ShowScreenAction?.Invoke(TiposTelas.ApresentacaoConfiguracao);
+
+        private void BotaoTanque_OnTapped(object? sender, TappedEventArgs e) => ShowScreenAction?.Invoke(TiposTelas.ApresentacaoTanque);
+
+        private void BotaoDados_OnTapped(object? sender, TappedEventArgs e) => ShowScreenAction?.Invoke(TiposTelas.ApresentacaoDados);
+
+        private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e) => ModeloApresentacao.ComandoSelecionarDose.Execute(1);
+
+        private void ComandoDoseDois_Tapped(object? sender, TappedEventArgs e) => ModeloApresentacao.ComandoSelecionarDose.Execute(2);
+
+        private void ComandoDoseTres_Tapped(object? sender, TappedEventArgs e) => ModeloApresentacao.ComandoSelecionarDose.Execute(3);
+
+        private void InformationFrame_Tapped_1(object? sender, TappedEventArgs e) => RestarCloseTimer();
+
+        private void InformationFrame_Tapped_2(object? sender, TappedEventArgs e) => RestarCloseTimer();
+
+        private void InformationFrame_Tapped_3(object? sender, TappedEventArgs e) => RestarCloseTimer();
+
+        private void InformationFrame_Tapped_4(object? sender, TappedEventArgs e) => RestarCloseTimer();
+
+        private void VIndicatorBarWithPercentage_Tapped_4(object? sender, TappedEventArgs e) => RestarCloseTimer();
+
+        private void VIndicatorBarWithDynamicColor_Tapped_5(object? sender, TappedEventArgs e) => RestarCloseTimer();
 
         private void MenuVistaExpander_OnExpanded(object? sender, EventArgs e)
         {

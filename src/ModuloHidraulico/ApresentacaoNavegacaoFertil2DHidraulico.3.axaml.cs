@@ -18,20 +18,8 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Utils
 // ReSharper disable PossibleNullReferenceException
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico;
 
-public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<ModeloApresentacaoNavegacaoHidraulico, Collection<Tuple<TypeOfCommand, ICommand>>, EmptyCommands>, INotifyPropertyChanged
+public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<ModeloApresentacaoNavegacaoHidraulico, Collection<Tuple<TypeOfCommand, ICommand>>, Void>, INotifyPropertyChanged
 {
-    public void ButtonSecao_OnClick(object sender, RoutedEventArgs e)
-    {
-        if (sender is VStatusButton button)
-        {
-            if (button.DependencyProvider.TryGetDependency<Button>(out var parent))
-            {
-                NavigationButtonAttachedProperties.SetIsActivated(parent, button.VIsChecked);
-                this.Model.AtualizarBotoesSecao((TypeOfCommand)Enum.Parse(typeof(TypeOfCommand), button.VText));
-            }
-        }
-    }
-
     private static FuncTemplate<Panel?> CriarPainelSecoes() =>
         new(() => new StackPanel
         {

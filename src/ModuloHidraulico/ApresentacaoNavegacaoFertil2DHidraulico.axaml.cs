@@ -22,7 +22,6 @@ using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Avalonia.Threading;
 using Solribex.Apresentacao.Avalonia.BasicNotification;
-using Solribex.Apresentacao.Functions;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.Models;
@@ -38,8 +37,6 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Resources;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Utils;
 using Solribex.Maquina.Mensagens.ModuloOperacao.ApontamentosAlarme.Dados;
-using Solribex.Mapa.Mensagens.Configuracoes;
-using Solribex.Mapa.Mensagens.DadosMapaOffline.Patch;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico;
 

@@ -9,9 +9,9 @@ using Solribex.Apresentacao.Avalonia.BasicNotification;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Alarmes;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.ModuloPrincipal;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Operacao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dados;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarmeResumido;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Sensores;
@@ -31,10 +31,10 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
   private readonly ApresentacaoNavegacaoFertil2DHidraulico
     apresentacaoNavegacaoFertil2DHidraulico;
 
-  private readonly ApresentacaoOperacaoFertilHidraulico
+  private readonly ApresentacaoTrabalhoHidraulico
     apresentacaoOperacaoFertilHidraulico;
 
-  private readonly ApresentacaoMapaHidraulico
+  private readonly ApresentacaoRelatorioHidraulico
     apresentacaMapaFertilHidraulico;
 
   private readonly ApresentacaoConfiguracaoDoReservatorioHidraulico
@@ -54,9 +54,9 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
       apresentacaoConfiguracaoFertilHidraulico,
     ApresentacaoNavegacaoFertil2DHidraulico
       apresentacaoNavegacaoFertil2DHidraulico,
-    ApresentacaoOperacaoFertilHidraulico
+    ApresentacaoTrabalhoHidraulico
       apresentacaoOperacaoFertilHidraulico,
-    ApresentacaoMapaHidraulico
+    ApresentacaoRelatorioHidraulico
       apresentacaMapaFertilHidraulico, ApresentacaoConfiguracaoDoReservatorioHidraulico
       apresentacaoConfiguracaoDoReservatorioHidraulico)
     : base()

@@ -5,6 +5,7 @@ using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
+using Avalonia.Data.Converters;
 using Avalonia.Input;
 using Avalonia.Media.Immutable;
 using Avalonia.Media.Imaging;
@@ -14,7 +15,6 @@ using Solribex.Apresentacao.Avalonia.ProgressBars;
 using Solribex.Apresentacao.Graficos.Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Avn;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Mathematics.Model.Dimensions.PlaneAngle;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
@@ -23,7 +23,6 @@ using Solribex.Maquina.Controladores.Mensagens.Fertil;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil;
 using Solribex.Presentation.Controls.Media;
 using Solribex.Presentation.Mapping;
-using Solribex.Utilities.Extensions;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Frames;
 using Avalonia.Media;
@@ -33,10 +32,9 @@ using Solribex.Apresentacao.Avalonia.Structs;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens;
 using Solribex.Mathematics.Model.Geographic;
 
-namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.ModuloPrincipal;
+namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico;
 
-public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<ModeloApresentacaoNavegacaoHidraulico, Void, Void>,
-    INotifyPropertyChanged
+public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyChanged
 {
     private const string EnderecoLayout =
         "avares://Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo/ModuloHidraulico/ModuloPrincipal/ApresentacaoNavegacaoFertil2DHidraulico.axaml";
@@ -57,11 +55,9 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
     internal VIndicatorBarWithDynamicColor IndicadorBar2;
     internal ButtonContentExpander MenuVistaExpander;
     internal ItemsControl ListaSecoe;
-
-    public ApresentacaoNavegacaoFertil2DHidraulico()
-    {
-        InitializeComponent();
-    }
+    internal Carousel Paginas;
+    internal Solribex.Apresentacao.Avalonia.Expanders.VExpander Panel1;
+    internal Solribex.Apresentacao.Avalonia.Expanders.VExpander Panel2;
 
     private void InitializeComponent()
     {
@@ -139,12 +135,13 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
             0xB2000000,
             "IconOpcoesAberto",
             "IconOpcoesFechado",
-            VinculoAncestral("ExpanderSuperiorAberto", TreeType.Visual),
+            VinculoAncestral("ExibirMenuSupEsquerdo", TreeType.Visual),
             CriarPainelBotoes(
                 VerticalAlignment.Center,
                 CriarBotaoMenu("IconConfiguracao", 80, BotaoConfiguracao_OnTapped),
                 CriarBotaoMenu("IconTanque", 50, BotaoTanque_OnTapped),
-                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped)));
+                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped),
+                CriarBotaoMenu("IconOperacao", 50, SairAplicacao_Clicked)));
         painelOpcoes.Children.Add(ExpanderSupEsquerdo);
         barra.Children.Add(painelOpcoes);
 
@@ -285,6 +282,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         };
         powerButton.Bind(CustomButton.CommandProperty, Vinculo("ComandoLigar"));
         powerButton.Bind(CustomButton.IsCheckedProperty, Vinculo("ModeloAplicacao.Ligado"));
+        powerButton.Tapped += BotaoPowerTapped;
         painel.Children.Add(powerButton);
 
         return painel;
@@ -447,7 +445,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
             0x000000B2,
             "IconeVistaAberto",
             "IconVistaFechada",
-            VinculoAncestral("MenuVistaAberto", TreeType.Logical, BindingMode.TwoWay),
+            VinculoAncestral("ExibirMenuVista", TreeType.Logical, BindingMode.TwoWay),
             CriarPainelBotoes(
                 VerticalAlignment.Bottom,
                 CriarBotaoMenu("IconPerspectiva", 50, Perspectiva_Tapped),
@@ -629,4 +627,78 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
                 Tree = arvore
             }
         };
+
+    // The icons' art is missing: each is a plain shape of its meaning.
+    private static Geometry CriarIconDados() => StreamGeometry.Parse("M2,20 H6 V10 H2 Z M9,20 H13 V4 H9 Z M16,20 H20 V13 H16 Z");
+    private static Geometry CriarIconPower() => StreamGeometry.Parse("M11,2 H13 V12 H11 Z M6,5 A8,8 0 1 0 18,5 L16.5,6.5 A6,6 0 1 1 7.5,6.5 Z");
+    private static Geometry CriarIconeVistaAberto() => StreamGeometry.Parse("M0,10 Q10,0 20,10 Q10,20 0,10 Z");
+    private static Geometry CriarIconVistaFechada() => StreamGeometry.Parse("M0,10 Q10,20 20,10 L18,9 Q10,16 2,9 Z");
+    private static Geometry CriarIconZoomIn() => StreamGeometry.Parse("M9,4 H11 V9 H16 V11 H11 V16 H9 V11 H4 V9 H9 Z");
+    private static Geometry CriarIconZoomOut() => StreamGeometry.Parse("M4,9 H16 V11 H4 Z");
+    private static Geometry CriarIconPerspectiva() => StreamGeometry.Parse("M6,4 H14 L20,16 H0 Z");
+    private static Geometry CriarIconOpcoesFechado() => StreamGeometry.Parse("M2,4 H18 V6 H2 Z M2,9 H18 V11 H2 Z M2,14 H18 V16 H2 Z");
+    private static Geometry CriarIconOpcoesAberto() => StreamGeometry.Parse("M3,5 L5,3 L10,8 L15,3 L17,5 L12,10 L17,15 L15,17 L10,12 L5,17 L3,15 L8,10 Z");
+    private static Geometry CriarIconConfiguracao() => StreamGeometry.Parse("M8,0 H12 V4 H8 Z M8,16 H12 V20 H8 Z M0,8 H4 V12 H0 Z M16,8 H20 V12 H16 Z M4,10 A6,6 0 1 0 16,10 A6,6 0 1 0 4,10 Z");
+    private static Geometry CriarIconOperacao() => StreamGeometry.Parse("M8,4 L2,10 L8,16 V12 H18 V8 H8 Z");
+    private static Geometry CriarIconTanque() => StreamGeometry.Parse("M4,2 H16 V18 H4 Z");
+    private static Geometry CriarIconDose() => StreamGeometry.Parse("M10,0 L16,10 A6,6 0 1 1 4,10 Z");
+    private static Geometry CriarIconCorte() => StreamGeometry.Parse("M1,3 L3,1 L19,17 L17,19 Z M17,1 L19,3 L3,19 L1,17 Z");
+
+    /// <summary>Margin of a section button: none before the first and after the last.</summary>
+    private static IMultiValueConverter CriarItemMarginConverter() =>
+        new FuncMultiValueConverter<object?, Thickness>(valores =>
+        {
+            var lista = valores.ToList();
+            var itens = (lista.ElementAtOrDefault(1) as System.Collections.IEnumerable)?.Cast<object>().ToList() ?? [];
+            var i = itens.IndexOf(lista[0]!);
+            return new Thickness(i <= 0 ? 0 : 4, 0, i == itens.Count - 1 ? 0 : 4, 0);
+        });
+
+    private static Panel CriarPainelListaSecoes() =>
+        new StackPanel { Background = Brushes.Transparent, Orientation = Orientation.Horizontal };
+
+    /// <summary>A section: green while it applies, red while it is off; a tap toggles it.</summary>
+    private Control CriarItemListaSecoes()
+    {
+        var grade = new Grid();
+        grade.Bind(Layoutable.MarginProperty, new MultiBinding
+        {
+            Converter = (IMultiValueConverter)this.FindResource("ItemMarginConverter")!,
+            Bindings =
+            {
+                new Binding(),
+                new Binding("ItemsSource") { RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(ItemsControl) } }
+            }
+        });
+        grade.Children.Add(CriarFundoSecao(0xFFFF575D, 0xFFE20613, "!Ativo"));
+        grade.Children.Add(CriarFundoSecao(0xB2040404, 0xFF76FD9E, "Ativo"));
+        grade.Children.Add(CriarNumeroSecao(FontWeight.Black, 0xFF76FD9E, "Ativo"));
+        grade.Children.Add(CriarNumeroSecao(FontWeight.Medium, 0xFF000000, "!Ativo"));
+        var secao = new Border { Name = "NumSecoe", Background = Brushes.Transparent, Child = grade };
+        secao.Tapped += NumSecoe_OnTapped;
+        return secao;
+    }
+
+    private static Border CriarFundoSecao(uint fundo, uint borda, string visivel)
+    {
+        var moldura = new Border
+        {
+            Width = 72, Height = 60, CornerRadius = new CornerRadius(8),
+            Background = Pincel(fundo), BorderBrush = Pincel(borda), BorderThickness = new Thickness(2)
+        };
+        moldura.Bind(IsVisibleProperty, new Binding(visivel));
+        return moldura;
+    }
+
+    private static Label CriarNumeroSecao(FontWeight peso, uint cor, string visivel)
+    {
+        var numero = new Label
+        {
+            FontSize = 28, FontWeight = peso, Foreground = Pincel(cor),
+            HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center
+        };
+        numero.Bind(ContentProperty, new Binding("NumeroSecao"));
+        numero.Bind(IsVisibleProperty, new Binding(visivel));
+        return numero;
+    }
 }

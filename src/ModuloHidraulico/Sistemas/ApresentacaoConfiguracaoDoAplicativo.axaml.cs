@@ -9,7 +9,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Modul
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas;
 
-public class ApresentacaoConfiguracaoDoAplicativo : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoConfiguracaoDoAplicativoHidraulico, Void, Void>
+public partial class ApresentacaoConfiguracaoDoAplicativo : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoConfiguracaoDoAplicativoHidraulico, Void, Void>
 {
     public ApresentacaoConfiguracaoDoAplicativo()
     {
@@ -17,12 +17,4 @@ public class ApresentacaoConfiguracaoDoAplicativo : Solribex.Apresentacao.Avalon
     }
     
     public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
-    
-    public void InitializeComponent(bool loadXaml = true)
-    {
-        if (loadXaml)
-        {
-            AvaloniaXamlLoader.Load(this);
-        }
-    }
 }

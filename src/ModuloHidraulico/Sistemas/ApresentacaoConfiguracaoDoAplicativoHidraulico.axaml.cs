@@ -1,5 +1,4 @@
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas {
-    using System;
     using Solribex.Apresentacao.Avalonia.Inputs;
     using Avalonia.Controls;
     using System.Diagnostics.CodeAnalysis;

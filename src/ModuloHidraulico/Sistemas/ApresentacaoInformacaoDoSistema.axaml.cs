@@ -1,7 +1,6 @@
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Security;
-using Solribex.Fertil.Apresentacao.Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 

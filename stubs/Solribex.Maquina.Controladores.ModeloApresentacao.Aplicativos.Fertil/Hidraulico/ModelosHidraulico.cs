@@ -11,6 +11,7 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Alarmes;
+using Solribex.Mathematics.Model.Dimensions.Time;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
@@ -357,11 +358,11 @@ public sealed class ResumoTrabalhoHidraulico : VistaControlador
         Seguir(indicadores);
     }
 
-    public DateTime HorasTrabalhadas => DateTime.MinValue + indicadores.TempoProdutivo;
+    public DateTime HorasTrabalhadas => DateTime.MinValue.AddSeconds(indicadores.TempoProdutivo.Value);
 
-    public DateTime TempoTranslado => DateTime.MinValue + indicadores.Translado;
+    public DateTime TempoTranslado => DateTime.MinValue.AddSeconds(indicadores.Translado.Value);
 
-    public DateTime TempoParado => DateTime.MinValue + indicadores.TempoParado;
+    public DateTime TempoParado => DateTime.MinValue.AddSeconds(indicadores.TempoParado.Value);
 
     public float Rendimento => indicadores.Rendimento;
 }
@@ -388,15 +389,15 @@ public class ModeloApresentacaoRelatorioHidraulico : ModeloApresentacaoBase
 
     public string PorcentagemParado => Porcentagem(modelo.Indicadores.TempoParado);
 
-    public string AreaAplicada => modelo.Indicadores.AreaTrabalhada.ToString("F2", CultureInfo.CurrentCulture);
+    public string AreaAplicada => modelo.Indicadores.AreaTrabalhada.Value.ToString("F2", CultureInfo.CurrentCulture);
 
     public string QuantidadeAbastecimento => ParametrosAplicativoSpreader.De(modelo.Simulador).Abastecimentos.ToString(CultureInfo.CurrentCulture);
 
-    private string Porcentagem(TimeSpan parte)
+    private string Porcentagem(Second parte)
     {
         var i = modelo.Indicadores;
-        var total = i.TempoProdutivo + i.Translado + i.TempoParado;
-        return (total > TimeSpan.Zero ? parte / total * 100 : 0).ToString("F0", CultureInfo.CurrentCulture) + "%";
+        var total = i.TempoProdutivo.Value + i.Translado.Value + i.TempoParado.Value;
+        return (total > 0 ? parte.Value / total * 100 : 0).ToString("F0", CultureInfo.CurrentCulture) + "%";
     }
 }
 
@@ -418,7 +419,7 @@ public sealed class GpsHidraulico : VistaControlador
 
     public int Qualidade => status.Qualidade;
 
-    public float Velocidade => status.Velocidade;
+    public float Velocidade => status.Velocidade.Value;
 
     public float Heading => status.Heading;
 
@@ -537,10 +538,6 @@ public class ModeloApresentacaoConfiguracaoDoAplicativoHidraulico : ModeloAprese
 }
 
 // ---- screens with nothing bound ----
-
-public class ModeloApresentacaoConfiguracaoCalibracaoHidraulico(Navegador navegador) : ModeloApresentacaoBase(navegador);
-
-public class ModeloApresentacaoConfiguracaoVerificarOProdutoHidraulico(Navegador navegador) : ModeloApresentacaoBase(navegador);
 
 public class ModeloApresentacaoTabelaDeDosesHidraulico(Navegador navegador) : ModeloApresentacaoBase(navegador);
 
