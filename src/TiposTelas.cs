@@ -10,6 +10,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
         ApresentacaoOperacao,
         ApresentacaoDados,
         ApresentacaoOpcoesControlador,
-        ApresentacaoConfiguracao
+        ApresentacaoConfiguracao,
+        ApresentacaoTanque,
+        ApresentacaoConfigurarTanque
     }
 }
