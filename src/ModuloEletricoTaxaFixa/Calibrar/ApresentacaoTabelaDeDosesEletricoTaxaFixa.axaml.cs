@@ -1,3 +1,4 @@
+using System;
 using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
@@ -14,6 +15,15 @@ public partial class ApresentacaoTabelaDeDosesEletricoTaxaFixa : UserControl<Mod
     {
         InitializeComponent();
         AdicionarRecursos();
+    }
+
+    public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
+
+    protected override void OnAttachedToVisualTree(Avalonia.VisualTreeAttachmentEventArgs e)
+    {
+        base.OnAttachedToVisualTree(e);
+
+        ModeloApresentacao.GetParameters();
     }
 
     private void AdicionarRecursos()
