@@ -95,12 +95,14 @@ public class ConfiguracoesTests
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDaCapacidadeReservatorio>();
         var caixas = tela.GetLogicalDescendants().OfType<FloatNumericNullTextBox>().ToList();
         Digitar(caixas[2], "2000");
+        tela.GetVisualDescendants().OfType<TextBox>().Last(t => t.Classes.Contains("InputProduto")).Text = "Ureia";
         janela.Tocar(Botao<VButton>(tela, "Salvar"));
 
         Assert.Equal(2000, Controlador(janela).Produtos[1].CapacidadeKg);
+        Assert.Equal("Ureia", Controlador(janela).Produtos[2].Nome);
         Assert.True(Mostra(tela, "Salvo!"));
-        var tanque = new ApresentacaoConfiguracaoTanque();
-        Assert.Equal(2000, tanque.ModeloApresentacao.Tanque2.CapacidadeTotal);
+        var tanque = new ApresentacaoConfiguracaoTanque().ModeloApresentacao;
+        Assert.Equal((2000f, "Ureia"), (tanque.Tanque2.CapacidadeTotal, tanque.Tanque3.NomeProduto));
     }
 
     [AvaloniaFact]

@@ -13,7 +13,7 @@ public class ComandoConfigurarCapacidadeDoReservatorio
 
     public void Executar()
     {
-        var capacidades = modelo.Capacidades;
+        var (nomes, capacidades) = (modelo.Nomes, modelo.Capacidades);
         var alarmes = modelo.Alarmes;
         for (var i = 0; i < capacidades.Length; i++)
         {
@@ -24,8 +24,8 @@ public class ComandoConfigurarCapacidadeDoReservatorio
         }
         for (var i = 0; i < capacidades.Length; i++)
         {
-            if (!string.IsNullOrWhiteSpace(modelo.Nomes[i]))
-                modelo.Controlador.Produtos[i].Nome = modelo.Nomes[i];
+            if (!string.IsNullOrWhiteSpace(nomes[i]))
+                modelo.Controlador.Produtos[i].Nome = nomes[i];
             modelo.Controlador.ConfigurarTanque(i + 1, capacidades[i]!.Value, alarmes[i]!.Value);
         }
     }

@@ -1,6 +1,7 @@
 // Stand-in for the presentation model of the reservoir-capacity screen of products 1 to 3: each product's
-// name, tank capacity and alarm level (kg). Salvar is possible once every capacity and alarm is filled in, no alarm above its capacity; it
-// sends them to the controller and shows the screen's "saved" popup. Cancelar drops the edits and goes back.
+// name, tank capacity and alarm level (kg). Salvar is possible once every capacity and alarm is filled in, no
+// alarm above its capacity; it sends them to the controller and shows the screen's "saved" popup. Cancelar
+// drops the edits and goes back. A capacity, alarm or name changed elsewhere shows at once.
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Commands;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
@@ -19,6 +20,8 @@ public class ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio : ModeloApre
         Controlador = controlador;
         FormatarSalvar = new Comando(Salvar, () => PodeSalvar);
         FormatarCancelar = new Comando(Cancelar);
+        foreach (var produto in controlador.Produtos)
+            produto.PropertyChanged += AoMudarProduto;
         Ler();
     }
 
@@ -62,6 +65,18 @@ public class ModeloApresentacaoConfiguracaoCapacidadeDoReservatorio : ModeloApre
         (CapacidadeTanque1STR, CapacidadeTanque2STR, CapacidadeTanque3STR) = (p[0].Nome, p[1].Nome, p[2].Nome);
         (CapacidadeTanque1, CapacidadeTanque2, CapacidadeTanque3) = (p[0].CapacidadeKg, p[1].CapacidadeKg, p[2].CapacidadeKg);
         (AlarmesTanque1, AlarmesTanque2, AlarmesTanque3) = (p[0].NivelAlarmeKg, p[1].NivelAlarmeKg, p[2].NivelAlarmeKg);
+    }
+
+    private void AoMudarProduto(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName is nameof(ProdutoFertil.Nome) or nameof(ProdutoFertil.CapacidadeKg) or nameof(ProdutoFertil.NivelAlarmeKg))
+            Ler();
+    }
+
+    public override void Dispose()
+    {
+        foreach (var produto in Controlador.Produtos)
+            produto.PropertyChanged -= AoMudarProduto;
     }
 
     private void Salvar()

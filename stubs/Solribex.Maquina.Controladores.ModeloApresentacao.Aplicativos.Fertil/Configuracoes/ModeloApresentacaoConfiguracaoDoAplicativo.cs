@@ -1,7 +1,8 @@
 // Stand-in for the application-settings presentation model (Configuracoes): shows the control type (fixed or
 // variable rate), the motor count and the working width (the sections' widths added up); edits the
 // calibration test's revolutions and RPM, product 1's name and the theoretical work speed (the speed the
-// controller simulates); Salvar sends them to the controller and shows the screen's "saved" popup.
+// controller simulates); Salvar sends them to the controller and shows the screen's "saved" popup. A product
+// name changed elsewhere shows at once.
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
@@ -24,7 +25,16 @@ public class ModeloApresentacaoConfiguracaoDoAplicativo : ModeloApresentacaoBase
         rpmTesteMotor = controlador.Calibracao.RpmCalibracao;
         nomeProduto = controlador.Produto1.Nome;
         velocidadeTeoricaTrabalho = controlador.Sensores.VelocidadeSimulada ?? 0;
+        controlador.Produto1.PropertyChanged += AoMudarProduto;
     }
+
+    private void AoMudarProduto(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName == nameof(ProdutoFertil.Nome))
+            NomeProduto = controlador.Produto1.Nome;
+    }
+
+    public override void Dispose() => controlador.Produto1.PropertyChanged -= AoMudarProduto;
 
     public string TipoControle => controlador.Comando.TaxaVariada ? "Taxa Variada" : "Taxa Fixa";
 

@@ -1,7 +1,7 @@
 // Stand-in for the tank screen's presentation model: the three product tanks as the controller reports them.
 // Tapping a tank ("1" to "3") toggles it and unselects the others; Abastecer adds the amount typed for the
-// selected tank to its quantity in the controller (which fills it no further than its capacity) and shows
-// the new level; Voltar goes back.
+// selected tank to its quantity in the controller (which fills it no further than its capacity) and shows the
+// new level; Voltar goes back.
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
