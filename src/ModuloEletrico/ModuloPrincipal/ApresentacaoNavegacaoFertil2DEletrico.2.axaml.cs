@@ -19,24 +19,12 @@ using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.ToggleSwitches;
 using Solribex.Apresentacao.Graficos.Avalonia;
-using Solribex.Core.Infraestrutura.ObjetoValor;
-using Solribex.CrossCutting.Data;
-using Solribex.Framework.Class;
-using Solribex.Framework.Class.Mensagens;
-using Solribex.Framework.Interface;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Apresentacao;
-using Solribex.Maquina.Apresentacao.Mensagens;
-using Solribex.Maquina.Cadastro.Base.ObjetoValor;
-using Solribex.Maquina.Cadastro.Base.ObjetoValor.Enumerador;
 using Solribex.Maquina.Controladores.ModeloApresentacao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
-using Solribex.Maquina.Controladores.Mensagens.Enumeradores;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Mensagens.EnumeradoresAplicativo;
-using Solribex.Mathematics.Infraestrutura;
-using Solribex.Maquina.Controladores.Mensagens.EventosAplicativo;
-using Solribex.Drawing;
 using Path = Avalonia.Controls.Shapes.Path;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ModuloPrincipal;
@@ -54,16 +42,6 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
     public bool DoseDoisOn { get => _doseDoisOn; set { _doseDoisOn = value; OnPropertyChanged();}}
     public bool DoseTresOn { get => _doseTresOn; set { _doseTresOn = value; OnPropertyChanged();}}
 
-
-    #endregion
-
-    #region Construção
-
-    public ApresentacaoNavegacaoFertil2DEletrico()
-    {
-        InitializeComponent();
-        DataContext = this;
-    }
 
     #endregion
 
@@ -149,7 +127,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             CbUncheckedIconForeground = Cor(0xFF43B6DB),
             ExpandDirection = ButtonExpandDirection.Right,
             IconForeground = Cor(0xFF9DFDFF),
-            [!ButtonExpanderBase.IsExpandedProperty] = new Binding("OpcoesExpandidas") { Source = this },
+            [!ButtonExpanderBase.IsExpandedProperty] = new Binding(nameof(MenuOpcoesFechar)) { Source = this, Mode = BindingMode.TwoWay },
             OpenLength = 440,
             Items =
             {
@@ -203,14 +181,14 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
                             new Thickness(0, 11, 34, 0), "areaSVG",
                             new Binding("ModeloApresentacao.DadosTrabalho.AreaPercorrida")
                             {
-                                Converter = ConvertersFertil.HactarConverter,
+                                Converter = Configuracao.Converters.ConvertersFertil.HactarConverter,
                                 Mode = BindingMode.OneWay
                             }),
                         Indicador("Rendimento", 68, new Thickness(12, 0, 0, 0), 44, new Thickness(23.5, 0, 0, 0),
                             new Thickness(0, 10.5, 33, 0), "hectareSVG",
                             new Binding("ModeloApresentacao.DadosTrabalho.Rendimento")
                             {
-                                Converter = ConvertersFertil.HactarPorHoraConverter,
+                                Converter = Configuracao.Converters.ConvertersFertil.HactarPorHoraConverter,
                                 Mode = BindingMode.OneWay
                             })
                     }
@@ -246,7 +224,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             CbBorderBrushChecked = Cor(0xFF76FD9E),
             CbBorderBrushUnchecked = Cor(0xFFE20613),
             CheckedBackground = Cor(0xFF323232),
-            [!CustomButton.CommandProperty] = new Binding("ComandoLigarDesligar"),
+            [!CustomButton.CommandProperty] = new Binding("ModeloApresentacao.ComandoLigarDesligar"),
             IconForegroundChecked = Cor(0xFF76FD9E),
             IconForegroundUnchecked = Cor(0xFFE20613),
             IconHeight = 88,
@@ -323,7 +301,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
         taxaVariadaOff = new StackPanel
         {
             Name = nameof(taxaVariadaOff),
-            [!Visual.IsVisibleProperty] = new Binding("TaxaVariadaDesligada") { Source = this },
+            [!Visual.IsVisibleProperty] = new Binding(nameof(FixaHabilitada)) { Source = this },
             Children = { BtDoseUm, BtDoseDois, BtDoseTres }
         };
 
@@ -366,7 +344,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
                             taxaVariadaOff,
                             new StackPanel
                             {
-                                [!Visual.IsVisibleProperty] = new Binding("TaxaVariadaLigada") { Source = this }
+                                [!Visual.IsVisibleProperty] = new Binding(nameof(VariadaHabilitada)) { Source = this }
                             }
                         }
                     }
@@ -392,18 +370,18 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             ShowProgressText = false,
             [!RangeBase.ValueProperty] = new Binding("ModeloApresentacao.DadosTrabalho.NivelTanque")
             {
-                Converter = ConvertersFertil.FloatNullToStringConverter
+                Converter = Configuracao.Converters.ConvertersFertil.FloatNullToStringConverter
             }
         };
 
-        var corTexto = RecursoEstatico("textForegroundConverter") as IValueConverter;
+        var corTexto = RecursoEstatico("TextForegroundConverter") as IValueConverter;
 
         botaoAbastecer = new VIconButton
         {
             Name = nameof(botaoAbastecer),
             Width = 90,
             Height = 90,
-            [!Button.CommandProperty] = new Binding("ComandoAbastecer"),
+            [!Button.CommandProperty] = new Binding("ModeloApresentacao.ComandoAbastecer"),
             [!InputElement.IsEnabledProperty] = new Binding("!ModeloApresentacao.AplicativoTrabalho.Status.Ligado"),
             VCornerRadius = new CornerRadius(100),
             VIconHeight = 28,
@@ -799,138 +777,7 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
     
 #region Manipulador de eventos
     
-    private void BotaoConfiguracao_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-            
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleConfiguracaoFerti2DEletricaName,
-                    ModuleConstants.ModulePaginaCentralConfiguracaoEletricoName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-        }
-        catch (Exception exception)
-        {
-            
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
-    private void  BotaoDados_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-            
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleDadosFerti2DEletricoName,
-                    ModuleConstants.ModuleDadosFerti2DEletricaPaginaCentralName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
-    private void BotaoOperacao_OnTapped(object? sender, TappedEventArgs e)
-    {
-        
-        try
-        {
-            if (!ModeloApresentacao.IsConfigurada)
-                return;
-
-            if (ModeloApresentacao.ModuloOperacaoMapa)
-            {
-               ModeloApresentacao.ModuloOperacaoMapa = false;
-               return;
-            }
-
-            ModeloApresentacao.MaquinaTomaDecisao.MontagemControlador
-                .MontagemControladorEmbarcado();
-
-            App.ControladorApresentacaoAplicativo.NavegacaoServico
-                .NavegarPara(new NavegarParaEventArgs(
-                    ModuleConstants.ModuleOperacaoFerti2DEletricoName,
-                    ModuleConstants.ModuleOperacaoFerti2DEletricaPaginaCentralName, typeof(ApresentacaoDominioEmbarcado),
-                    new object()));
-            
-        
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-        
-    }
-
-    private void PausarGravar_OnTapped(object? sender, TappedEventArgs e)
-    {
-        try
-        {
-            if (!ModeloApresentacao.PausarTrabalho)
-            {
-                ModeloApresentacao.PausarTrabalho = true;
-            }
-            else ModeloApresentacao.PausarTrabalho = false;
-            
-        }
-        catch (Exception exception)
-        {
-            Server.ExibirViewModalAsync(new ExcecaoTratadaRequest( exception));
-        }
-    }
-
    
     
-    private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseUmOn = !DoseUmOn;
-
-        if (DoseUmOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem01;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseUm);
-                DoseDoisOn = false;
-                DoseTresOn = false;
-        }
-    }
-
-    private void  ComandoDoseDois_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseDoisOn = !DoseDoisOn;
-        if (DoseDoisOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem02;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseDois);
-            DoseUmOn = false;
-            DoseTresOn = false;
-        }
-    }
-
-    private void  ComandoDoseTres_Tapped(object? sender, TappedEventArgs e)
-    {
-        DoseTresOn = !DoseTresOn;
-        if (DoseTresOn)
-        {
-            ModeloApresentacao.CurvaAdotada = DoseAdotada.Dosagem03;
-            ModeloApresentacao.AplicativoTrabalho.Comando.ExecutarComando(Aplicativo.Comando.DoseTres);
-            DoseUmOn = false;
-            DoseDoisOn = false;
-        }
-    }
-
-    private void ExibirOcultarMapaTaxaVariada(object? sender, RoutedEventArgs e)
-    {
-        
-        
-    }
-
 #endregion
 }
