@@ -194,9 +194,15 @@ public class ConfiguracoesTests
         Dispatcher.UIThread.RunJobs();
         Assert.True(Mostra(tela, "A"));
         Assert.True(Mostra(tela, "90.0") || Mostra(tela, "90,0"));
-        Assert.Equal(2, tela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Poligonos.Count());
+        var mapa = tela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single();
+        Assert.Equal(2, mapa.Poligonos.Count());
+        Button BotaoDo(System.Windows.Input.ICommand comando) => tela.GetVisualDescendants().OfType<Button>().First(b => b.Command == comando);
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoAumentarZoom));
+        Assert.True(mapa.Zoom > 1);
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoCentralizarMapa));
+        Assert.Equal(1, mapa.Zoom);
 
-        janela.Tocar(tela.GetVisualDescendants().OfType<Button>().First(b => b.Command == tela.ModeloApresentacao.ComandoProximoProduto));
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoProximoProduto));
         Assert.True(Mostra(tela, "B"));
         Assert.True(Mostra(tela, "100.0") || Mostra(tela, "100,0"));
         Assert.True(Mostra(tela, "1.0") || Mostra(tela, "1,0"));
