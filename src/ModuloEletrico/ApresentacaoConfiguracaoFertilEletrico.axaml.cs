@@ -18,7 +18,6 @@ using Solribex.Maquina.Controladores.Mensagens.Fertil.Dose;
 using Solribex.Maquina.Controladores.Mensagens.Fertil.Sistemas;
 using Solribex.Maquina.Controladores.Mensagens.Fertil.Dose.CalibracaoDeSensor;
 using Solribex.Maquina.Controladores.Mensagens.Fertil.Dose.CalibracaoVelocidadeDoSensor;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.InformacoesEnviadasPelaTelemetria;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Aplicativos.Dados;
@@ -48,6 +47,9 @@ public partial class ApresentacaoConfiguracaoFertilEletrico : Solribex.Apresenta
     private readonly ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacaoControladorFertilMotorEletrico;
 
     private bool ocultarVisualizarTitulo = false;
+
+    /// <summary>For the XAML compiler, which asks every screen for a constructor without arguments.</summary>
+    public ApresentacaoConfiguracaoFertilEletrico() => InitializeComponent(loadXaml: true);
 
     public ApresentacaoConfiguracaoFertilEletrico(Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo apresentacaoConfiguracaoDoAplicativoEletrico,
         Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorEletrico,

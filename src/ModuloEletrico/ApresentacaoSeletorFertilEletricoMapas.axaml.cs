@@ -6,7 +6,6 @@ using Avalonia.Interactivity;
 using Avalonia.Media.Immutable;
 using Solribex.Apresentacao.Avalonia.Headers;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Drawing.Presentation.Avn.SkiaSharp.Controls;
 using Solribex.Apresentacao.Graficos.Avn.SkiaSharp;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dados;
@@ -31,6 +30,9 @@ public partial class ApresentacaoSeletorFertilEletricoMapas : UserControl<Modelo
     private readonly ModuloHidraulico.Dados.ApresentacaoRelatorioHidraulico apresentacaoRelatorioFertilEletrico;
 
     public ObservableCollection<PathIcon> IconsBarraStatus {get;}
+
+    /// <summary>For the XAML compiler, which asks every screen for a constructor without arguments.</summary>
+    public ApresentacaoSeletorFertilEletricoMapas() => InitializeComponent();
 
     public ApresentacaoSeletorFertilEletricoMapas(
         ApresentacaoConfiguracaoFertilEletrico apresentacaoConfiguracaoFertilEletrico,

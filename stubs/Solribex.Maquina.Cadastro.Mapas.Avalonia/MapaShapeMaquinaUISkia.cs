@@ -36,7 +36,11 @@ public class MapaShapeMaquinaUISkia : MapaShapeSkia, IDisposable
     /// <summary>Redraw when what is drawn changes (the renderer's option; this control always does).</summary>
     public bool InvalidateDrawBoolean { get; set; } = true;
 
-    public int QuantidadeMaximaGeometriasKdTree { get; set; } = 1000;
+    /// <summary>A bindable property: the variable-rate screen binds it.</summary>
+    public static readonly StyledProperty<int> QuantidadeMaximaGeometriasKdTreeProperty =
+        AvaloniaProperty.Register<MapaShapeMaquinaUISkia, int>(nameof(QuantidadeMaximaGeometriasKdTree), 1000);
+
+    public int QuantidadeMaximaGeometriasKdTree { get => GetValue(QuantidadeMaximaGeometriasKdTreeProperty); set => SetValue(QuantidadeMaximaGeometriasKdTreeProperty, value); }
 
     public int DistanciaMaximaKdTreeEmMetros { get; set; } = 500;
 

@@ -31,6 +31,9 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
         private readonly OpenFileDialog openFileDialog;
         private readonly MessageDialog messageDialog;
 
+        /// <summary>For the XAML compiler, which asks every screen for a constructor without arguments.</summary>
+        public ApresentacaoDoseTeoricaEletrico() => InitializeComponent();
+
         public ApresentacaoDoseTeoricaEletrico(OpenFileDialog openFileDialog, MessageDialog messageDialog)
         {
             InitializeComponent();

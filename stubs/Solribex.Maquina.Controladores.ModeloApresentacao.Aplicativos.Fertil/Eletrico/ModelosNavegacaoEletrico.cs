@@ -9,6 +9,8 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Mathematics.Model.Dimensions.Area;
 using Solribex.Mathematics.Model.Dimensions.Speed;
 using Solribex.Mathematics.Model.Dimensions.Time;
+using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.Trabalhos.Dados;
+using Solribex.Mathematics.Model.GeoMapping;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoAplicativo;
@@ -157,7 +159,7 @@ public sealed class OpcoesTrabalhoEletrico : Reflexo
 public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
 {
     private int forceVistaAerea;
-    private object? informacaoShapePoligono;
+    private InformacaoShapePoligono? informacaoShapePoligono;
 
     public ModeloApresentacaoNavegacaoEletrico(Navegador navegador, ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao)
         : base(navegador)
@@ -203,7 +205,7 @@ public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
     public int ForceVistaAerea { get => forceVistaAerea; set => Definir(ref forceVistaAerea, value); }
 
     /// <summary>The variable-rate map's first polygon, once a map has been loaded.</summary>
-    public object? InformacaoShapePoligono { get => informacaoShapePoligono; private set => Definir(ref informacaoShapePoligono, value); }
+    public InformacaoShapePoligono? InformacaoShapePoligono { get => informacaoShapePoligono; private set => Definir(ref informacaoShapePoligono, value); }
 
     /// <summary>Asks the controller's application for the variable-rate map.</summary>
     public Task CarregarShapeAoInicializar()
@@ -213,8 +215,147 @@ public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
     }
 }
 
-/// <summary>The variable-rate map loaded from a shapefile, shared by the dose and navigation screens.</summary>
+/// <summary>The variable-rate map saved from a shapefile (the planning), shared by the dose and navigation screens.</summary>
 public static class PlanejamentoTaxaVariada
 {
-    public static ObservableCollection<object> Poligonos { get; } = new();
+    public static ShapeMap? ShapeMap { get; private set; }
+
+    public static ObservableCollection<InformacaoShapePoligono> Poligonos { get; } = new();
+
+    public static void Salvar(ShapeMap mapa)
+    {
+        ShapeMap = mapa;
+        Poligonos.Clear();
+        foreach (var poligono in InformacaoShapePoligono.DeShapeMap(mapa))
+            Poligonos.Add(poligono);
+    }
+}
+
+/// <summary>
+/// The work map: the strips the machine applied, one polygon per step of the controller's clock while it worked,
+/// as wide as the sections applying, valued with the real dose.
+/// </summary>
+public class ModeloApresentacaoMapaTrabalhoEletrico : ModeloApresentacaoBase
+{
+    private const double MetrosPorGrau = 111_320;
+    private readonly ControladorFertilSimulado controlador;
+    private PosicaoGps? anterior;
+
+    public ModeloApresentacaoMapaTrabalhoEletrico(Navegador navegador, ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao)
+        : base(navegador)
+    {
+        ModeloAplicacaoControladorFertilMotorEletrico = modeloAplicacao;
+        controlador = modeloAplicacao.Simulador;
+        controlador.StatusControlador.PropertyChanged += AoMudarPosicao;
+        modeloAplicacao.CarregarShapeSolicitado += (_, _) => Notificar(nameof(ColecaoDeInformacaoShapePoligono));
+    }
+
+    public ModeloAplicacaoControladorFertilMotorEletrico ModeloAplicacaoControladorFertilMotorEletrico { get; }
+
+    public ObservableCollection<InformacaoShapePoligono> ColecaoDeInformacaoShapePoligono { get; } = new();
+
+    public System.Collections.IEnumerable? DispositivosTrabalhandoPorAplicacao => null;
+
+    private void AoMudarPosicao(object? sender, PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName != nameof(StatusControlador.Horario))
+            return;
+        var posicao = controlador.StatusControlador.Posicao;
+        var atual = new PosicaoGps { Latitude = posicao.Latitude, Longitude = posicao.Longitude };
+        if (anterior != null && controlador.Trabalhando)
+            ColecaoDeInformacaoShapePoligono.Add(Faixa(anterior, atual, controlador.LarguraAtiva, controlador.Sensores.DoseRealUm));
+        anterior = atual;
+    }
+
+    private InformacaoShapePoligono Faixa(PosicaoGps de, PosicaoGps ate, float larguraM, float dose)
+    {
+        var cos = Math.Cos(de.Latitude * Math.PI / 180);
+        var (dx, dy) = ((ate.Longitude - de.Longitude) * cos, ate.Latitude - de.Latitude);
+        var comprimento = Math.Sqrt(dx * dx + dy * dy);
+        if (comprimento == 0)
+            comprimento = 1;
+        var meia = larguraM / 2 / MetrosPorGrau;
+        var (nx, ny) = (-dy / comprimento * meia, dx / comprimento * meia);
+        PontoGeo Ponto(PosicaoGps p, double sinal) => new(p.Longitude + sinal * nx / cos, p.Latitude + sinal * ny);
+        var anel = new[] { Ponto(de, 1), Ponto(ate, 1), Ponto(ate, -1), Ponto(de, -1), Ponto(de, 1) };
+        return new InformacaoShapePoligono(ColecaoDeInformacaoShapePoligono.Count, [anel], [dose]);
+    }
+
+    public override void Dispose() => controlador.StatusControlador.PropertyChanged -= AoMudarPosicao;
+}
+
+/// <summary>The variable-rate map screen: the planning's polygons, a legend of its doses, the dose of the polygon tapped.</summary>
+public class ModeloApresentacaoDoseTaxaVariadaEletrico : ModeloApresentacaoBase
+{
+    private static readonly System.Drawing.Color CorMenorDose = System.Drawing.Color.FromArgb(0x2E, 0xCC, 0x40), CorMaiorDose = System.Drawing.Color.FromArgb(0xE2, 0x06, 0x13);
+    private int forceVistaAerea;
+    private IList<float>? valoresAreaAlterada;
+
+    public ModeloApresentacaoDoseTaxaVariadaEletrico(Navegador navegador) : base(navegador)
+    {
+        VRetornarCaminho = new Comando(navegador.Voltar);
+        var doses = ColecaoInformacaoShapePoligono.Select(p => p.Dose ?? 0).ToList();
+        if (doses.Count == 0)
+            return;
+        var (menor, maior) = (doses.Min(), doses.Max());
+        foreach (var grupo in doses.GroupBy(d => d).OrderBy(g => g.Key))
+        {
+            var t = maior > menor ? (grupo.Key - menor) / (maior - menor) : 0;
+            int Canal(int a, int b) => (int)Math.Round(a + (b - a) * t);
+            var cor = System.Drawing.Color.FromArgb(Canal(CorMenorDose.R, CorMaiorDose.R), Canal(CorMenorDose.G, CorMaiorDose.G), Canal(CorMenorDose.B, CorMaiorDose.B));
+            VInformationList.Add(new List<object> { cor, grupo.Key, 100f * grupo.Count() / doses.Count });
+        }
+    }
+
+    public List<string> VTitleList { get; } = ["", "Dose (Kg/ha)", "%"];
+
+    public List<object> VInformationList { get; } = new();
+
+    public IEnumerable<InformacaoShapePoligono> ColecaoInformacaoShapePoligono => PlanejamentoTaxaVariada.Poligonos;
+
+    public int ForceVistaAerea { get => forceVistaAerea; set => Definir(ref forceVistaAerea, value); }
+
+    public int QuantidadeMaximaGeometriasPorhKdTree => 1000;
+
+    /// <summary>The dose values of the polygon last tapped on the map.</summary>
+    public IList<float>? ValoresAreaAlterada { get => valoresAreaAlterada; set => Definir(ref valoresAreaAlterada, value); }
+
+    public ICommand VRetornarCaminho { get; }
+}
+
+/// <summary>The theoretical dose: fixed rate (Dose 01-03) or variable rate from an imported shapefile.</summary>
+public class ModeloApresentacaoConfiguracaoDoseTeoricaEletrico : ModeloApresentacaoBase
+{
+    public ModeloApresentacaoConfiguracaoDoseTeoricaEletrico(Navegador navegador, ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao)
+        : base(navegador)
+    {
+        ModeloAplicacaoControladorFertilMotorEletrico = modeloAplicacao;
+        ComandoVisualizarMapa = new Comando(navegador.Abrir<ModeloApresentacaoDoseTaxaVariadaEletrico>);
+    }
+
+    public ModeloAplicacaoControladorFertilMotorEletrico ModeloAplicacaoControladorFertilMotorEletrico { get; }
+
+    /// <summary>Shows the saved variable-rate map.</summary>
+    public ICommand ComandoVisualizarMapa { get; }
+
+    /// <summary>The map read from the shapefile the user imported, not yet saved.</summary>
+    public ShapeMap? ShapeMap { get; set; }
+
+    /// <summary>Restores the saved variable-rate map.</summary>
+    public Task LoadSavedPlanningInfo()
+    {
+        ShapeMap ??= PlanejamentoTaxaVariada.ShapeMap;
+        return Task.CompletedTask;
+    }
+
+    /// <summary>Saves the imported map as the planning and has the controller apply it (variable rate, its first column).</summary>
+    public Task SavingShape()
+    {
+        PlanejamentoTaxaVariada.Salvar(ShapeMap!);
+        var comando = ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual!;
+        comando.TaxaVariada = true;
+        comando.TaxaVariadaColunaP1 = Solribex.Maquina.Controladores.Mensagens.Fertil.TaxaVariadaColuna.Coluna1;
+        ModeloAplicacaoControladorFertilMotorEletrico.ComandoAlterarComando.Execute(null);
+        return Task.CompletedTask;
+    }
 }
