@@ -196,4 +196,99 @@ public class EletricoTests
 
         Assert.Contains(Textos(tela), t => t.Text == "275 Kg/ha");
     }
+
+    /// <summary>Shows a screen whose children are registered as the program's registration does.</summary>
+    private static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
+    {
+        var registros = JanelaPrincipal.Registros().Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
+            .Append(new Solribex.Framework.Infraestrutura.DependencyInversion.ImmutableContainerBuilder(
+                telas.Select(t => new Solribex.Infraestrutura.Dependency.ContainerRegistration(t, s => s.AddTransient(t)))));
+        var janela = new JanelaPrincipal(Solribex.Infraestrutura.Dependency.ContainerBuilder.Build(registros.ToArray()), []);
+        var tela = ActivatorUtilities.CreateInstance<T>(janela.Servicos);
+        janela.Content = tela;
+        janela.Show();
+        return (janela, tela);
+    }
+
+    private static readonly Type[] TelasDoModulo =
+    [
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoConfiguracaoFertilEletrico),
+        typeof(ApresentacaoNavegacaoFertil2DEletrico), typeof(ApresentacaoNavegacaoFertil3DEletrico), typeof(ApresentacaoOperacaoFertilEletrico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dados.ApresentacaoRelatorioHidraulico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Operacao.ApresentacaoListaDeAlarmes),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico),
+        typeof(ApresentacaoTesteRPMMaximoEletrico), typeof(ApresentacaoTabelaDeDosesEletrico),
+    ];
+
+    private static void TocarMenu(Window janela, Control tela, string texto)
+    {
+        if (tela.GetLogicalDescendants().OfType<ButtonListExpander>().FirstOrDefault() is { IsPaneOpen: false } menu)
+        {
+            menu.IsPaneOpen = true;
+            Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        }
+        janela.Tocar(Achar<VButton>(tela, b => b.VText == texto && b.IsEffectivelyVisible));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+    }
+
+    private static ContentControl AbrirConfiguracaoNoModulo(Window janela, Control modulo)
+    {
+        var conteudo = modulo.Achar<ContentControl>("ScreenShown");
+        var expansor = ((Control)conteudo.Content!).Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        expansor.IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(expansor.GetVisualDescendants().OfType<Button>().First(b => b.Content is Image));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        return conteudo;
+    }
+
+    [AvaloniaFact]
+    public void ModuloComecaNaNavegacaoETrocaDeTelaAPedidoDosFilhos()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var conteudo = tela.Achar<ContentControl>("ScreenShown");
+        var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
+
+        AbrirConfiguracaoNoModulo(janela, tela);
+        var configuracao = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoConfiguracaoFertilEletrico>(conteudo.Content);
+
+        TocarMenu(janela, configuracao, "Navegação");
+        Assert.Same(navegacao, conteudo.Content);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoAbreCadaTelaDoMenuEVoltaAEscolhaDoControlador()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var controlador = Controlador(janela);
+        var voltou = false;
+        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
+        var configuracao = (Control)AbrirConfiguracaoNoModulo(janela, tela).Content!;
+        var sub = configuracao.Achar<ContentControl>("ContentConfiguracao");
+
+        controlador.Ligar(true);
+        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.True(voltou);
+        Assert.False(controlador.StatusControlador.Status);
+
+
+        foreach (var (caminho, tipo) in new (string[], Type)[]
+                 {
+                     (["Configuração", "Sistema", "Ajustes"], TelasDoModulo[5]), (["Voltar", "Configuração", "Motor"], TelasDoModulo[6]),
+                     (["Dose"], TelasDoModulo[9]), (["Calibrar", "RPM Máximo"], TelasDoModulo[10]), (["Calibração"], TelasDoModulo[7]),
+                     (["Tabela"], TelasDoModulo[11]), (["Voltar", "Alarmes"], TelasDoModulo[8]),
+                 })
+        {
+            foreach (var texto in caminho)
+                TocarMenu(janela, configuracao, texto);
+            Assert.IsType(tipo, sub.Content);
+        }
+    }
 }
