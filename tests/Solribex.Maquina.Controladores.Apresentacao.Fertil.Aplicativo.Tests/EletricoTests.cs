@@ -1,4 +1,6 @@
+using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Controls.Notifications;
 using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
@@ -203,7 +205,7 @@ public class EletricoTests
         var registros = JanelaPrincipal.Registros().Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
             .Append(new Solribex.Framework.Infraestrutura.DependencyInversion.ImmutableContainerBuilder(
                 telas.Select(t => new Solribex.Infraestrutura.Dependency.ContainerRegistration(t, s => s.AddTransient(t)))));
-        var janela = new JanelaPrincipal(Solribex.Infraestrutura.Dependency.ContainerBuilder.Build(registros.ToArray()), []);
+        var janela = new JanelaPrincipal(Solribex.Infraestrutura.Dependency.ContainerBuilder.Build(registros.ToArray()), telas);
         var tela = ActivatorUtilities.CreateInstance<T>(janela.Servicos);
         janela.Content = tela;
         janela.Show();
@@ -290,5 +292,67 @@ public class EletricoTests
                 TocarMenu(janela, configuracao, texto);
             Assert.IsType(tipo, sub.Content);
         }
+    }
+
+    [AvaloniaFact]
+    public void DoseTeoricaTaxaFixaSalvaAsTresDosesNoControlador()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>();
+        var controlador = Controlador(janela);
+
+        foreach (var (nome, valor) in new[] { ("Dose1", "110"), ("Dose2", "160"), ("Dose3", "210") })
+            tela.Achar<Control>(nome).GetVisualDescendants().OfType<TextBox>().First().Text = valor;
+        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+
+        Assert.Equal((110f, 160f, 210f), (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3));
+        Assert.Equal(110f, controlador.Comando.DoseProduto1);
+    }
+
+    [AvaloniaFact]
+    public void DoseTeoricaTaxaVariadaSalvaOMapaImportadoEOMostra()
+    {
+        var fabrica = new NetTopologySuite.Geometries.GeometryFactory();
+        NetTopologySuite.Features.Feature Area(double x0, double dose) => new(
+            fabrica.CreatePolygon([new(x0, 0), new(x0 + 10, 0), new(x0 + 10, 10), new(x0, 10), new(x0, 0)]),
+            new NetTopologySuite.Features.AttributesTable { { "ID", (int)x0 }, { "DOSE", dose } });
+        MemoryStream shp = new(), shx = new(), dbf = new(), prj = new();
+        NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures([Area(0, 120), Area(10, 250)], shp, shx, dbf, prj, "", System.Text.Encoding.UTF8);
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>(
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTaxaVariada));
+        var controlador = Controlador(janela);
+
+        janela.Tocar(tela.Achar<Control>("Variada"));
+        tela.ModeloApresentacao.ShapeMap = Solribex.Mathematics.Infraestrutura.Shapefile.ShapefileParser.ReadShapeFile(new MemoryStream(shp.ToArray()), new MemoryStream(dbf.ToArray()));
+        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+        Assert.True(controlador.Comando.TaxaVariada);
+
+        tela.ModeloApresentacao.ComandoVisualizarMapa.Execute(null);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        var mapa = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTaxaVariada>(janela.Content);
+        var controle = mapa.Achar<Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent");
+        var direita = controle.TranslatePoint(new Avalonia.Point(controle.Bounds.Width * 0.75, controle.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(direita, Avalonia.Input.MouseButton.Left);
+        janela.MouseUp(direita, Avalonia.Input.MouseButton.Left);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.Contains(Textos(mapa), t => t.Text == "250");
+    }
+
+    [AvaloniaFact]
+    public void MapaDeTrabalhoDesenhaAFaixaTrabalhada()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dados.ApresentacaoMapaEletrico>();
+        var controlador = Controlador(janela);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        var faixas = tela.Achar<Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent").ColecaoDeInformacaoShapePoligono!.ToList();
+        Assert.Equal(2, faixas.Count);
+        Assert.Equal(controlador.Sensores.DoseRealUm, faixas[^1].Dose);
     }
 }
