@@ -5,9 +5,12 @@ using Avalonia.VisualTree;
 using Fertil.Host;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Buttons.RadioButtons;
 using Solribex.Apresentacao.Avalonia.Inputs;
+using Solribex.Apresentacao.Avalonia.ProgressBars;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Calibrar;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.GPS;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ModuloPrincipal;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Operacao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Sistemas;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
@@ -108,5 +111,23 @@ public class EletricoTaxaFixaTests
 
         Assert.Contains("7232738557952", Textos(tela));
         Assert.Contains("1.0.1", Textos(tela));
+    }
+
+    [AvaloniaFact]
+    public void Navegacao2DAplicaADoseLigaEMostraOsIndicadores()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DEletricoTaxaFixa>();
+        var controlador = Controlador(janela);
+
+        janela.Tocar(tela.Achar<VRadioButton>("RbDoseDois"));
+        Assert.Equal(controlador.Produto1.Dose2, controlador.Comando.DoseProduto1);
+        Assert.True(tela.DoseDois);
+
+        janela.Tocar(tela.Achar<CustomButton>("powerButton"));
+        Assert.True(controlador.StatusControlador.Status);
+
+        controlador.Sensores.DoseRealUm = 142;
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal(142, tela.Achar<VIndicatorBarWithDynamicColor>("IndicadorBar2").VBarValue);
     }
 }

@@ -270,7 +270,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             painelFrames.Children.Add(Frame1);
             Frame1.Bind(InformationFrame.DadoProperty, new Binding("ModeloAplicacaoControladorFertilMotorEletricoTaxaFixa.Indicadores.AreaTrabalhada")
             {
-                Converter = ConvertersFertil.HactarConverter,
+                Converter = Configuracao.Converters.ConvertersFertil.HactarConverter,
                 Mode = BindingMode.OneWay
             });
             Frame1.FrameAnimatedAction += Frame1_OnFrameAnimatedAction;
@@ -311,7 +311,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             painelFrames.Children.Add(Frame3);
             Frame3.Bind(InformationFrame.DadoStringProperty, new Binding("ModeloAplicacaoControladorFertilMotorEletricoTaxaFixa.Indicadores.Rendimento")
             {
-                Converter = ConvertersFertil.HactarPorHoraConverter,
+                Converter = Configuracao.Converters.ConvertersFertil.HactarPorHoraConverter,
                 Mode = BindingMode.OneWay
             });
             Frame3.FrameAnimatedAction += Frame3_OnFrameAnimatedAction;
@@ -493,6 +493,97 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             });
             return item;
         }
+
+        public event Action<TiposTelas>? ShowScreenAction;
+
+        private bool menuOpcoesFechar;
+        private bool doseUm;
+        private bool doseDois;
+        private bool doseTres;
+
+        public bool MenuOpcoesFechar { get => menuOpcoesFechar; set => Alterar(ref menuOpcoesFechar, value); }
+
+        public bool DoseUm { get => doseUm; set => Alterar(ref doseUm, value); }
+
+        public bool DoseDois { get => doseDois; set => Alterar(ref doseDois, value); }
+
+        public bool DoseTres { get => doseTres; set => Alterar(ref doseTres, value); }
+
+        private void Alterar(ref bool campo, bool valor, [System.Runtime.CompilerServices.CallerMemberName] string? nome = null)
+        {
+            if (campo == valor)
+                return;
+            campo = valor;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nome));
+        }
+
+        private void BotaoConfiguracao_OnTapped(object? sender, TappedEventArgs e) => AbrirTela(TiposTelas.ApresentacaoConfiguracao);
+
+        private void BotaoOperacao_OnTapped(object? sender, TappedEventArgs e) => AbrirTela(TiposTelas.ApresentacaoOperacao);
+
+        private void BotaoDados_OnTapped(object? sender, TappedEventArgs e) => AbrirTela(TiposTelas.ApresentacaoDados);
+
+        private void AbrirTela(TiposTelas tela)
+        {
+            MenuOpcoesFechar = false;
+            ShowScreenAction?.Invoke(tela);
+        }
+
+        private void ComandoDoseUm_Tapped(object? sender, TappedEventArgs e) => SelecionarDose(1);
+
+        private void ComandoDoseDois_Tapped(object? sender, TappedEventArgs e) => SelecionarDose(2);
+
+        private void ComandoDoseTres_Tapped(object? sender, TappedEventArgs e) => SelecionarDose(3);
+
+        private void SelecionarDose(int dose)
+        {
+            DoseUm = dose == 1;
+            DoseDois = dose == 2;
+            DoseTres = dose == 3;
+            ModeloApresentacao.SelecionarDose(dose);
+        }
+
+        private void Perspectiva_Tapped(object? sender, TappedEventArgs e) => ModeloApresentacao.PerspectiveMode = !ModeloApresentacao.PerspectiveMode;
+
+        private void ZoomIn_Tapped(object? sender, TappedEventArgs e) => MapaShapeMaquinaUiComponent.ZoomIn();
+
+        private void ZoomOut_Tapped(object? sender, TappedEventArgs e) => MapaShapeMaquinaUiComponent.ZoomOut();
+
+        // A tapped information frame runs its own animation; the screen has nothing to add.
+        private void Frame1_OnFrameAnimatedAction(object? sender, Avalonia.Interactivity.RoutedEventArgs e)
+        {
+        }
+
+        private void Frame2_OnFrameAnimatedAction(object? sender, Avalonia.Interactivity.RoutedEventArgs e)
+        {
+        }
+
+        private void Frame3_OnFrameAnimatedAction(object? sender, Avalonia.Interactivity.RoutedEventArgs e)
+        {
+        }
+
+        // The icons are missing art: each is an empty geometry.
+        private static object? CriarIconPower(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconeVistaAberto(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconVistaFechada(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconZoomIn(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconZoomOut(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconPerspectiva(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconOpcoesFechado(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconOpcoesAberto(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconConfiguracao(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconOperacao(IServiceProvider? _) => new StreamGeometry();
+
+        private static object? CriarIconDados(IServiceProvider? _) => new StreamGeometry();
 
         private static Bitmap CarregarImagem(string arquivo)
         {
