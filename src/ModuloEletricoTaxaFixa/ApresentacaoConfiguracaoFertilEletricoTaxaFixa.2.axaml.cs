@@ -4,11 +4,8 @@ using Solribex.Apresentacao.Avalonia.Buttons;
 using Avalonia.Input;
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Tab;
-using Solribex.Core.Mensagens.PropriedadesMaquinas;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Dados;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Sistemas;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ModuloPrincipal;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoTaxaFixaAplicativo;
@@ -261,13 +258,6 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa
         {
             PropertyChanged(this, new(propertyName));
         }
-    }
-
-    private void BarraEsquerdaExpanderOnPropertyChanged(object? sender, AvaloniaPropertyChangedEventArgs e)
-    {
-        if (e.Property.Name != nameof(BarraEsquerdaExpander) || !BarraEsquerdaExpander.IsExpanded)
-            return;
-        FuncaoShowScreenConfiguracaoAction(OpcoesDeMenuTelas.FuncaoShowScreenConfiguracao);
     }
 
     private void UncheckAllOtherButtons(VToggleButton checkedButton)

@@ -5,8 +5,6 @@ using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Tab;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Calibrar;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Dados;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Dose;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.GPS;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ModuloPrincipal;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Operacao;
@@ -20,59 +18,6 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
     public partial class
         ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserControl<ModeloApresentacaoEletricoTaxaFixa, Void, Void>, INotifyPropertyChanged
     {
-        private readonly ApresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa
-            apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa;
-
-        private readonly ApresentacaoInformacaoDoSistemaEletricoTaxaFixa
-            apresentacaoInformacaoDoSistemaEletricoTaxaFixa;
-
-        private readonly ApresentacaoTesteCalibracaoEletricoTaxaFixa
-            apresentacaoTesteCalibracaoEletricoTaxaFixa;
-
-        private readonly ApresentacaoConfiguracaoFertilMotorEletricoTaxaFixa
-            apresentacaoConfiguracaoFertilMotorEletricoTaxaFixa;
-
-        //DOSE 
-        private readonly ApresentacaoDoseTeoricaEletricoTaxaFixa apresentacaoDoseTeoricaEletricoTaxaFixa;
-
-        private readonly ApresentacaoTesteRPMMaximoEletricoTaxaFixa
-            apresentacaoTesteRPMMaximoEletricoTaxaFixa;
-
-        private readonly ApresentacaoTabelaDeDosesEletricoTaxaFixa
-            apresentacaoTabelaDeDosesEletricoTaxaFixa;
-
-        private readonly ApresentacaoListaDeAlarmesTaxaFixa
-            apresentacaoListaDeAlarmesTaxaFixa;
-
-        private readonly ApresentacaoOperacaoFertilEletricoTaxaFixa
-            apresentacaoOperacaoTaxaFixa;
-
-
-        private readonly ApresentacaoMapaEletricoTaxaFixa
-            apresentacaoMapaEletricoTaxaFixa;
-
-        private readonly ApresentacaoRelatorioEletricoTaxaFixa
-            apresentacaoRelatorioEletricoTaxaFixa;
-
-        //GPS 
-        private readonly ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa
-            apresentacaoConfiguracoesGpsEletricoTaxaFixa;
-
-        private readonly ApresentacaoInformacoesGpsFertilEletricoTaxaFixa
-            apresentacaoInformacoesGpsEletricoTaxaFixa;
-
-        private readonly ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa
-            apresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa;
-
-        private readonly ApresentacaoConfiguracaoSecaoEletricoTaxaFixa
-            apresentacaoConfiguracaoSecaoEletricoTaxaFixa;
-
-        private readonly ApresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa
-            apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa;
-
-        private readonly ApresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa
-            apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa;
-
         private void FuncaoShowScreenConfiguracaoAction(OpcoesDeMenuTelas tela)
         {
             switch (tela)

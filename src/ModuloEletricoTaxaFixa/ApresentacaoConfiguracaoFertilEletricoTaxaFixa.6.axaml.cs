@@ -96,7 +96,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
 
 #if DEBUG
-        this.AttachDevTools();
+        TopLevel.GetTopLevel(this)?.AttachDevTools();
 #endif
         CarregarPreviewComWorkspace();
     }
@@ -115,156 +115,6 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
         _ = DeslisarParaEsquerda();
     }
 
-    private void SolribexTabControl_BarraSeletorSistema(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        InformacaoSistema_Click(sender, DefaultRoutedEventArgs);
-        if (BarraSeletorSistema.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(sender, selectionChangedEventArgs);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorDose(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorDose.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorCalibrar(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorCalibrar.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorMotor(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorMotor.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorOperacao(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorOperacao.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-
-    private void SolribexTabControl_BarraSeletorDados(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorDados.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorGPS(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        InformacaoSistema_Click(sender, DefaultRoutedEventArgs);
-        if (BarraSeletorGPS.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(sender, selectionChangedEventArgs);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
-
-    private void SolribexTabControl_BarraSeletorVeiculo(
-        object? sender,
-        SelectionChangedEventArgs selectionChangedEventArgs)
-    {
-        var s = sender;
-
-        var sce = selectionChangedEventArgs;
-
-        InformacaoSistema_Click(s, DefaultRoutedEventArgs);
-
-        if (BarraSeletorVeiculo.SelectedIndex == 0)
-        {
-            InformacaoSistema_Click(s, sce);
-        }
-        else
-        {
-            ConfInfoDoSistema.Content = ConfInfoDoSistema.Content;
-        }
-    }
 
     private void TrocarTelaSel(object? pSender, string pTelaSel, bool selecionarBarra = true)
     {
@@ -382,7 +232,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
     private void InformacaoSistema_Click(object? sender, RoutedEventArgs e)
     {
-        ConfInfoDoSistema.Content = new ApresentacaoConfiguracaoInformacaoSistemaFertil();
+        ConfInfoDoSistema.Content = new Sistemas.ApresentacaoInformacaoDoSistemaEletricoTaxaFixa();
     }
 
     private void OcultarOpcoesSistemaconfiguracao()
@@ -564,7 +414,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
         _ = DeslisarParaEsquerda();
 
-        ContentConfiguracao.Content = new ApresentacaoListaAlarmesFertilEletricoTaxaFixa();
+        ContentConfiguracao.Content = new Operacao.ApresentacaoListaDeAlarmesTaxaFixa();
     }
 
     private void BotaoDados_OnTapped(object? pSender, RoutedEventArgs pE)
@@ -635,7 +485,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
         object? pSender,
         AvaloniaPropertyChangedEventArgs pE)
     {
-        if (pE.Property == PaneLengthProperty)
+        if (pE.Property == ButtonListExpander.PaneLengthProperty)
             BarraEsquerdaExpander.PaneLength = 2.8;
     }
 

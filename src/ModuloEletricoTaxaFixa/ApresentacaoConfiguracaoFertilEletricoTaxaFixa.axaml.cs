@@ -7,7 +7,6 @@ using Avalonia.Collections;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.Threading;
-using Solribex.Framework.Infraestrutura.Tools;
 using Solribex.Presentation.View;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Sistemas;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters;
@@ -17,12 +16,9 @@ using Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.ModuloConf
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Icones;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Dados;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Dose;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.GPS;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ModuloPrincipal;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil;
-using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasOpcoesGerais.MenuOpcoesNavegacao;
 using Solribex.Maquina.Controladores.Mensagens.Fertil.AtualizacaoDados;
 using Solribex.Maquina.Controladores.Mensagens.Fertil.Calibracao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.Operacao;
@@ -32,23 +28,23 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
 public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserControl<ModeloApresentacaoEletricoTaxaFixa, Void, Void>, INotifyPropertyChanged
 {
-    private readonly ApresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa;
+    private readonly ModuloHidraulico.Sistemas.ApresentacaoConfiguracaoDoAplicativo apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa;
     private readonly ApresentacaoInformacaoDoSistemaEletricoTaxaFixa apresentacaoInformacaoDoSistemaEletricoTaxaFixa;
-    private readonly ApresentacaoTesteCalibracaoEletricoTaxaFixa apresentacaoTesteCalibracaoEletricoTaxaFixa;
-    private readonly ApresentacaoConfiguracaoFertilMotorEletricoTaxaFixa apresentacaoConfiguracaoFertilMotorEletricoTaxaFixa;
-    private readonly ApresentacaoDoseTeoricaEletricoTaxaFixa apresentacaoDoseTeoricaEletricoTaxaFixa;
+    private readonly ApresentacaoCalibracao apresentacaoTesteCalibracaoEletricoTaxaFixa;
+    private readonly Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorEletricoTaxaFixa;
+    private readonly ModuloHidraulico.Calibrar.ApresentacaoDoseTeoricaTaxaFixa apresentacaoDoseTeoricaEletricoTaxaFixa;
     private readonly ApresentacaoTesteRPMMaximoEletricoTaxaFixa apresentacaoTesteRPMMaximoEletricoTaxaFixa;
     private readonly ApresentacaoTabelaDeDosesEletricoTaxaFixa apresentacaoTabelaDeDosesEletricoTaxaFixa;
     private readonly ApresentacaoListaDeAlarmesTaxaFixa apresentacaoListaDeAlarmesTaxaFixa;
     private readonly ApresentacaoOperacaoFertilEletricoTaxaFixa apresentacaoOperacaoTaxaFixa;
-    private readonly ApresentacaoMapaEletricoTaxaFixa apresentacaoMapaEletricoTaxaFixa;
-    private readonly ApresentacaoRelatorioEletricoTaxaFixa apresentacaoRelatorioEletricoTaxaFixa;
+    private readonly TelasGeraisDeConfiguracao.ApresentacaoMapa apresentacaoMapaEletricoTaxaFixa;
+    private readonly TelasGeraisDeConfiguracao.ApresentacaoRelatorio apresentacaoRelatorioEletricoTaxaFixa;
     private readonly ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa apresentacaoConfiguracoesGpsEletricoTaxaFixa;
     private readonly ApresentacaoInformacoesGpsFertilEletricoTaxaFixa apresentacaoInformacoesGpsEletricoTaxaFixa;
     private readonly ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa apresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa;
-    private readonly ApresentacaoConfiguracaoSecaoEletricoTaxaFixa apresentacaoConfiguracaoSecaoEletricoTaxaFixa;
-    private readonly ApresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa;
-    private readonly ApresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa;
+    private readonly Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoSecao apresentacaoConfiguracaoSecaoEletricoTaxaFixa;
+    private readonly Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoDeslocamentoAntenaGps apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa;
+    private readonly Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoDeslocamentoImplementoY apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa;
     private Collection<VToggleButton> buttonList;
     private bool btnSistemas;
     private bool btnMotor;
@@ -64,23 +60,23 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
     private bool btnRelatorio;
     
     public ApresentacaoConfiguracaoFertilEletricoTaxaFixa(
-        ApresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa,
+        ModuloHidraulico.Sistemas.ApresentacaoConfiguracaoDoAplicativo apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa,
         ApresentacaoInformacaoDoSistemaEletricoTaxaFixa apresentacaoInformacaoDoSistemaEletricoTaxaFixa,
-        ApresentacaoTesteCalibracaoEletricoTaxaFixa apresentacaoTesteCalibracaoEletricoTaxaFixa,
-        ApresentacaoConfiguracaoFertilMotorEletricoTaxaFixa apresentacaoConfiguracaoFertilMotorEletricoTaxaFixa,
-        ApresentacaoDoseTeoricaEletricoTaxaFixa apresentacaoDoseTeoricaEletricoTaxaFixa,
+        ApresentacaoCalibracao apresentacaoTesteCalibracaoEletricoTaxaFixa,
+        Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorEletricoTaxaFixa,
+        ModuloHidraulico.Calibrar.ApresentacaoDoseTeoricaTaxaFixa apresentacaoDoseTeoricaEletricoTaxaFixa,
         ApresentacaoTesteRPMMaximoEletricoTaxaFixa apresentacaoTesteRPMMaximoEletricoTaxaFixa,
         ApresentacaoTabelaDeDosesEletricoTaxaFixa apresentacaoTabelaDeDosesEletricoTaxaFixa,
         ApresentacaoListaDeAlarmesTaxaFixa apresentacaoListaDeAlarmesTaxaFixa,
         ApresentacaoOperacaoFertilEletricoTaxaFixa apresentacaoOperacaoTaxaFixa,
-        ApresentacaoMapaEletricoTaxaFixa apresentacaoMapaEletricoTaxaFixa,
-        ApresentacaoRelatorioEletricoTaxaFixa apresentacaoRelatorioEletricoTaxaFixa,
+        TelasGeraisDeConfiguracao.ApresentacaoMapa apresentacaoMapaEletricoTaxaFixa,
+        TelasGeraisDeConfiguracao.ApresentacaoRelatorio apresentacaoRelatorioEletricoTaxaFixa,
         ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa apresentacaoConfiguracoesGpsEletricoTaxaFixa,
         ApresentacaoInformacoesGpsFertilEletricoTaxaFixa apresentacaoInformacoesGpsEletricoTaxaFixa,
         ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa apresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa,
-        ApresentacaoConfiguracaoSecaoEletricoTaxaFixa apresentacaoConfiguracaoSecaoEletricoTaxaFixa,
-        ApresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa,
-        ApresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa)
+        Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoSecao apresentacaoConfiguracaoSecaoEletricoTaxaFixa,
+        Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoDeslocamentoAntenaGps apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa,
+        Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoDeslocamentoImplementoY apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa)
     {
         this.apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa = apresentacaoConfiguracaoDoAplicativoEletricoTaxaFixa;
         this.apresentacaoInformacaoDoSistemaEletricoTaxaFixa = apresentacaoInformacaoDoSistemaEletricoTaxaFixa;
@@ -99,7 +95,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
         this.apresentacaoConfiguracaoSecaoEletricoTaxaFixa = apresentacaoConfiguracaoSecaoEletricoTaxaFixa;
         this.apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa = apresentacaoConfiguracaoDeslocamentoAntenaGpsEletricoTaxaFixa;
         this.apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa = apresentacaoConfiguracaoDeslocamentoImplementoGpsEletricoTaxaFixa;
-        InitializeComponent(true);
+        InitializeComponent();
         
         buttonList = new Collection<VToggleButton> { BottaoSistema,
             BotaoMotor,

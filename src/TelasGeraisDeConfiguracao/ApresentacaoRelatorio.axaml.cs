@@ -12,5 +12,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGer
         {
             InitializeComponent();
         }
+
+        /// <summary>Set by the fixed-rate configuration screen that shows this one.</summary>
+        public System.Action<Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters.OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
     }
 }

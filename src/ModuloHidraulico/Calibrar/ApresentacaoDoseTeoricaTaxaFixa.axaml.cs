@@ -9,4 +9,7 @@ public partial class ApresentacaoDoseTeoricaTaxaFixa : UserControl
     {
         InitializeComponent();
     }
+
+    /// <summary>Set by the fixed-rate configuration screen that shows this one.</summary>
+    public System.Action<Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters.OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
 }

@@ -15,6 +15,11 @@ public partial class ApresentacaoConfiguracaoDoAplicativo : Solribex.Apresentaca
     {
         InitializeComponent();
     }
+
+    /// <summary>The device monitor the fixed-rate configuration screen forwards.</summary>
+    public Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao.MonitorDispositivos? MonitorDispositivos { get; private set; }
+
+    public void SetMonitorDispositivos(Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao.MonitorDispositivos monitorDispositivos) => MonitorDispositivos = monitorDispositivos;
     
     public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; }
 }

@@ -11,5 +11,8 @@ public partial class ApresentacaoConfiguracaoDeslocamentoImplementoY : UserContr
         InitializeComponent();
     }
 
+    /// <summary>Set by the fixed-rate configuration screen that shows this one.</summary>
+    public System.Action<Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters.OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
+
     public override void AbrirTelaModelo() => ModeloApresentacao.Ler();
 }

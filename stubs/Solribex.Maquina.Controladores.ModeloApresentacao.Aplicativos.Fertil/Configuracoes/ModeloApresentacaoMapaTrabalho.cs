@@ -24,6 +24,15 @@ public class ModeloApresentacaoMapaTrabalho : ModeloApresentacaoBase
 
     public double LarguraTrabalho => controlador.LarguraAtiva;
 
+    /// <summary>The device monitor the fixed-rate configuration screen forwards to the map.</summary>
+    public Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao.MonitorDispositivos? MonitorDispositivos { get; private set; }
+
+    public void SetMonitorDispositivos(Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao.MonitorDispositivos monitor)
+    {
+        MonitorDispositivos = monitor;
+        Notificar(nameof(MonitorDispositivos));
+    }
+
     private void AoMudarPosicao(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
         if (!controlador.Trabalhando || e.PropertyName != nameof(StatusControlador.Horario))

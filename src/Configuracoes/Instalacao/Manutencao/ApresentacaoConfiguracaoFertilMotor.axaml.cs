@@ -13,6 +13,9 @@ public partial class ApresentacaoConfiguracaoFertilMotor : UserControl<ModeloApr
         InitializeComponent();
     }
 
+    /// <summary>Set by the fixed-rate configuration screen that shows this one.</summary>
+    public System.Action<Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.Converters.OpcoesDeMenuTelas>? ShowTelaConfiguracaoAction { get; set; }
+
     protected override void OnLoaded(RoutedEventArgs e)
     {
         base.OnLoaded(e);
