@@ -28,29 +28,30 @@ public abstract class VistaControlador : INotifyPropertyChanged
     }
 }
 
-/// <summary>The settings of the application kept with the controller: calibration revolutions and RPM, theoretical speed, refills.</summary>
-public sealed class ParametrosAplicativoSpreader
+/// <summary>The calibration test's settings, as the controller holds them (revolutions and RPM).</summary>
+public sealed class ParametrosAplicativoSpreader(CalibracaoFertil calibracao)
 {
-    private static readonly ConditionalWeakTable<ControladorFertilSimulado, ParametrosAplicativoSpreader> PorControlador = new();
+    public int? QuantidadeGirosCalibracao => calibracao.GirosAlvo;
 
-    public int? QuantidadeGirosCalibracao { get; set; } = 10;
+    public float? RpmCalibracao => calibracao.RpmCalibracao;
+}
 
-    public float? RpmCalibracao { get; set; } = 50;
+/// <summary>Tank refills the controller reported since the module first opened.</summary>
+public static class AbastecimentosHidraulico
+{
+    private static readonly ConditionalWeakTable<ControladorFertilSimulado, StrongBox<int>> PorControlador = new();
 
-    public float VelocidadeTeorica { get; set; } = 10;
+    public static int De(ControladorFertilSimulado controlador) => Contador(controlador).Value;
 
-    /// <summary>Tank refills counted since the controller started.</summary>
-    public int Abastecimentos { get; private set; }
-
-    public static ParametrosAplicativoSpreader De(ControladorFertilSimulado controlador) => PorControlador.GetValue(controlador, c =>
+    public static StrongBox<int> Contador(ControladorFertilSimulado controlador) => PorControlador.GetValue(controlador, c =>
     {
-        var parametros = new ParametrosAplicativoSpreader();
+        var contador = new StrongBox<int>();
         c.AlarmeResumidoAlterado += a =>
         {
             if (a.ApontamentoAlarmeResumido.Identidade.IdentidadeAlarme == FabricaIdentidadeAlarmeFertil.TanqueAbastecido)
-                parametros.Abastecimentos++;
+                contador.Value++;
         };
-        return parametros;
+        return contador;
     });
 }
 
@@ -73,7 +74,7 @@ public sealed class SistemaHidraulico
     {
         Sistema = this;
         Relogio = new RelogioHidraulico(modelo.Simulador.StatusControlador);
-        ParametrosAplicativoSpreader.De(modelo.Simulador);
+        AbastecimentosHidraulico.Contador(modelo.Simulador);
     }
 
     public SistemaHidraulico Sistema { get; }
@@ -316,7 +317,7 @@ public class ModeloApresentacaoTesteCalibracaoHidraulico : ModeloApresentacaoBas
 
     public ModeloApresentacaoConfiguracaoDoAplicativoHidraulico ModeloApresentacaoConfiguracaoDoAplicativoHidraulico { get; }
 
-    public ParametrosAplicativoSpreader ParametrosAplicativoSpreader => ParametrosAplicativoSpreader.De(modelo.Simulador);
+    public ParametrosAplicativoSpreader ParametrosAplicativoSpreader => new(modelo.Valores);
 
     /// <summary>The test runs only at a calibration RPM above the motor's minimum.</summary>
     public bool RpmAcimaDoMinimo => ParametrosAplicativoSpreader.RpmCalibracao > (modelo.Parametros?.RpmLimiteMinimoP1 ?? 0);
@@ -391,7 +392,7 @@ public class ModeloApresentacaoRelatorioHidraulico : ModeloApresentacaoBase
 
     public string AreaAplicada => modelo.Indicadores.AreaTrabalhada.Value.ToString("F2", CultureInfo.CurrentCulture);
 
-    public string QuantidadeAbastecimento => ParametrosAplicativoSpreader.De(modelo.Simulador).Abastecimentos.ToString(CultureInfo.CurrentCulture);
+    public string QuantidadeAbastecimento => AbastecimentosHidraulico.De(modelo.Simulador).ToString(CultureInfo.CurrentCulture);
 
     private string Porcentagem(Second parte)
     {
@@ -521,19 +522,17 @@ public class ModeloApresentacaoConfiguracaoDoAplicativoHidraulico : ModeloAprese
 
     public void UpdateParametrosAplicativo()
     {
-        var parametros = ParametrosAplicativoSpreader.De(modelo.Simulador);
-        QuantidadeGirosTeste = parametros.QuantidadeGirosCalibracao?.ToString(CultureInfo.CurrentCulture) ?? "";
-        RPMTesteMotor = parametros.RpmCalibracao ?? 0;
-        VelocidadeTeoricaTrabalho = parametros.VelocidadeTeorica;
+        QuantidadeGirosTeste = modelo.Valores.GirosAlvo.ToString(CultureInfo.CurrentCulture);
+        RPMTesteMotor = modelo.Valores.RpmCalibracao;
+        VelocidadeTeoricaTrabalho = modelo.ComandoFertilVelocidadeSimulada.VelocidadeSimulada ?? 0;
         LarguraTrabalho = modelo.Simulador.LarguraTotal;
     }
 
     private void Salvar()
     {
-        var parametros = ParametrosAplicativoSpreader.De(modelo.Simulador);
-        parametros.QuantidadeGirosCalibracao = int.Parse(QuantidadeGirosTeste, CultureInfo.CurrentCulture);
-        parametros.RpmCalibracao = RPMTesteMotor;
-        parametros.VelocidadeTeorica = VelocidadeTeoricaTrabalho;
+        modelo.Valores.GirosAlvo = int.Parse(QuantidadeGirosTeste, CultureInfo.CurrentCulture);
+        modelo.Valores.RpmCalibracao = RPMTesteMotor;
+        modelo.DefinirVelocidadeSimulada(VelocidadeTeoricaTrabalho);
     }
 }
 

@@ -3,6 +3,7 @@
 // screens of the three-product and "none" modules.
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil;
@@ -24,7 +25,7 @@ public class ModeloApresentacaoConfiguracaoFertilHidraulico : ModeloApresentacao
     /// <summary>Opens the tank screen.</summary>
     public Task TaskComandoTanqueFertil()
     {
-        Navegador.Abrir(typeof(ModeloApresentacaoBase).Assembly.GetType("Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao.ModeloApresentacaoConfiguracaoTanque")!); // TODO typed once the tank model lands
+        Navegador.Abrir<ModeloApresentacaoConfiguracaoTanque>();
         return Task.CompletedTask;
     }
 
