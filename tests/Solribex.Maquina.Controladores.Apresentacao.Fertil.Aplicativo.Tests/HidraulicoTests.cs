@@ -1,16 +1,25 @@
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Input;
 using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Cards;
 using Solribex.Apresentacao.Avalonia.Frames;
+using Solribex.Apresentacao.Avalonia.Inputs;
+using Solribex.Apresentacao.Avalonia.ToggleSwitches;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dados;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.GPS;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Operacao;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
+using Solribex.Presentation.View;
 using Xunit;
 
 namespace Fertil.Tests;
@@ -20,38 +29,226 @@ public class HidraulicoTests
     private static ControladorFertilSimulado Controlador(Window janela) =>
         ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<ControladorFertilSimulado>();
 
-    private static IEnumerable<TextBlock> Textos(Control raiz) =>
-        raiz.GetVisualDescendants().OfType<TextBlock>().Where(t => t.IsEffectivelyVisible);
+    private static bool Mostra(Control raiz, string texto) =>
+        raiz.GetVisualDescendants().OfType<TextBlock>().Any(t => t.IsEffectivelyVisible && t.Text == texto);
 
-    private static void Rodar(Window janela)
+    private static T Botao<T>(Control raiz, string texto) where T : Control =>
+        raiz.GetVisualDescendants().OfType<T>().First(b => b.IsEffectivelyVisible && (b as VButton)?.VText == texto);
+
+    private static void Digitar(Control caixa, string texto)
     {
+        caixa.GetVisualDescendants().OfType<TextBox>().First().Text = texto;
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    private static void Abrir(Window janela, ButtonContentExpander menu)
+    {
+        Dispatcher.UIThread.RunJobs();
+        janela.Tocar(menu.GetVisualDescendants().OfType<Button>().First());
         Dispatcher.UIThread.RunJobs();
         janela.UpdateLayout();
     }
 
+    private static Func<bool> Voltou(Window janela)
+    {
+        var voltou = false;
+        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<Navegador>().VoltarSolicitado += () => voltou = true;
+        return () => voltou;
+    }
+
     [AvaloniaFact]
-    public void Navegacao2DAlternaSecaoLigaCorteAutomaticoEZoom()
+    public void Navegacao2DLigaCorteAutomaticoEDesligaSecaoTocadaComOCorte()
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
         var controlador = Controlador(janela);
-        Rodar(janela);
-
-        var secao = tela.GetVisualDescendants().OfType<Border>().First(b => b.Name == "NumSecoe");
-        janela.Tocar(secao);
-        Assert.False(controlador.Secoes[0].Ativo);
 
         janela.Tocar(tela.Achar<CustomButton>("powerButton"));
-        Assert.True(controlador.StatusControlador.Status);
-
         janela.Tocar(tela.Achar<VToggleButton>("BotaoCorteAutomatico"));
-        Assert.True(controlador.StatusControlador.CorteSecao);
+        Assert.True(controlador.StatusControlador is { Status: true, CorteSecao: true });
 
+        janela.Tocar(tela.GetVisualDescendants().OfType<Border>().First(b => b.Name == "NumSecoe"));
+        Assert.False(controlador.Secoes[0].Ativo);
+        Assert.False(controlador.StatusControlador.CorteSecao);
+    }
+
+    [AvaloniaFact]
+    public void Navegacao2DPerspectivaZoomEPaineis()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
+        var controlador = Controlador(janela);
         var mapa = tela.Achar<MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent");
+        var menu = tela.Achar<ButtonContentExpander>("MenuVistaExpander");
+        Abrir(janela, menu);
+        var botoes = menu.GetVisualDescendants().OfType<VButton>().ToList();
         var zoom = mapa.Zoom;
-        tela.Achar<ButtonContentExpander>("MenuVistaExpander").IsExpanded = true;
-        Rodar(janela);
-        var zoomIn = tela.Achar<ButtonContentExpander>("MenuVistaExpander").GetVisualDescendants().OfType<VButton>().ElementAt(1);
-        janela.Tocar(zoomIn);
+
+        janela.Tocar(botoes[0]);
+        janela.Tocar(botoes[1]);
+        Assert.True(mapa.PerspectiveMode);
         Assert.True(mapa.Zoom > zoom);
+
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal(controlador.Sensores.RpmRealUm.ToString("F2"), tela.Achar<InformationFrame>("Frame4").DadoString);
+    }
+
+    [AvaloniaFact]
+    public void Navegacao2DSairPedeConfirmacao()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
+        var voltou = Voltou(janela);
+        var menu = tela.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        Abrir(janela, menu);
+
+        janela.Tocar(menu.GetVisualDescendants().OfType<VButton>().Last());
+        Assert.False(voltou());
+        janela.Tocar(janela.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible && b.VText == "Sim"));
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(voltou());
+    }
+
+    [AvaloniaFact]
+    public void TrabalhoSimulaVelocidadeSelecionaDoseEMostraLargura()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTrabalhoHidraulico>();
+        var controlador = Controlador(janela);
+        var mais = tela.Achar<VButton>("plusVelocidadeButton");
+        Assert.False(mais.IsEffectivelyEnabled);
+
+        janela.Tocar(tela.Achar<VToggleSwitch>("velocidadeSwitch"));
+        janela.Tocar(mais);
+        janela.Tocar(mais);
+        janela.Tocar(tela.Achar<VButton>("minusVelocidadeButton"));
+        Assert.Equal(1, controlador.Sensores.VelocidadeSimulada);
+
+        janela.Tocar(tela.Achar<GroupButton>("dose2"));
+        Assert.Equal(controlador.Produto1.Dose2, controlador.Comando.DoseProduto1);
+
+        janela.Tocar(tela.GetVisualDescendants().OfType<CustomButton>().First());
+        Assert.True(controlador.StatusControlador.Status);
+        Assert.True(Mostra(tela, "12"));
+        Assert.True(Mostra(tela, controlador.Produto1.PercentualTanque.ToString("F2")));
+    }
+
+    private static (Window, ApresentacaoTesteCalibracaoHidraulico, ControladorFertilSimulado) Calibracao(float rpm)
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteCalibracaoHidraulico>();
+        var controlador = Controlador(janela);
+        controlador.Calibracao.GirosAlvo = 2;
+        controlador.Calibracao.RpmCalibracao = rpm;
+        tela.ModeloApresentacao.InitializarParametrosAplicativoSpreader();
+        janela.Tocar(tela.Achar<VTextButton>("iniciarButton"));
+        janela.Tocar(Botao<VButton>(janela, "Continuar"));
+        janela.Tocar(Botao<VButton>(janela, "Calibrar"));
+        return (janela, tela, controlador);
+    }
+
+    [AvaloniaFact]
+    public void CalibracaoIniciaParaEGuardaAMediaDosPesos()
+    {
+        var (janela, tela, controlador) = Calibracao(60);
+        Assert.True(controlador.Calibracao.EmAndamento);
+        while (controlador.Calibracao.EmAndamento)
+            controlador.Avancar(TimeSpan.FromSeconds(1));
+        Dispatcher.UIThread.RunJobs();
+
+        Digitar(tela.Achar<VTextBoxWithLabel>("pesoColetadoInput"), "2");
+        janela.Tocar(tela.Achar<VButton>("novoTesteButton"));
+        Assert.Equal(2, tela.TesteNumero);
+        Digitar(tela.Achar<VTextBoxWithLabel>("pesoColetadoInput"), "4");
+        janela.Tocar(tela.Achar<VButton>("saveButton"));
+        janela.Tocar(janela.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible && b.VText == "Salvar"));
+
+        Assert.Equal(3, controlador.Calibracao.PesoTotalCalibracao);
+        Assert.Equal(3 / controlador.Calibracao.GirosContados, controlador.Produto1.KgPorGiro, 3);
+        Assert.Equal(1, tela.TesteNumero);
+    }
+
+    [AvaloniaFact]
+    public void CalibracaoPararParaOMotor()
+    {
+        var (janela, tela, controlador) = Calibracao(60);
+        janela.Tocar(tela.Achar<VTextButton>("pararButton"));
+        Assert.False(controlador.Calibracao.EmAndamento);
+        Assert.True(tela.Achar<VTextButton>("iniciarButton").IsEnabled);
+    }
+
+    [AvaloniaFact]
+    public void CalibracaoNaoIniciaNoRpmMinimo()
+    {
+        // 5 RPM is the controller's minimum (RpmLimiteMinimoP1): the test runs only above it.
+        var (_, tela, controlador) = Calibracao(5);
+        Assert.False(controlador.Calibracao.EmAndamento);
+        Assert.False(tela.ModeloApresentacao.TesteInicializado);
+    }
+
+    [AvaloniaFact]
+    public void RelatorioMostraHorasPorcentagensEAbastecimentos()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoRelatorioHidraulico>();
+        var controlador = Controlador(janela);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+        controlador.Avancar(TimeSpan.FromHours(1));
+        controlador.Abastecer(1, 100);
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.True(Mostra(tela, "01:00"));
+        Assert.True(Mostra(tela, "100%"));
+        Assert.True(Mostra(tela, "1"));
+    }
+
+    [AvaloniaFact]
+    public void GpsESistemaMostramOQueOControladorInforma()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoInformacoesGpsFertilHidraulico>();
+        var cartoes = tela.GetLogicalDescendants().OfType<TextBlockCard>().Select(c => c.ContentCard?.ToString()).ToList();
+        Assert.Contains(Controlador(janela).StatusControlador.NumSatelites.ToString(), cartoes);
+
+        var (_, sistema) = Hospedagem.Mostrar<ApresentacaoInformacaoDoSistemaHidraulico>();
+        Assert.Contains(Environment.MachineName, sistema.GetLogicalDescendants().OfType<TextBlockCard>().Select(c => c.ContentCard?.ToString()));
+    }
+
+    [AvaloniaFact]
+    public void ReservatorioSalvaSoComCapacidadeEAlarme()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoReservatorioHidraulico>();
+        var salvar = tela.Achar<VButton>("SaveButton");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox1"), "");
+        Assert.False(salvar.IsEnabled);
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox1"), "800");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox2"), "120");
+        Assert.True(salvar.IsEnabled);
+
+        janela.Tocar(salvar);
+        Assert.Equal(800, Controlador(janela).Produto1.CapacidadeKg);
+        Assert.Equal(120, Controlador(janela).Produto1.NivelAlarmeKg);
+        Assert.True(Mostra(janela, "Sucesso"));
+        janela.Tocar(Botao<VButton>(janela, "Fechar"));
+
+        TiposTelas? pedida = null;
+        tela.ShowScreenAction = t => pedida = t;
+        janela.Tocar(Botao<VButton>(tela, "Voltar"));
+        Assert.Equal(TiposTelas.ApresentacaoTanque, pedida);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoDoAplicativoSalvaSoComOsQuatroCampos()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoAplicativoHidraulico>();
+        var salvar = tela.Achar<VButton>("saveButton");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox1"), "20");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox2"), "");
+        Assert.False(salvar.IsEnabled);
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox2"), "80");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox3"), "Ureia");
+        Digitar(tela.Achar<VTextBoxWithLabel>("textBox5"), "7");
+        Assert.True(salvar.IsEnabled);
+
+        janela.Tocar(salvar);
+        var controlador = Controlador(janela);
+        Assert.Equal((20, 80f, "Ureia", 7f), (controlador.Calibracao.GirosAlvo, controlador.Calibracao.RpmCalibracao, controlador.Produto1.Nome, controlador.Sensores.VelocidadeSimulada));
     }
 }

@@ -381,7 +381,9 @@ public class ModeloApresentacaoRelatorioHidraulico : ModeloApresentacaoBase
     {
         modelo = modeloAplicacao;
         Trabalho = new TrabalhoHidraulico(modelo.Indicadores);
+        AbastecimentosHidraulico.Contador(modelo.Simulador);
         modelo.Indicadores.PropertyChanged += (_, _) => Notificar(string.Empty);
+        modelo.ShowPopupAlarmeResumido += _ => Notificar(nameof(QuantidadeAbastecimento));
     }
 
     public TrabalhoHidraulico Trabalho { get; }
