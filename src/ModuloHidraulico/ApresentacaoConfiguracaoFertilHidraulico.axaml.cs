@@ -43,6 +43,8 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
     public Action? ReiniciarControlador { get; set; }
     private Dictionary<string, int> menuEsquerdoIndexDictionary = new Dictionary<string, int>();
 
+    public ApresentacaoConfiguracaoFertilHidraulico() => InitializeComponent();
+
     public ApresentacaoConfiguracaoFertilHidraulico(ApresentacaoTesteCalibracaoHidraulico apresentacaoTesteCalibracaoHidraulico
         , ApresentacaoTesteVolumeHidraulico apresentacaoTesteVolumeHidraulico
         , Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor apresentacaoConfiguracaoFertilMotorHidraulico

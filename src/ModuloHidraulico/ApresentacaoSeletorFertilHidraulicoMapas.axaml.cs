@@ -49,6 +49,8 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
 
   #region Construtores
 
+  public ApresentacaoSeletorFertilHidraulicoMapas() => InitializeComponent();
+
   public ApresentacaoSeletorFertilHidraulicoMapas(
     ApresentacaoConfiguracaoFertilHidraulico
       apresentacaoConfiguracaoFertilHidraulico,
