@@ -4,7 +4,10 @@ using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
+using Fertil.Host;
 using Microsoft.Extensions.DependencyInjection;
+using Solribex.Framework.Infraestrutura.DependencyInversion;
+using Solribex.Infraestrutura.Dependency;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Cards;
 using Solribex.Apresentacao.Avalonia.Frames;
@@ -18,6 +21,8 @@ using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidrau
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.GPS;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Operacao;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulicoTresProdutos;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloNenhum;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 using Xunit;
@@ -54,6 +59,104 @@ public class HidraulicoTests
         var voltou = false;
         ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<Navegador>().VoltarSolicitado += () => voltou = true;
         return () => voltou;
+    }
+
+    /// <summary>The hydraulic frame, its children registered as the program's registration does.</summary>
+    private static (JanelaPrincipal Janela, ApresentacaoSeletorFertilHidraulicoMapas Tela) Modulo()
+    {
+        Type[] telas =
+        [
+            typeof(ApresentacaoSeletorFertilHidraulicoMapas), typeof(ApresentacaoConfiguracaoFertilHidraulico),
+            typeof(ApresentacaoNavegacaoFertil2DHidraulico), typeof(ApresentacaoTrabalhoHidraulico), typeof(ApresentacaoRelatorioHidraulico),
+            typeof(ApresentacaoConfiguracaoDoReservatorioHidraulico), typeof(ApresentacaoTesteCalibracaoHidraulico),
+            typeof(ApresentacaoTesteVolumeHidraulico), typeof(ApresentacaoTesteRPMMaximo), typeof(ApresentacaoTabelaDeDosesHidraulico),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoTanque),
+        ];
+        var registros = JanelaPrincipal.Registros()
+            .Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
+            .Append(new ImmutableContainerBuilder(telas.Select(t => new ContainerRegistration(t, s => s.AddTransient(t)))));
+        var janela = new JanelaPrincipal(ContainerBuilder.Build(registros.ToArray()), telas);
+        janela.Show();
+        janela.Abrir(typeof(ApresentacaoSeletorFertilHidraulicoMapas));
+        Dispatcher.UIThread.RunJobs();
+        return (janela, (ApresentacaoSeletorFertilHidraulicoMapas)janela.Content!);
+    }
+
+    private static object? Mostrado(ApresentacaoSeletorFertilHidraulicoMapas modulo) => modulo.Achar<ContentControl>("ScreenShown").Content;
+
+    private static void MenuDaNavegacao(JanelaPrincipal janela, ApresentacaoSeletorFertilHidraulicoMapas modulo, int botao)
+    {
+        var menu = ((Control)Mostrado(modulo)!).Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        Abrir(janela, menu);
+        janela.Tocar(menu.GetVisualDescendants().OfType<VButton>().ElementAt(botao));
+        Dispatcher.UIThread.RunJobs();
+    }
+
+    [AvaloniaFact]
+    public void ModuloComecaNaNavegacaoEMostraOsAlarmesDoControlador()
+    {
+        var (janela, modulo) = Modulo();
+        Assert.IsType<ApresentacaoNavegacaoFertil2DHidraulico>(Mostrado(modulo));
+
+        Controlador(janela).DefinirSinalGps(false);
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(Mostra(janela, "Perda de Sinal GPS."));
+    }
+
+    [AvaloniaFact]
+    public void ModuloAbreConfiguracaoTanqueEDados()
+    {
+        var (janela, modulo) = Modulo();
+        MenuDaNavegacao(janela, modulo, 0);
+        Assert.IsType<ApresentacaoConfiguracaoFertilHidraulico>(Mostrado(modulo));
+
+        janela.Tocar(Botao<VButton>(modulo, "Navegação"));
+        MenuDaNavegacao(janela, modulo, 2);
+        Assert.IsType<ApresentacaoTesteCalibracaoHidraulico>(janela.Content);
+
+        janela.Voltar();
+        MenuDaNavegacao(janela, modulo, 1);
+        Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoTanque>(janela.Content);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoAbreAlarmesETrabalhoEOTanqueDoTrabalho()
+    {
+        var (janela, modulo) = Modulo();
+        MenuDaNavegacao(janela, modulo, 0);
+        var configuracao = (ApresentacaoConfiguracaoFertilHidraulico)Mostrado(modulo)!;
+        var conteudo = configuracao.Achar<ContentControl>("ContentConfiguracao");
+
+        janela.Tocar(Botao<VButton>(configuracao, "Alarme"));
+        Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoListaDeAlarmes>(conteudo.Content);
+        janela.Tocar(configuracao.Achar<ButtonListExpander>("BarraEsquerdaExpander").GetVisualDescendants().OfType<Button>().First(b => b is not VButton));
+        janela.Tocar(Botao<VButton>(configuracao, "Trabalho"));
+        var trabalho = Assert.IsType<ApresentacaoTrabalhoHidraulico>(conteudo.Content);
+
+        Dispatcher.UIThread.RunJobs();
+        janela.Tocar(trabalho.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible));
+        Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoTanque>(janela.Content);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoSelecionarAplicacaoVoltaAoSeletorEReiniciaOControlador()
+    {
+        var (janela, modulo) = Modulo();
+        MenuDaNavegacao(janela, modulo, 0);
+        var configuracao = (ApresentacaoConfiguracaoFertilHidraulico)Mostrado(modulo)!;
+        var reiniciado = false;
+        janela.Servicos.GetRequiredService<Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador.ModeloAplicacaoControladorFertilMotorHidraulico>()
+            .EventoControladorInicializado += (_, _) => reiniciado = true;
+        configuracao.ReiniciarControlador!();
+        Assert.True(reiniciado);
+
+        var voltou = Voltou(janela);
+        janela.Tocar(Botao<VButton>(configuracao, "Selecionar Aplicação"));
+        janela.Tocar(janela.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible && b.VText == "Sim"));
+        Dispatcher.UIThread.RunJobs();
+        Assert.True(voltou());
     }
 
     [AvaloniaFact]
@@ -250,5 +353,12 @@ public class HidraulicoTests
         janela.Tocar(salvar);
         var controlador = Controlador(janela);
         Assert.Equal((20, 80f, "Ureia", 7f), (controlador.Calibracao.GirosAlvo, controlador.Calibracao.RpmCalibracao, controlador.Produto1.Nome, controlador.Sensores.VelocidadeSimulada));
+    }
+
+    [AvaloniaFact]
+    public void ModulosTresProdutosENenhumMostramBoasVindas()
+    {
+        Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoFertilMotorHidraulicoTresProdutos>().Tela, "Welcome to Modulo Hidraulico Tres Produtos!"));
+        Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoFertilNenhum>().Tela, "Bem-vindo ao Fertil Nenhum!"));
     }
 }
