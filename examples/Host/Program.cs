@@ -5,6 +5,7 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Themes.Fluent;
 using Solribex.Infraestrutura.Dependency;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.DependencyInversion;
 using Solribex.Maquina.Controladores.ModeloApresentacao;
 using Solribex.Presentation.View;
 
@@ -53,6 +54,7 @@ public sealed class JanelaPrincipal : Window
         new FrameworkContainerRegistration(),
         new ModeloApresentacaoFertilContainerRegistration(),
         new Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoFertilContainerRegistration(),
+        new ApresentacaoFertilAplicativoContainerRegistration(),
     ];
 
     public static JanelaPrincipal Criar(string? telaInicial)

@@ -1,0 +1,70 @@
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using Fertil.Host;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Buttons.CardButtons;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasMenus;
+using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Views;
+using Xunit;
+
+namespace Fertil.Tests;
+
+public class MenusTests
+{
+    [AvaloniaFact]
+    public void OHostComecaNaTelaInicialEMostraCadaTelaRegistrada()
+    {
+        var janela = Hospedagem.Abrir(JanelaPrincipal.TelaInicialPadrao);
+        Assert.IsType<ApresentacaoTelaInicialFertil>(janela.Content);
+
+        foreach (var tela in janela.Telas)
+        {
+            janela.Abrir(tela);
+            Assentar(janela);
+            Assert.IsType(tela, janela.Content);
+        }
+    }
+
+    [AvaloniaFact]
+    public void OperacaoSemPlanoPerguntaSegueSemEleEChegaAoModuloEscolhido()
+    {
+        var janela = Hospedagem.Abrir(JanelaPrincipal.TelaInicialPadrao);
+        Tocar<VCustomButton>(janela, b => b.Name == "BotaoIniciar");
+        Assert.IsType<ApresentacaoTelaSelecaoMenuInstalar>(janela.Content);
+
+        // No plan loaded: Operação asks first, and "Não" goes on without one.
+        Tocar<VCustomButton>(janela, b => b.VText == LanguageResourcesFertil.TelaSelecaoMenuInstalarOperacao);
+        Assert.IsType<ApresentacaoTelaSelecaoMenuInstalar>(janela.Content);
+        Tocar<VButton>(janela, b => b.VText == LanguageResourcesFertil.OperacaoPopUpDoseNao);
+        Assert.IsType<ApresentacaoTelaSelecaoInstalacaoOperacaoFertil>(janela.Content);
+
+        Tocar<VCustomButton>(janela, b => b.Name == "BotaoCalibracao");
+        Assert.IsType<ApresentacaoTelaSelecaoInstalacaoOperacaoCalibracaoFertil>(janela.Content);
+        Tocar<VTextButtonWithLeftIcon>(janela, b => b.VText == "Voltar");
+        Assert.IsType<ApresentacaoTelaSelecaoInstalacaoOperacaoFertil>(janela.Content);
+
+        Tocar<VCustomButton>(janela, b => b.Name == "BotaoAplicacao");
+        Assert.IsType<ApresentacaoOpcoesControlador>(janela.Content);
+        Tocar<VCardController>(janela, c => c.Name == "VccCardFertilEletrico");
+        Assert.IsType<ApresentacaoSeletorFertilEletricoMapas>(janela.Content);
+    }
+
+    private static void Tocar<T>(Window janela, Func<T, bool> qual) where T : Control
+    {
+        Assentar(janela);
+        janela.Tocar(janela.GetVisualDescendants().OfType<T>().First(c => c.IsEffectivelyVisible && qual(c)));
+        Assentar(janela);
+    }
+
+    private static void Assentar(Window janela)
+    {
+        Dispatcher.UIThread.RunJobs();
+        janela.UpdateLayout();
+        Dispatcher.UIThread.RunJobs();
+    }
+}
