@@ -54,6 +54,28 @@ public class MenusTests
         Assert.IsType<ApresentacaoSeletorFertilEletricoMapas>(janela.Content);
     }
 
+    [AvaloniaFact]
+    public void CadaComandoDosMenusAbreUmaTelaRegistrada()
+    {
+        var janela = Hospedagem.Abrir(JanelaPrincipal.TelaInicialPadrao);
+        var menus = janela.Telas.Where(t => t.Namespace!.EndsWith(".TelasMenus") || t.Namespace.EndsWith(".Views") || t == typeof(ApresentacaoOpcoesControlador));
+        foreach (var menu in menus)
+        {
+            janela.Abrir(menu);
+            var modelo = ((Control)janela.Content!).DataContext!;
+            foreach (var comando in modelo.GetType().GetProperties().Where(p => p.PropertyType == typeof(System.Windows.Input.ICommand)))
+            {
+                var aberto = janela.Content;
+                var executar = (System.Windows.Input.ICommand?)comando.GetValue(modelo);
+                if (executar == null || !executar.CanExecute(null) || comando.Name.Contains("Voltar"))
+                    continue;
+                executar.Execute(null);
+                Assert.NotSame(aberto, janela.Content);
+                janela.Voltar();
+            }
+        }
+    }
+
     private static void Tocar<T>(Window janela, Func<T, bool> qual) where T : Control
     {
         Assentar(janela);
