@@ -3,6 +3,7 @@
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Configuracao.Instalacao.Instalacao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasMenus;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
@@ -12,7 +13,7 @@ public class ModeloApresentacaoTelaSelecaoInstalacaoInstalacaoFertil : ModeloApr
 {
     public ModeloApresentacaoTelaSelecaoInstalacaoInstalacaoFertil(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
-        Relogio = new RelogioControlador(controlador);
+        Relogio = new RelogioHidraulico(controlador.StatusControlador);
         ComandoSecoes = new Comando(TelasConfiguracoes.Abrir(Navegador, "ModeloApresentacaoConfiguracaoSecao"));
         ComandoTanque = new Comando(Navegador.Abrir<ModeloApresentacaoConfiguracaoDoReservatorio>);
         ComandoAplicativo = new Comando(Navegador.Abrir<ModeloApresentacaoConfiguracaoDoAplicativo>);
@@ -21,7 +22,7 @@ public class ModeloApresentacaoTelaSelecaoInstalacaoInstalacaoFertil : ModeloApr
         ComandoGps = new Comando(Navegador.Abrir<ModeloApresentacaoTelaSelecaoMenuGps>);
     }
 
-    public RelogioControlador Relogio { get; }
+    public RelogioHidraulico Relogio { get; }
 
     public ICommand ComandoSecoes { get; }
 

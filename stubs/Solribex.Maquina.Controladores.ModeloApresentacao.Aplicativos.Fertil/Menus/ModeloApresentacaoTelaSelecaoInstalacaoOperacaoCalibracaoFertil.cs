@@ -11,13 +11,13 @@ public class ModeloApresentacaoTelaSelecaoInstalacaoOperacaoCalibracaoFertil : M
 {
     public ModeloApresentacaoTelaSelecaoInstalacaoOperacaoCalibracaoFertil(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
-        StatusSistema = new RelogioControlador(controlador);
+        StatusSistema = new RelogioHidraulico(controlador.StatusControlador);
         ComandoRpm = new Comando(Navegador.Abrir<ModeloApresentacaoConfiguracaoTesteRPMMaximoHidraulico>);
         ComandoCalibracao = new Comando(Navegador.Abrir<ModeloApresentacaoTesteCalibracaoHidraulico>);
         ComandoVolume = new Comando(Navegador.Abrir<ModeloApresentacaoTesteVolumeHidraulico>);
     }
 
-    public RelogioControlador StatusSistema { get; }
+    public RelogioHidraulico StatusSistema { get; }
 
     public ICommand ComandoRpm { get; }
 
