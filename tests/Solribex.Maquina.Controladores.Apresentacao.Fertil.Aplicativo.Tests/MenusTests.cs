@@ -3,6 +3,7 @@ using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Fertil.Host;
+using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Buttons.CardButtons;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
@@ -58,10 +59,11 @@ public class MenusTests
     public void CadaComandoDosMenusAbreUmaTelaRegistrada()
     {
         var janela = Hospedagem.Abrir(JanelaPrincipal.TelaInicialPadrao);
-        var menus = janela.Telas.Where(t => t.Namespace!.EndsWith(".TelasMenus") || t.Namespace.EndsWith(".Views") || t == typeof(ApresentacaoOpcoesControlador));
+        var menus = typeof(ApresentacaoOpcoesControlador).Assembly.GetTypes().Where(t => typeof(Control).IsAssignableFrom(t)
+            && (t.Namespace!.EndsWith(".TelasMenus") || t.Namespace.EndsWith(".Views") || t == typeof(ApresentacaoOpcoesControlador)));
         foreach (var menu in menus)
         {
-            janela.Abrir(menu);
+            janela.Content = (Control)ActivatorUtilities.CreateInstance(janela.Servicos, menu);
             var modelo = ((Control)janela.Content!).DataContext!;
             foreach (var comando in modelo.GetType().GetProperties().Where(p => p.PropertyType == typeof(System.Windows.Input.ICommand)))
             {
