@@ -276,6 +276,10 @@ public class HidraulicoTests
         janela.Tocar(tela.Achar<VTextButton>("pararButton"));
         Assert.False(controlador.Calibracao.EmAndamento);
         Assert.True(tela.Achar<VTextButton>("iniciarButton").IsEnabled);
+
+        var voltou = Voltou(janela);
+        janela.Tocar(tela.GetVisualDescendants().OfType<VTextButtonWithLeftIcon>().First());
+        Assert.True(voltou());
     }
 
     [AvaloniaFact]
@@ -360,5 +364,13 @@ public class HidraulicoTests
     {
         Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoFertilMotorHidraulicoTresProdutos>().Tela, "Welcome to Modulo Hidraulico Tres Produtos!"));
         Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoFertilNenhum>().Tela, "Bem-vindo ao Fertil Nenhum!"));
+    }
+
+    [AvaloniaFact]
+    public void TesteRpmMaximoTabelaEDoseTeoricaMostramSuasTelas()
+    {
+        Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoTesteRPMMaximo>().Tela, "Teste RPM"));
+        Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoTabelaDeDosesHidraulico>().Tela, "Tabela de Doses"));
+        Assert.True(Mostra(Hospedagem.Mostrar<ApresentacaoDoseTeoricaTaxaFixa>().Tela, "Dose Teórica Taxa Fixa"));
     }
 }
