@@ -95,12 +95,14 @@ public class ConfiguracoesTests
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDaCapacidadeReservatorio>();
         var caixas = tela.GetLogicalDescendants().OfType<FloatNumericNullTextBox>().ToList();
         Digitar(caixas[2], "2000");
+        tela.GetVisualDescendants().OfType<TextBox>().Last(t => t.Classes.Contains("InputProduto")).Text = "Ureia";
         janela.Tocar(Botao<VButton>(tela, "Salvar"));
 
         Assert.Equal(2000, Controlador(janela).Produtos[1].CapacidadeKg);
+        Assert.Equal("Ureia", Controlador(janela).Produtos[2].Nome);
         Assert.True(Mostra(tela, "Salvo!"));
-        var tanque = new ApresentacaoConfiguracaoTanque();
-        Assert.Equal(2000, tanque.ModeloApresentacao.Tanque2.CapacidadeTotal);
+        var tanque = new ApresentacaoConfiguracaoTanque().ModeloApresentacao;
+        Assert.Equal((2000f, "Ureia"), (tanque.Tanque2.CapacidadeTotal, tanque.Tanque3.NomeProduto));
     }
 
     [AvaloniaFact]
@@ -192,9 +194,15 @@ public class ConfiguracoesTests
         Dispatcher.UIThread.RunJobs();
         Assert.True(Mostra(tela, "A"));
         Assert.True(Mostra(tela, "90.0") || Mostra(tela, "90,0"));
-        Assert.Equal(2, tela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single().Poligonos.Count());
+        var mapa = tela.GetVisualDescendants().OfType<Mapa3DLightComponent>().Single();
+        Assert.Equal(2, mapa.Poligonos.Count());
+        Button BotaoDo(System.Windows.Input.ICommand comando) => tela.GetVisualDescendants().OfType<Button>().First(b => b.Command == comando);
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoAumentarZoom));
+        Assert.True(mapa.Zoom > 1);
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoCentralizarMapa));
+        Assert.Equal(1, mapa.Zoom);
 
-        janela.Tocar(tela.GetVisualDescendants().OfType<Button>().First(b => b.Command == tela.ModeloApresentacao.ComandoProximoProduto));
+        janela.Tocar(BotaoDo(tela.ModeloApresentacao.ComandoProximoProduto));
         Assert.True(Mostra(tela, "B"));
         Assert.True(Mostra(tela, "100.0") || Mostra(tela, "100,0"));
         Assert.True(Mostra(tela, "1.0") || Mostra(tela, "1,0"));

@@ -1,4 +1,6 @@
+using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Controls.Notifications;
 using Avalonia.Headless.XUnit;
 using Avalonia.LogicalTree;
@@ -195,5 +197,162 @@ public class EletricoTests
         Avalonia.Threading.Dispatcher.UIThread.RunJobs();
 
         Assert.Contains(Textos(tela), t => t.Text == "275 Kg/ha");
+    }
+
+    /// <summary>Shows a screen whose children are registered as the program's registration does.</summary>
+    private static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
+    {
+        var registros = JanelaPrincipal.Registros().Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
+            .Append(new Solribex.Framework.Infraestrutura.DependencyInversion.ImmutableContainerBuilder(
+                telas.Select(t => new Solribex.Infraestrutura.Dependency.ContainerRegistration(t, s => s.AddTransient(t)))));
+        var janela = new JanelaPrincipal(Solribex.Infraestrutura.Dependency.ContainerBuilder.Build(registros.ToArray()), telas);
+        var tela = ActivatorUtilities.CreateInstance<T>(janela.Servicos);
+        janela.Content = tela;
+        janela.Show();
+        return (janela, tela);
+    }
+
+    private static readonly Type[] TelasDoModulo =
+    [
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoConfiguracaoFertilEletrico),
+        typeof(ApresentacaoNavegacaoFertil2DEletrico), typeof(ApresentacaoNavegacaoFertil3DEletrico), typeof(ApresentacaoOperacaoFertilEletrico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Dados.ApresentacaoRelatorioHidraulico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Operacao.ApresentacaoListaDeAlarmes),
+        typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico),
+        typeof(ApresentacaoTesteRPMMaximoEletrico), typeof(ApresentacaoTabelaDeDosesEletrico),
+    ];
+
+    private static void TocarMenu(Window janela, Control tela, string texto)
+    {
+        if (tela.GetLogicalDescendants().OfType<ButtonListExpander>().FirstOrDefault() is { IsPaneOpen: false } menu)
+        {
+            menu.IsPaneOpen = true;
+            Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        }
+        janela.Tocar(Achar<VButton>(tela, b => b.VText == texto && b.IsEffectivelyVisible));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+    }
+
+    private static ContentControl AbrirConfiguracaoNoModulo(Window janela, Control modulo)
+    {
+        var conteudo = modulo.Achar<ContentControl>("ScreenShown");
+        var expansor = ((Control)conteudo.Content!).Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        expansor.IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(expansor.GetVisualDescendants().OfType<Button>().First(b => b.Content is Image));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        return conteudo;
+    }
+
+    [AvaloniaFact]
+    public void ModuloComecaNaNavegacaoETrocaDeTelaAPedidoDosFilhos()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var conteudo = tela.Achar<ContentControl>("ScreenShown");
+        var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
+
+        AbrirConfiguracaoNoModulo(janela, tela);
+        var configuracao = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoConfiguracaoFertilEletrico>(conteudo.Content);
+
+        TocarMenu(janela, configuracao, "Navegação");
+        Assert.Same(navegacao, conteudo.Content);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoAbreCadaTelaDoMenuEVoltaAEscolhaDoControlador()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var controlador = Controlador(janela);
+        var voltou = false;
+        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
+        var configuracao = (Control)AbrirConfiguracaoNoModulo(janela, tela).Content!;
+        var sub = configuracao.Achar<ContentControl>("ContentConfiguracao");
+
+        controlador.Ligar(true);
+        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.True(voltou);
+        Assert.False(controlador.StatusControlador.Status);
+
+
+        foreach (var (caminho, tipo) in new (string[], Type)[]
+                 {
+                     (["Configuração", "Sistema", "Ajustes"], TelasDoModulo[5]), (["Voltar", "Configuração", "Motor"], TelasDoModulo[6]),
+                     (["Dose"], TelasDoModulo[9]), (["Calibrar", "RPM Máximo"], TelasDoModulo[10]), (["Calibração"], TelasDoModulo[7]),
+                     (["Tabela"], TelasDoModulo[11]), (["Voltar", "Alarmes"], TelasDoModulo[8]),
+                 })
+        {
+            foreach (var texto in caminho)
+                TocarMenu(janela, configuracao, texto);
+            Assert.IsType(tipo, sub.Content);
+        }
+    }
+
+    [AvaloniaFact]
+    public void DoseTeoricaTaxaFixaSalvaAsTresDosesNoControlador()
+    {
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>();
+        var controlador = Controlador(janela);
+
+        foreach (var (nome, valor) in new[] { ("Dose1", "110"), ("Dose2", "160"), ("Dose3", "210") })
+            tela.Achar<Control>(nome).GetVisualDescendants().OfType<TextBox>().First().Text = valor;
+        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+
+        Assert.Equal((110f, 160f, 210f), (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3));
+        Assert.Equal(110f, controlador.Comando.DoseProduto1);
+    }
+
+    [AvaloniaFact]
+    public void DoseTeoricaTaxaVariadaSalvaOMapaImportadoEOMostra()
+    {
+        var fabrica = new NetTopologySuite.Geometries.GeometryFactory();
+        NetTopologySuite.Features.Feature Area(double x0, double dose) => new(
+            fabrica.CreatePolygon([new(x0, 0), new(x0 + 10, 0), new(x0 + 10, 10), new(x0, 10), new(x0, 0)]),
+            new NetTopologySuite.Features.AttributesTable { { "ID", (int)x0 }, { "DOSE", dose } });
+        MemoryStream shp = new(), shx = new(), dbf = new(), prj = new();
+        NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures([Area(0, 120), Area(10, 250)], shp, shx, dbf, prj, "", System.Text.Encoding.UTF8);
+        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>(
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTaxaVariada));
+        var controlador = Controlador(janela);
+
+        janela.Tocar(tela.Achar<Control>("Variada"));
+        tela.ModeloApresentacao.ShapeMap = Solribex.Mathematics.Infraestrutura.Shapefile.ShapefileParser.ReadShapeFile(new MemoryStream(shp.ToArray()), new MemoryStream(dbf.ToArray()));
+        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+        Assert.True(controlador.Comando.TaxaVariada);
+
+        tela.ModeloApresentacao.ComandoVisualizarMapa.Execute(null);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        var mapa = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTaxaVariada>(janela.Content);
+        var controle = mapa.Achar<Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent");
+        var direita = controle.TranslatePoint(new Avalonia.Point(controle.Bounds.Width * 0.75, controle.Bounds.Height / 2), janela)!.Value;
+        janela.MouseDown(direita, Avalonia.Input.MouseButton.Left);
+        janela.MouseUp(direita, Avalonia.Input.MouseButton.Left);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.Contains(Textos(mapa), t => t.Text == "250");
+    }
+
+    [AvaloniaFact]
+    public void MapaDeTrabalhoDesenhaAFaixaTrabalhada()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dados.ApresentacaoMapaEletrico>();
+        var controlador = Controlador(janela);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(10);
+
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        var faixas = tela.Achar<Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent").ColecaoDeInformacaoShapePoligono!.ToList();
+        Assert.Equal(2, faixas.Count);
+        Assert.Equal(controlador.Sensores.DoseRealUm, faixas[^1].Dose);
     }
 }
