@@ -135,6 +135,24 @@ public sealed class LeituraNavegacaoHidraulico : VistaControlador
     public float NivelTanque => modelo.Produto.PercentualTanque;
 }
 
+public sealed class TrabalhoNavegacaoHidraulico : VistaControlador
+{
+    private readonly IndicadoresTrabalho indicadores;
+
+    public TrabalhoNavegacaoHidraulico(IndicadoresTrabalho indicadores)
+    {
+        this.indicadores = indicadores;
+        Seguir(indicadores);
+    }
+
+    /// <summary>Hectares covered.</summary>
+    public float AreaPercorrida => indicadores.AreaPercorrida.Value;
+
+    public Second TempoTrabalhado => indicadores.TempoTrabalhado;
+
+    public float Rendimento => indicadores.Rendimento;
+}
+
 /// <summary>What the 2-D navigation's layout binds under <c>ModeloAplicacao</c>.</summary>
 public sealed class ModeloAplicacaoNavegacaoHidraulico
 {
@@ -143,6 +161,7 @@ public sealed class ModeloAplicacaoNavegacaoHidraulico
         Modelo = modelo;
         Configuracao = new ConfiguracaoNavegacaoHidraulico(modelo);
         Controlador = new LeituraNavegacaoHidraulico(modelo);
+        Trabalho = new TrabalhoNavegacaoHidraulico(modelo.InformacoesTrabalho);
     }
 
     public ModeloAplicacaoControladorFertilMotorHidraulico Modelo { get; }
@@ -151,7 +170,7 @@ public sealed class ModeloAplicacaoNavegacaoHidraulico
 
     public LeituraNavegacaoHidraulico Controlador { get; }
 
-    public IndicadoresTrabalho Trabalho => Modelo.InformacoesTrabalho;
+    public TrabalhoNavegacaoHidraulico Trabalho { get; }
 
     public float NivelTanque => Controlador.NivelTanque;
 
