@@ -1,4 +1,5 @@
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
@@ -129,5 +130,58 @@ public class EletricoTaxaFixaTests
         controlador.Sensores.DoseRealUm = 142;
         Dispatcher.UIThread.RunJobs();
         Assert.Equal(142, tela.Achar<VIndicatorBarWithDynamicColor>("IndicadorBar2").VBarValue);
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoAbreAsTelasPelosGruposEAbasEVoltaANavegacao()
+    {
+        Type[] telas =
+        [
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Sistemas.ApresentacaoConfiguracaoDoAplicativo),
+            typeof(ApresentacaoInformacaoDoSistemaEletricoTaxaFixa), typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ApresentacaoCalibracao),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Configuracoes.Instalacao.Manutencao.ApresentacaoConfiguracaoFertilMotor),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar.ApresentacaoDoseTeoricaTaxaFixa),
+            typeof(ApresentacaoTesteRPMMaximoEletricoTaxaFixa), typeof(ApresentacaoTabelaDeDosesEletricoTaxaFixa), typeof(ApresentacaoListaDeAlarmesTaxaFixa),
+            typeof(ApresentacaoOperacaoFertilEletricoTaxaFixa), typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoMapa),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.TelasGeraisDeConfiguracao.ApresentacaoRelatorio),
+            typeof(ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa), typeof(ApresentacaoInformacoesGpsFertilEletricoTaxaFixa),
+            typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa),
+        ];
+        var (janela, tela) = EletricoTests.MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoFertilEletricoTaxaFixa>(telas);
+        var pedidas = new List<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas>();
+        tela.ShowScreenAction += pedidas.Add;
+        var conteudo = tela.Achar<ContentControl>("ContentConfiguracao");
+
+        // The side drawer is a SplitView whose pane the headless platform does not lay out: its buttons are tapped
+        // by raising the tap on them, and the group headers run their commands.
+        void Tocar(Control controle)
+        {
+            if (controle is Button { Command: { } comando } && controle is not VToggleButton && controle is not VTextButtonWithLeftIcon)
+                comando.Execute(null);
+            else if (controle is TabItem aba)
+                ((SelectingItemsControl)aba.Parent!).SelectedItem = aba;
+            else
+                controle.RaiseEvent(new Avalonia.Input.TappedEventArgs(Avalonia.Input.Gestures.TappedEvent, null!));
+            Dispatcher.UIThread.RunJobs();
+        }
+
+        Tocar(Achar<Button>(tela, b => b.Command == tela.ComandoExibirOpcoesMenuConfiguracao));
+        Assert.True(tela.ModeloApresentacao.ExibirOcultarOpcoesConfiguracao);
+        Tocar(tela.Achar<Control>("BotaoGPS"));
+        Assert.IsType(telas[12], conteudo.Content);
+        Tocar(tela.Achar<Control>("ConfConfiguracoesGps"));
+        Assert.IsType(telas[11], conteudo.Content);
+        Tocar(tela.Achar<Control>("BottaoSistema"));
+        Assert.IsType(telas[0], conteudo.Content);
+        Tocar(tela.Achar<Control>("ConfInfoDoSistema"));
+        Assert.IsType(telas[1], conteudo.Content);
+
+        Tocar(Achar<Button>(tela, b => b.Command == tela.ComandoExibirOpcoesMenuOperacao));
+        Assert.False(tela.ModeloApresentacao.ExibirOcultarOpcoesConfiguracao);
+        Tocar(tela.Achar<Control>("BotaoOperacao"));
+        Assert.IsType(telas[8], conteudo.Content);
+
+        Tocar(Achar<VTextButtonWithLeftIcon>(tela, b => b.VText == "Voltar"));
+        Assert.Equal([Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas.ApresentacaoNavegacaoFertil2D], pedidas);
     }
 }

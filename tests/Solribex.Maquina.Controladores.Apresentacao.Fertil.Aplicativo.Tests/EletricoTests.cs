@@ -200,7 +200,7 @@ public class EletricoTests
     }
 
     /// <summary>Shows a screen whose children are registered as the program's registration does.</summary>
-    private static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
+    internal static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
     {
         var registros = JanelaPrincipal.Registros().Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
             .Append(new Solribex.Framework.Infraestrutura.DependencyInversion.ImmutableContainerBuilder(

@@ -101,7 +101,7 @@ namespace Solribex.Apresentacao.Avalonia.Preview
         public void RequisitarAlteracaoUi(string elementName, AvaloniaProperty property, object value, Type valueType)
         {
             var controle = this.FindControl<Control>(elementName) ?? this.GetLogicalDescendants().OfType<Control>().FirstOrDefault(c => c.Name == elementName);
-            global::Avalonia.Threading.Dispatcher.UIThread.Post(() => controle?.SetValue(property, Convert.ChangeType(value, valueType)));
+            global::Avalonia.Threading.Dispatcher.UIThread.Post(() => controle?.SetValue(property, Convert.ChangeType(value, Nullable.GetUnderlyingType(valueType) ?? valueType)));
         }
 
         protected override void OnLoaded(RoutedEventArgs e)

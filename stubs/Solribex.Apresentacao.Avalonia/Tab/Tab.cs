@@ -5,6 +5,9 @@ namespace Solribex.Apresentacao.Avalonia.Tab;
 
 public class SolribexTabControl : TabControl
 {
+    /// <summary>Starts with no tab selected: the screens open a page by selecting its tab.</summary>
+    public SolribexTabControl() => SelectionMode = SelectionMode.Single;
+
     protected override Type StyleKeyOverride => typeof(TabControl);
 }
 
