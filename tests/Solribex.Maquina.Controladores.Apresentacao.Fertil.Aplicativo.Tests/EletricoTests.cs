@@ -355,4 +355,30 @@ public class EletricoTests
         Assert.Equal(2, faixas.Count);
         Assert.Equal(controlador.Sensores.DoseRealUm, faixas[^1].Dose);
     }
+
+    [AvaloniaFact]
+    public void StatusMostraOEstadoDeCadaCartao()
+    {
+        var (_, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoStatusEletrico>();
+
+        foreach (var nome in new[] { "gpsCard", "pilotoCard", "motorCard", "tanqueCard" })
+        {
+            var cartao = tela.Achar<Solribex.Apresentacao.Avalonia.Cards.VCardInfo>(nome);
+            Assert.Equal(cartao.VCardBackgroundEnum switch
+            {
+                Solribex.Apresentacao.Avalonia.Cards.Enums.VCardInfoBackgroundState.Connected => "Conectado",
+                Solribex.Apresentacao.Avalonia.Cards.Enums.VCardInfoBackgroundState.Disconnected => "Desconectado",
+                _ => "Sem Combustível"
+            }, cartao.VCardStatusText);
+        }
+    }
+
+    [AvaloniaFact]
+    public void InformacaoDoSistemaMostraNumeroDeSerieEVersao()
+    {
+        var (_, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Sistemas.ApresentacaoInformacaoDoSistemaEletrico>();
+
+        Assert.Contains(Textos(tela), t => t.Text == "7232738557952");
+        Assert.Contains(Textos(tela), t => t.Text == "1.0.1");
+    }
 }
