@@ -381,4 +381,20 @@ public class EletricoTests
         Assert.Contains(Textos(tela), t => t.Text == "7232738557952");
         Assert.Contains(Textos(tela), t => t.Text == "1.0.1");
     }
+
+    [AvaloniaFact]
+    public void Navegacao2DPintaOEstadoDoEquipamento()
+    {
+        var (janela, _) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DEletrico>();
+        var controlador = Controlador(janela);
+        var host = Solribex.Maquina.Apresentacao.App.ControladorApresentacaoAplicativo;
+
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(8);
+        Assert.Equal("#54FF9F", host.CorEstadoEquipamento);
+
+        controlador.Ligar(false);
+        controlador.DefinirVelocidadeSimulada(0);
+        Assert.Equal("#CBCBCB", host.CorEstadoEquipamento);
+    }
 }
