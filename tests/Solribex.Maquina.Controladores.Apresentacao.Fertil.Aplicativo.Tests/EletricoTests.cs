@@ -200,7 +200,7 @@ public class EletricoTests
     }
 
     /// <summary>Shows a screen whose children are registered as the program's registration does.</summary>
-    private static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
+    internal static (JanelaPrincipal Janela, T Tela) MostrarComTelas<T>(params Type[] telas) where T : Control
     {
         var registros = JanelaPrincipal.Registros().Append(new Solribex.Maquina.Controladores.Apresentacao.Fertil.Configuracao.DependencyInversion.ApresentacaoFertilConfiguracaoContainerRegistration())
             .Append(new Solribex.Framework.Infraestrutura.DependencyInversion.ImmutableContainerBuilder(
@@ -354,5 +354,47 @@ public class EletricoTests
         var faixas = tela.Achar<Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaShapeMaquinaUISkia>("MapaShapeMaquinaUiComponent").ColecaoDeInformacaoShapePoligono!.ToList();
         Assert.Equal(2, faixas.Count);
         Assert.Equal(controlador.Sensores.DoseRealUm, faixas[^1].Dose);
+    }
+
+    [AvaloniaFact]
+    public void StatusMostraOEstadoDeCadaCartao()
+    {
+        var (_, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoStatusEletrico>();
+
+        foreach (var nome in new[] { "gpsCard", "pilotoCard", "motorCard", "tanqueCard" })
+        {
+            var cartao = tela.Achar<Solribex.Apresentacao.Avalonia.Cards.VCardInfo>(nome);
+            Assert.Equal(cartao.VCardBackgroundEnum switch
+            {
+                Solribex.Apresentacao.Avalonia.Cards.Enums.VCardInfoBackgroundState.Connected => "Conectado",
+                Solribex.Apresentacao.Avalonia.Cards.Enums.VCardInfoBackgroundState.Disconnected => "Desconectado",
+                _ => "Sem Combustível"
+            }, cartao.VCardStatusText);
+        }
+    }
+
+    [AvaloniaFact]
+    public void InformacaoDoSistemaMostraNumeroDeSerieEVersao()
+    {
+        var (_, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Sistemas.ApresentacaoInformacaoDoSistemaEletrico>();
+
+        Assert.Contains(Textos(tela), t => t.Text == "7232738557952");
+        Assert.Contains(Textos(tela), t => t.Text == "1.0.1");
+    }
+
+    [AvaloniaFact]
+    public void Navegacao2DPintaOEstadoDoEquipamento()
+    {
+        var (janela, _) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DEletrico>();
+        var controlador = Controlador(janela);
+        var host = Solribex.Maquina.Apresentacao.App.ControladorApresentacaoAplicativo;
+
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(8);
+        Assert.Equal("#54FF9F", host.CorEstadoEquipamento);
+
+        controlador.Ligar(false);
+        controlador.DefinirVelocidadeSimulada(0);
+        Assert.Equal("#CBCBCB", host.CorEstadoEquipamento);
     }
 }
