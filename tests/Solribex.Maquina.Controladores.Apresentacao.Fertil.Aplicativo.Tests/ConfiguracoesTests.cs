@@ -5,6 +5,7 @@ using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Avalonia.Input;
 using Avalonia;
+using Fertil.Host;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Inputs;
@@ -44,10 +45,21 @@ public class ConfiguracoesTests
     private static bool Mostra(Control raiz, string texto) =>
         raiz.GetVisualDescendants().OfType<TextBlock>().Any(t => t.IsEffectivelyVisible && t.Text == texto);
 
+    /// <summary>Opens a menu as the host does and taps the button with this text; returns the screen it opened.</summary>
+    private static (JanelaPrincipal Janela, T Tela) PeloMenu<T>(string menu, string botao) where T : Control
+    {
+        var janela = Hospedagem.Abrir(menu);
+        Dispatcher.UIThread.RunJobs();
+        janela.Tocar(((Control)janela.Content!).GetVisualDescendants().OfType<Button>()
+            .First(b => b.GetType().GetProperty("VText")?.GetValue(b) as string == botao));
+        Dispatcher.UIThread.RunJobs();
+        return (janela, Assert.IsType<T>(janela.Content));
+    }
+
     [AvaloniaFact]
     public void ConfiguracaoDoAplicativoSalvaNoControladorEMostraConfiguracoesSalvas()
     {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoAplicativo>();
+        var (janela, tela) = PeloMenu<ApresentacaoConfiguracaoDoAplicativo>("ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil", "Aplicativo");
         Digitar(tela.Achar<VTextBoxWithLabel>("textBox3"), "Ureia");
         Digitar(tela.Achar<VTextBoxWithLabel>("textBox1"), "25");
         janela.Tocar(tela.Achar<VButton>("saveButton"));
@@ -56,15 +68,14 @@ public class ConfiguracoesTests
         Assert.Equal(25, Controlador(janela).Calibracao.GirosAlvo);
         Assert.True(Mostra(tela, "Configurações Salvas"));
 
-        var voltou = Voltou(janela);
         janela.Tocar(Botao<VButton>(tela, "Fechar"));
-        Assert.True(voltou());
+        Assert.IsNotType<ApresentacaoConfiguracaoDoAplicativo>(janela.Content);
     }
 
     [AvaloniaFact]
     public void ReservatorioSalvaCapacidadeEAlarmeDoTanque()
     {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoDoReservatorio>();
+        var (janela, tela) = PeloMenu<ApresentacaoConfiguracaoDoReservatorio>("ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil", "Tanque");
         var caixas = tela.GetLogicalDescendants().OfType<VTextBoxWithLabel>().ToList();
         Digitar(caixas[0], "800");
         Digitar(caixas[1], "120");
@@ -78,7 +89,7 @@ public class ConfiguracoesTests
     [AvaloniaFact]
     public void CalibrarMotorEnviaAConfiguracaoEMostraCalibracaoCompleta()
     {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoFertilMotor>();
+        var (janela, tela) = PeloMenu<ApresentacaoConfiguracaoFertilMotor>("ApresentacaoTelaSelecaoMenuManutencao", "Configuração do motor");
         var caixas = tela.GetLogicalDescendants().OfType<VTextBoxWithLabel>().ToList();
         Digitar(caixas[0], "90");
         Digitar(caixas[1], "2");
