@@ -117,6 +117,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             yield return CreateTransient<ApresentacaoStatusHidraulico>();
             yield return CreateTransient<ApresentacaoTrabalhoHidraulico>();
             yield return CreateTransient<ApresentacaoTesteVolumeHidraulico>();
+            yield return CreateTransient<TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoTanque>();
             // The single type from the ModuloNenhum namespace, followed by the start screen and
             // the installation-selection menus.
             yield return CreateTransient<ApresentacaoFertilNenhum>();

@@ -147,7 +147,14 @@ public class ConfiguracoesTests
     [AvaloniaFact]
     public void AbastecerSomaAQuantidadeDigitadaAoTanqueSelecionado()
     {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracaoTanque>();
+        // The hydraulic module's navigation: its options expander, then the tank button.
+        var janela = Hospedagem.Abrir("ApresentacaoSeletorFertilHidraulicoMapas");
+        Dispatcher.UIThread.RunJobs();
+        var opcoes = ((Control)janela.Content!).Achar<Control>("ExpanderSupEsquerdo");
+        janela.Tocar(opcoes);
+        janela.Tocar(opcoes.GetVisualDescendants().OfType<VButton>().ElementAt(1));
+        var tela = Assert.IsType<ApresentacaoConfiguracaoTanque>(janela.Content);
+        Dispatcher.UIThread.RunJobs();
         var produto = Controlador(janela).Produtos[0];
         produto.QuantidadeKg = 300;
         var abastecer = Botao<VButton>(tela, "Abastecer");
