@@ -3,7 +3,7 @@ using Avalonia.Markup.Xaml;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo;
 
-public partial class ApresentacaoOperacaoFertil : UserControl
+public partial class ApresentacaoOperacaoFertil : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacao.Aplicativos.Fertil.ModuloEletricoTaxaFixaAplicativo.ModeloApresentacaoOperacaoFertilEletricoTaxaFixa>
 {
     public ApresentacaoOperacaoFertil()
     {

@@ -184,6 +184,18 @@ public class ConfiguracoesTests
     }
 
     [AvaloniaFact]
+    public void OperacaoAbasteceOTanque()
+    {
+        var janela = Hospedagem.Abrir("ApresentacaoOperacaoFertil");
+        Dispatcher.UIThread.RunJobs();
+        var produto = Controlador(janela).Produtos[0];
+        produto.QuantidadeKg = 200;
+        janela.Tocar(((Control)janela.Content!).GetVisualDescendants().OfType<VTextButton>().First(b => b.VText == "Abastecer"));
+
+        Assert.Equal(produto.CapacidadeKg, produto.QuantidadeKg);
+    }
+
+    [AvaloniaFact]
     public void ListaDeAlarmesOrdenaPelaColunaTocada()
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoListaDeAlarmes>();
