@@ -148,6 +148,7 @@ public class EletricoTaxaFixaTests
             typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa),
         ];
         var (janela, tela) = EletricoTests.MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoFertilEletricoTaxaFixa>(telas);
+        Controlador(janela);
         var pedidas = new List<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas>();
         tela.ShowScreenAction += pedidas.Add;
         var conteudo = tela.Achar<ContentControl>("ContentConfiguracao");

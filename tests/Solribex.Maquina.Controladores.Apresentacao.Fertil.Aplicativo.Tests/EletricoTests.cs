@@ -251,6 +251,7 @@ public class EletricoTests
     public void ModuloComecaNaNavegacaoETrocaDeTelaAPedidoDosFilhos()
     {
         var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        Controlador(janela);
         var conteudo = tela.Achar<ContentControl>("ScreenShown");
         var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
 
