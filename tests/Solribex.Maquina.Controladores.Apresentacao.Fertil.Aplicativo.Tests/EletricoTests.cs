@@ -260,6 +260,13 @@ public class EletricoTests
 
         TocarMenu(janela, configuracao, "Navegação");
         Assert.Same(navegacao, conteudo.Content);
+
+        var expansor = navegacao.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        expansor.IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(expansor.GetVisualDescendants().OfType<Button>().Where(b => b.Content is Image).ElementAt(1));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        Assert.Same(configuracao, conteudo.Content);
     }
 
     [AvaloniaFact]
