@@ -250,7 +250,8 @@ public class EletricoTests
     [AvaloniaFact]
     public void ModuloComecaNaNavegacaoETrocaDeTelaAPedidoDosFilhos()
     {
-        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var janela = Hospedagem.Abrir("ApresentacaoSeletorFertilEletricoMapas");
+        var tela = (Control)janela.Content!;
         Controlador(janela);
         var conteudo = tela.Achar<ContentControl>("ScreenShown");
         var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
@@ -272,22 +273,13 @@ public class EletricoTests
     [AvaloniaFact]
     public void ConfiguracaoAbreCadaTelaDoMenuEVoltaAEscolhaDoControlador()
     {
-        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var janela = Hospedagem.Abrir("ApresentacaoOpcoesControlador");
+        var escolha = (Control)janela.Content!;
+        janela.Tocar(escolha.Achar<Control>("VccCardFertilEletrico"));
+        var tela = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(janela.Content);
         var controlador = Controlador(janela);
-        var voltou = false;
-        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
         var configuracao = (Control)AbrirConfiguracaoNoModulo(janela, tela).Content!;
         var sub = configuracao.Achar<ContentControl>("ContentConfiguracao");
-
-        controlador.Ligar(true);
-        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
-        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
-        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
-        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
-
-        Assert.True(voltou);
-        Assert.False(controlador.StatusControlador.Status);
-
 
         foreach (var (caminho, tipo) in new (string[], Type)[]
                  {
@@ -300,6 +292,17 @@ public class EletricoTests
                 TocarMenu(janela, configuracao, texto);
             Assert.IsType(tipo, sub.Content);
         }
+
+        TocarMenu(janela, configuracao, "Navegação");
+        AbrirConfiguracaoNoModulo(janela, tela);
+        controlador.Ligar(true);
+        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.Same(escolha, janela.Content);
+        Assert.False(controlador.StatusControlador.Status);
     }
 
     [AvaloniaFact]
