@@ -23,7 +23,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Utils
 namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico;
 
 public partial class ApresentacaoNavegacaoFertil2DPosicional :
-    Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoNavegacaoPosicional, Collection<Tuple<TypeOfCommand, ICommand>>>
+    Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoNavegacaoPosicional, Collection<Tuple<TypeOfCommand, ICommand>>, Void>
 {
     #region Eventos
 

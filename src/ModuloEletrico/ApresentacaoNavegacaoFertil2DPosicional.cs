@@ -39,11 +39,7 @@ using Solribex.Apresentacao.Avalonia.Resources.TelaConfiguracaoEstacao;
 using Solribex.Apresentacao.Avalonia.Resources.TelaConfiguracoesAplicacao;
 using Solribex.Apresentacao.Avalonia.Resources.TelaMapaPreview;
 using Solribex.Apresentacao.Avalonia.Resources.TelaRelatorio;
-using Solribex.Apresentacao.Funcoes;
-using Solribex.Apresentacao.GeoComponents;
-using Solribex.Apresentacao.Geodesic.Apresentacao.Avalonia.MapaShape;
 using Solribex.Apresentacao.Graficos.Avalonia;
-using Solribex.Infraestrutura.MVVM.Messaging;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Alarmes;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Sensores;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme;
@@ -107,6 +103,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             InitializeComponent();
             // The top-left expander starts collapsed.
             ExpanderSupEsquerdo.IsExpanded = false;
+            ExpanderSupEsquerdo.Expanded += ExpanderSupEsquerdo_OnExpanded;
+            MenuVistaExpander.Expanded += MenuVistaExpander_OnExpanded;
 
             closeMenuTimer = new DispatcherTimer {
                 Interval = TimeSpan.FromSeconds(CloseMenusInSeconds)

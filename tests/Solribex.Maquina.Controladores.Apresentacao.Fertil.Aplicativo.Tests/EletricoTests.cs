@@ -408,4 +408,26 @@ public class EletricoTests
         controlador.DefinirVelocidadeSimulada(0);
         Assert.Equal("#CBCBCB", host.CorEstadoEquipamento);
     }
+
+    [AvaloniaFact]
+    public void NavegacaoPosicionalMostraAlarmesELigaSecoesEPerspectiva()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoNavegacaoFertil2DPosicional>();
+        var controlador = Controlador(janela);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        controlador.DefinirSinalGps(false);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        var cartao = Assert.Single(janela.GetVisualDescendants().OfType<NotificationCard>());
+        Assert.Contains(Textos(cartao), t => t.Text == Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Resources.StringsFertil.PerdaDeSinalGPS);
+
+        var secao = controlador.Secoes[0];
+        janela.Tocar(Achar<Solribex.Apresentacao.Avalonia.Buttons.VStatusButton>(tela, b => b.DataContext == secao));
+        Assert.False(secao.Ativo);
+
+        tela.Achar<ButtonContentExpander>("MenuVistaExpander").IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(tela.Achar<VButton>("BotaoPerspectiva"));
+        Assert.True(tela.ModeloApresentacao.PerspectiveMode);
+    }
 }
