@@ -7,6 +7,7 @@ using Avalonia.Themes.Fluent;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.DependencyInversion;
 using Solribex.Maquina.Controladores.ModeloApresentacao;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 
 namespace Fertil.Host;
@@ -63,6 +64,7 @@ public sealed class JanelaPrincipal : Window
         var telas = registros.SelectMany(r => r.Registrations).Select(r => r.Servico)
             .Where(t => typeof(Control).IsAssignableFrom(t)).Distinct().ToList();
         var janela = new JanelaPrincipal(ContainerBuilder.Build(registros.ToArray()), telas);
+        ((ControladorFertilSimulado)janela.Servicos.GetService(typeof(ControladorFertilSimulado))!).IniciarRelogio();
         var nome = telaInicial ?? TelaInicialPadrao;
         var tela = telas.FirstOrDefault(t => t.Name == nome)
             ?? throw new ArgumentException($"No registered screen is named {nome}.");

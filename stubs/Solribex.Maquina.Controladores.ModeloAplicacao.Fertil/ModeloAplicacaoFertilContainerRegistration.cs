@@ -1,6 +1,5 @@
-// Registers the controller stand-in (one simulated controller, its clock started) and the application models,
+// Registers the controller stand-in (one simulated controller; the host starts its clock) and the application models,
 // all as singletons, so every screen talks to the same controller.
-using Microsoft.Extensions.DependencyInjection;
 using Solribex.Framework.Infraestrutura.DependencyInversion;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
@@ -12,12 +11,7 @@ public sealed class ModeloAplicacaoFertilContainerRegistration : ImmutableContai
 {
     public ModeloAplicacaoFertilContainerRegistration() : base(new[]
     {
-        new ContainerRegistration(typeof(ControladorFertilSimulado), s => s.AddSingleton(_ =>
-        {
-            var controlador = new ControladorFertilSimulado();
-            controlador.IniciarRelogio();
-            return controlador;
-        })),
+        CreateSingleton<ControladorFertilSimulado>(),
         CreateSingleton<ModeloAplicacaoControladorFertilMotorEletrico>(),
         CreateSingleton<ModeloAplicacaoControladorFertilMotorHidraulico>(),
         CreateSingleton<ModeloAplicacaoControladorFertilMotorEletricoTaxaFixa>(),

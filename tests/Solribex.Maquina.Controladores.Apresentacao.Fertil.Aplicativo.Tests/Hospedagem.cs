@@ -7,6 +7,7 @@ using Avalonia.VisualTree;
 using Fertil.Host;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Infraestrutura.Dependency;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 
 namespace Fertil.Tests;
 
@@ -16,6 +17,8 @@ public static class Hospedagem
     public static JanelaPrincipal Abrir(string tela)
     {
         var janela = JanelaPrincipal.Criar(tela);
+        // The tests move the simulation on themselves, so the controller's clock does not tick behind them.
+        ((ControladorFertilSimulado)janela.Servicos.GetService(typeof(ControladorFertilSimulado))!).PararRelogio();
         janela.Show();
         return janela;
     }
