@@ -21,12 +21,8 @@ namespace Fertil.Tests;
 
 public class EletricoTaxaFixaTests
 {
-    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela)
-    {
-        var controlador = janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
-        controlador.PararRelogio();
-        return controlador;
-    }
+    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela) =>
+        janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
 
     private static List<string?> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
 
