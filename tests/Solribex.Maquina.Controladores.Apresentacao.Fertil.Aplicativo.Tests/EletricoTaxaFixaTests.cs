@@ -21,12 +21,8 @@ namespace Fertil.Tests;
 
 public class EletricoTaxaFixaTests
 {
-    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela)
-    {
-        var controlador = janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
-        controlador.PararRelogio();
-        return controlador;
-    }
+    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela) =>
+        janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
 
     private static List<string?> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
 
@@ -148,6 +144,7 @@ public class EletricoTaxaFixaTests
             typeof(Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoTipoAplicacaoEletricoTaxaFixa),
         ];
         var (janela, tela) = EletricoTests.MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.ApresentacaoConfiguracaoFertilEletricoTaxaFixa>(telas);
+        Controlador(janela);
         var pedidas = new List<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas>();
         tela.ShowScreenAction += pedidas.Add;
         var conteudo = tela.Achar<ContentControl>("ContentConfiguracao");

@@ -21,12 +21,8 @@ namespace Fertil.Tests;
 
 public class EletricoTests
 {
-    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela)
-    {
-        var controlador = janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
-        controlador.PararRelogio();
-        return controlador;
-    }
+    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela) =>
+        janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
 
     private static IEnumerable<TextBlock> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>();
 
@@ -250,7 +246,9 @@ public class EletricoTests
     [AvaloniaFact]
     public void ModuloComecaNaNavegacaoETrocaDeTelaAPedidoDosFilhos()
     {
-        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var janela = Hospedagem.Abrir("ApresentacaoSeletorFertilEletricoMapas");
+        var tela = (Control)janela.Content!;
+        Controlador(janela);
         var conteudo = tela.Achar<ContentControl>("ScreenShown");
         var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
 
@@ -259,27 +257,25 @@ public class EletricoTests
 
         TocarMenu(janela, configuracao, "Navegação");
         Assert.Same(navegacao, conteudo.Content);
+
+        var expansor = navegacao.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        expansor.IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(expansor.GetVisualDescendants().OfType<Button>().Where(b => b.Content is Image).ElementAt(1));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        Assert.Same(configuracao, conteudo.Content);
     }
 
     [AvaloniaFact]
     public void ConfiguracaoAbreCadaTelaDoMenuEVoltaAEscolhaDoControlador()
     {
-        var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(TelasDoModulo);
+        var janela = Hospedagem.Abrir("ApresentacaoOpcoesControlador");
+        var escolha = (Control)janela.Content!;
+        janela.Tocar(escolha.Achar<Control>("VccCardFertilEletrico"));
+        var tela = Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoSeletorFertilEletricoMapas>(janela.Content);
         var controlador = Controlador(janela);
-        var voltou = false;
-        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
         var configuracao = (Control)AbrirConfiguracaoNoModulo(janela, tela).Content!;
         var sub = configuracao.Achar<ContentControl>("ContentConfiguracao");
-
-        controlador.Ligar(true);
-        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
-        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
-        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
-        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
-
-        Assert.True(voltou);
-        Assert.False(controlador.StatusControlador.Status);
-
 
         foreach (var (caminho, tipo) in new (string[], Type)[]
                  {
@@ -292,6 +288,17 @@ public class EletricoTests
                 TocarMenu(janela, configuracao, texto);
             Assert.IsType(tipo, sub.Content);
         }
+
+        TocarMenu(janela, configuracao, "Navegação");
+        AbrirConfiguracaoNoModulo(janela, tela);
+        controlador.Ligar(true);
+        janela.Tocar(Achar<VButton>(configuracao, b => b.VText == "Selecionar Aplicação"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(Achar<VButton>(janela, b => b.VText == "Sim"));
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        Assert.Same(escolha, janela.Content);
+        Assert.False(controlador.StatusControlador.Status);
     }
 
     [AvaloniaFact]
@@ -396,5 +403,27 @@ public class EletricoTests
         controlador.Ligar(false);
         controlador.DefinirVelocidadeSimulada(0);
         Assert.Equal("#CBCBCB", host.CorEstadoEquipamento);
+    }
+
+    [AvaloniaFact]
+    public void NavegacaoPosicionalMostraAlarmesELigaSecoesEPerspectiva()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.ApresentacaoNavegacaoFertil2DPosicional>();
+        var controlador = Controlador(janela);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+
+        controlador.DefinirSinalGps(false);
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        var cartao = Assert.Single(janela.GetVisualDescendants().OfType<NotificationCard>());
+        Assert.Contains(Textos(cartao), t => t.Text == Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Resources.StringsFertil.PerdaDeSinalGPS);
+
+        var secao = controlador.Secoes[0];
+        janela.Tocar(Achar<Solribex.Apresentacao.Avalonia.Buttons.VStatusButton>(tela, b => b.DataContext == secao));
+        Assert.False(secao.Ativo);
+
+        tela.Achar<ButtonContentExpander>("MenuVistaExpander").IsExpanded = true;
+        Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        janela.Tocar(tela.Achar<VButton>("BotaoPerspectiva"));
+        Assert.True(tela.ModeloApresentacao.PerspectiveMode);
     }
 }
