@@ -1,3 +1,4 @@
+// Stand-in for the presentation-model assembly's own registration.
 // Registers every presentation model of this assembly, so the container creates each one with the
 // application models and services its constructor asks for.
 using Microsoft.Extensions.DependencyInjection;

@@ -1,4 +1,4 @@
-// Imported by the screens (message and cadastro contract namespaces) but nothing taken from them: each namespace only needs to exist.
+// Stand-in for namespaces of the unavailable assemblies: imported by the screens (message and cadastro contract namespaces) but nothing taken from them: each namespace only needs to exist.
 namespace Solribex.Maquina.Cadastro.Base.ObjetoValor { internal static class Vazio { } }
 namespace Solribex.Maquina.Cadastro.Base.ObjetoValor.Enumerador { internal static class Vazio { } }
 namespace Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.Aplicativos { internal static class Vazio { } }
