@@ -3,6 +3,7 @@ using Avalonia.Controls;
 using Avalonia.Headless;
 using Avalonia.Input;
 using Avalonia.LogicalTree;
+using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Fertil.Host;
 using Microsoft.Extensions.DependencyInjection;
@@ -37,10 +38,22 @@ public static class Hospedagem
     public static T Achar<T>(this Control raiz, string nome) where T : Control =>
         raiz.GetLogicalDescendants().OfType<T>().First(c => c.Name == nome);
 
-    /// <summary>Taps a control where a user would: at its centre, in the window.</summary>
+    /// <summary>Taps a control where a user would: at its centre, in the window, once layout and any
+    /// transition have put it there (a user sees it before tapping it).</summary>
     public static void Tocar(this Window janela, Control controle)
     {
-        var centro = controle.TranslatePoint(new Avalonia.Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
+        var centro = default(Point);
+        for (var tentativa = 0; tentativa < 40; tentativa++)
+        {
+            Dispatcher.UIThread.RunJobs();
+            AvaloniaHeadlessPlatform.ForceRenderTimerTick();
+            janela.UpdateLayout();
+            var anterior = centro;
+            centro = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), janela)!.Value;
+            if (centro == anterior && janela.InputHitTest(centro) is Visual alvo && (alvo == controle || controle.IsVisualAncestorOf(alvo)))
+                break;
+            Thread.Sleep(50);
+        }
         janela.MouseDown(centro, MouseButton.Left);
         janela.MouseUp(centro, MouseButton.Left);
     }
