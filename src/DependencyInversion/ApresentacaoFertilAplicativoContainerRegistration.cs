@@ -76,9 +76,9 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             yield return CreateTransient<ApresentacaoOpcoesControlador>();
             yield return CreateTransient<ApresentacaoConfiguracaoFertilEletrico>();
             yield return CreateTransient<ApresentacaoDoseTeoricaEletrico>();
-            yield return CreateTransient<ModuloHidraulico.Sistemas.ApresentacaoConfiguracaoDoAplicativo>();
+            yield return CreateTransient<Configuracoes.Instalacao.Instalacao.ApresentacaoConfiguracaoDoAplicativo>();
             yield return CreateTransient<ApresentacaoInformacaoDoSistemaEletrico>();
-            yield return CreateTransient<ApresentacaoCalibracao>();
+            yield return CreateTransient<ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico>();
             yield return CreateTransient<ApresentacaoSeletorFertilEletricoMapas>();
             yield return CreateTransient<ApresentacaoTabelaDeDosesEletrico>();
             yield return CreateTransient<ApresentacaoTesteRPMMaximoEletrico>();
