@@ -19,13 +19,12 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.TelasGeraisDeConfiguracao;
 using Xunit;
 
+using static Fertil.Tests.Hospedagem;
+
 namespace Fertil.Tests;
 
 public class ConfiguracoesTests
 {
-    private static ControladorFertilSimulado Controlador(Window janela) =>
-        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<ControladorFertilSimulado>();
-
     private static T Botao<T>(Control raiz, string texto) where T : Button =>
         raiz.GetVisualDescendants().OfType<T>().First(b => (b as VButton)?.VText == texto || b.Content as string == texto);
 

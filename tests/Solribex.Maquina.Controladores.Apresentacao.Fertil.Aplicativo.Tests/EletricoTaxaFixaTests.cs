@@ -17,13 +17,12 @@ using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletri
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Xunit;
 
+using static Fertil.Tests.Hospedagem;
+
 namespace Fertil.Tests;
 
 public class EletricoTaxaFixaTests
 {
-    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela) =>
-        janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
-
     private static List<string?> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
 
     private static T Achar<T>(Control raiz, Func<T, bool> condicao) where T : Control =>

@@ -17,13 +17,12 @@ using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletri
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Xunit;
 
+using static Fertil.Tests.Hospedagem;
+
 namespace Fertil.Tests;
 
 public class EletricoTests
 {
-    private static ControladorFertilSimulado Controlador(JanelaPrincipal janela) =>
-        janela.Servicos.GetRequiredService<ControladorFertilSimulado>();
-
     private static IEnumerable<TextBlock> Textos(Control raiz) => raiz.GetVisualDescendants().OfType<TextBlock>();
 
     [AvaloniaFact]

@@ -27,13 +27,12 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
 using Xunit;
 
+using static Fertil.Tests.Hospedagem;
+
 namespace Fertil.Tests;
 
 public class HidraulicoTests
 {
-    private static ControladorFertilSimulado Controlador(Window janela) =>
-        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<ControladorFertilSimulado>();
-
     private static bool Mostra(Control raiz, string texto) =>
         raiz.GetVisualDescendants().OfType<TextBlock>().Any(t => t.IsEffectivelyVisible && t.Text == texto);
 

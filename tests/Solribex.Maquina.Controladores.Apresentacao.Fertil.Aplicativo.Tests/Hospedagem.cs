@@ -35,6 +35,9 @@ public static class Hospedagem
         return (janela, tela);
     }
 
+    public static ControladorFertilSimulado Controlador(Window janela) =>
+        ((JanelaPrincipal)janela).Servicos.GetRequiredService<ControladorFertilSimulado>();
+
     public static T Achar<T>(this Control raiz, string nome) where T : Control =>
         raiz.GetLogicalDescendants().OfType<T>().First(c => c.Name == nome);
 
