@@ -8,12 +8,15 @@ public abstract class Notificador : INotifyPropertyChanged
 {
     public event PropertyChangedEventHandler? PropertyChanged;
 
-    protected bool Definir<T>(ref T campo, T valor, [CallerMemberName] string? nome = null)
+    /// <summary>Sets a field and tells of the change, and of the change of a property derived from it.</summary>
+    protected bool Definir<T>(ref T campo, T valor, string? derivada = null, [CallerMemberName] string? nome = null)
     {
         if (EqualityComparer<T>.Default.Equals(campo, valor))
             return false;
         campo = valor;
         Notificar(nome);
+        if (derivada != null)
+            Notificar(derivada);
         return true;
     }
 
@@ -42,15 +45,7 @@ public sealed class ConfiguracaoSecao : Notificador
     /// <summary>Width in metres.</summary>
     public float? Largura { get => largura; set => Definir(ref largura, value); }
 
-    public bool Ativo
-    {
-        get => ativo;
-        set
-        {
-            if (Definir(ref ativo, value))
-                Notificar(nameof(IconeSecao1));
-        }
-    }
+    public bool Ativo { get => ativo; set => Definir(ref ativo, value, nameof(IconeSecao1)); }
 
     /// <summary>Which icon the section button shows: the "applying" one while the section is on.</summary>
     public bool IconeSecao1 => Ativo;

@@ -33,25 +33,9 @@ public sealed class ProdutoFertil : Notificador
 
     public float Dose3 { get => dose3; set => Definir(ref dose3, value); }
 
-    public float CapacidadeKg
-    {
-        get => capacidadeKg;
-        set
-        {
-            if (Definir(ref capacidadeKg, value))
-                Notificar(nameof(PercentualTanque));
-        }
-    }
+    public float CapacidadeKg { get => capacidadeKg; set => Definir(ref capacidadeKg, value, nameof(PercentualTanque)); }
 
-    public float QuantidadeKg
-    {
-        get => quantidadeKg;
-        set
-        {
-            if (Definir(ref quantidadeKg, value))
-                Notificar(nameof(PercentualTanque));
-        }
-    }
+    public float QuantidadeKg { get => quantidadeKg; set => Definir(ref quantidadeKg, value, nameof(PercentualTanque)); }
 
     public float NivelAlarmeKg { get => nivelAlarmeKg; set => Definir(ref nivelAlarmeKg, value); }
 
@@ -108,25 +92,9 @@ public sealed class PosicaoGps : Notificador
 {
     private double latitude, longitude;
 
-    public double Latitude
-    {
-        get => latitude;
-        set
-        {
-            if (Definir(ref latitude, value))
-                Notificar(nameof(LatitudeArcMeasurement));
-        }
-    }
+    public double Latitude { get => latitude; set => Definir(ref latitude, value, nameof(LatitudeArcMeasurement)); }
 
-    public double Longitude
-    {
-        get => longitude;
-        set
-        {
-            if (Definir(ref longitude, value))
-                Notificar(nameof(LongitudeArcMeasurement));
-        }
-    }
+    public double Longitude { get => longitude; set => Definir(ref longitude, value, nameof(LongitudeArcMeasurement)); }
 
     public double LatitudeArcMeasurement => Latitude;
 
@@ -181,25 +149,9 @@ public sealed class SensoresFertilLeitura : Notificador
 
     public float RpmRealUm { get => rpmRealUm; set => Definir(ref rpmRealUm, value); }
 
-    public float DoseRealUm
-    {
-        get => doseRealUm;
-        set
-        {
-            if (Definir(ref doseRealUm, value))
-                Notificar(nameof(DoseReal));
-        }
-    }
+    public float DoseRealUm { get => doseRealUm; set => Definir(ref doseRealUm, value, nameof(DoseReal)); }
 
-    public float DoseTeoricaUm
-    {
-        get => doseTeoricaUm;
-        set
-        {
-            if (Definir(ref doseTeoricaUm, value))
-                Notificar(nameof(DoseTeorica));
-        }
-    }
+    public float DoseTeoricaUm { get => doseTeoricaUm; set => Definir(ref doseTeoricaUm, value, nameof(DoseTeorica)); }
 
     public float DoseReal => DoseRealUm;
 
@@ -279,15 +231,7 @@ public sealed class IndicadoresTrabalho : Notificador
 
     public float DistanciaPercorrida { get => distanciaPercorrida; set => Definir(ref distanciaPercorrida, value); }
 
-    public Second TempoProdutivo
-    {
-        get => tempoProdutivo;
-        set
-        {
-            if (Definir(ref tempoProdutivo, value))
-                Notificar(nameof(TempoTrabalhado));
-        }
-    }
+    public Second TempoProdutivo { get => tempoProdutivo; set => Definir(ref tempoProdutivo, value, nameof(TempoTrabalhado)); }
 
     public Second TempoTrabalhado => TempoProdutivo;
 
@@ -298,15 +242,7 @@ public sealed class IndicadoresTrabalho : Notificador
     public float Rendimento { get => rendimento; set => Definir(ref rendimento, value); }
 
     /// <summary>Product 1 left in its tank (kg).</summary>
-    public float QuantidadeProduto1
-    {
-        get => quantidadeProduto1;
-        set
-        {
-            if (Definir(ref quantidadeProduto1, value))
-                Notificar(nameof(ProdutoNoTanque));
-        }
-    }
+    public float QuantidadeProduto1 { get => quantidadeProduto1; set => Definir(ref quantidadeProduto1, value, nameof(ProdutoNoTanque)); }
 
     public float ProdutoNoTanque => QuantidadeProduto1;
 
