@@ -3,6 +3,7 @@ using Avalonia.Controls;
 using Avalonia.Headless;
 using Avalonia.Controls.Notifications;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
 using Avalonia.LogicalTree;
 using Avalonia.VisualTree;
 using Fertil.Host;
@@ -86,6 +87,9 @@ public class EletricoTests
 
         var cartao = Assert.Single(janela.GetVisualDescendants().OfType<NotificationCard>());
         Assert.Contains(Textos(cartao), t => t.Text == "Abasteça o tanque do produto.");
+        janela.UpdateLayout();
+        var centro = cartao.TranslatePoint(new Point(cartao.Bounds.Width / 2, cartao.Bounds.Height / 2), janela)!.Value;
+        Assert.True(centro.X > janela.Bounds.Width / 2 && centro.Y > janela.Bounds.Height / 2, $"card at {centro}, not bottom-right");
     }
 
     [AvaloniaFact]
@@ -96,6 +100,8 @@ public class EletricoTests
         tela.ShowScreenAction += pedidas.Add;
 
         var expansor = tela.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
+        Assert.All([expansor.CbCheckedIcon, expansor.CbUncheckedIcon, tela.Achar<CustomButton>("powerButton").CheckedIcon,
+            tela.Achar<VIconButton>("botaoAbastecer").VNormalIcon, tela.Achar<VIconButton>("botaoAbastecer").VPressedIcon], Assert.NotNull);
         expansor.IsExpanded = true;
         Avalonia.Threading.Dispatcher.UIThread.RunJobs();
         var botoes = expansor.GetVisualDescendants().OfType<Button>().Where(b => b.Content is Image).ToList();
@@ -112,6 +118,7 @@ public class EletricoTests
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteRPMMaximoEletrico>();
         var controlador = Controlador(janela);
+        Assert.Contains(Textos(tela), t => t.Text == controlador.Motor.Nome);
 
         janela.Tocar(tela.Achar<VButton>("iniciarButton"));
         Avalonia.Threading.Dispatcher.UIThread.RunJobs();
@@ -139,7 +146,14 @@ public class EletricoTests
                 $"Alarme {i}", "", i % 2 == 0, DateTime.Now));
         tela.ModeloApresentacao.LoadPagedItems();
         Avalonia.Threading.Dispatcher.UIThread.RunJobs();
+        AvaloniaHeadlessPlatform.ForceRenderTimerTick();
         Assert.Contains(Textos(tela), t => t.Text == "Alarme 7");
+        foreach (var nome in Textos(tela).Where(t => t.Name == "nomeDoAlarme"))
+        {
+            // Seen: a tap at the alarm's name lands on its own cell, not on what clips it.
+            var visto = janela.InputHitTest(nome.TranslatePoint(new Point(nome.Bounds.Width / 2, nome.Bounds.Height / 2), janela)!.Value);
+            Assert.True(visto == nome || visto == nome.Parent, $"{nome.Text} is hidden");
+        }
 
         tela.ModeloApresentacao.NextPageCommand.Execute(null);
         Avalonia.Threading.Dispatcher.UIThread.RunJobs();
@@ -247,7 +261,10 @@ public class EletricoTests
     {
         var janela = Hospedagem.Abrir("ApresentacaoSeletorFertilEletricoMapas");
         var tela = (Control)janela.Content!;
-        Controlador(janela);
+        var controlador = Controlador(janela);
+        var relogio = tela.Achar<Solribex.Apresentacao.Avalonia.Headers.VHeader>("BarraStatus");
+        controlador.Avancar(TimeSpan.FromSeconds(1));
+        Assert.Equal(controlador.StatusControlador.Horario.ToString("HH:mm:ss"), relogio.VSecondText);
         var conteudo = tela.Achar<ContentControl>("ScreenShown");
         var navegacao = Assert.IsType<ApresentacaoNavegacaoFertil2DEletrico>(conteudo.Content);
 
@@ -402,6 +419,28 @@ public class EletricoTests
         controlador.Ligar(false);
         controlador.DefinirVelocidadeSimulada(0);
         Assert.Equal("#CBCBCB", host.CorEstadoEquipamento);
+    }
+
+    [AvaloniaFact]
+    public void Navegacao2DPausarNaoContaAreaEnquantoPausado()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DEletrico>();
+        var controlador = Controlador(janela);
+        var host = Solribex.Maquina.Apresentacao.App.ControladorApresentacaoAplicativo;
+        var pausar = Achar<VToggleButton>(tela, b => b.Name == null);
+        controlador.Ligar(true);
+        controlador.DefinirVelocidadeSimulada(8);
+
+        janela.Tocar(pausar);
+        controlador.Avancar(TimeSpan.FromSeconds(10));
+        Assert.Equal(0f, controlador.Indicadores.AreaTrabalhada.Value);
+        Assert.Equal("#80FFFC", host.CorEstadoEquipamento);
+
+        Thread.Sleep(600); // the user taps again later: a second tap at once would be a double tap
+        janela.Tocar(pausar);
+        controlador.Avancar(TimeSpan.FromSeconds(10));
+        Assert.True(controlador.Indicadores.AreaTrabalhada.Value > 0);
+        Assert.Equal("#54FF9F", host.CorEstadoEquipamento);
     }
 
     [AvaloniaFact]

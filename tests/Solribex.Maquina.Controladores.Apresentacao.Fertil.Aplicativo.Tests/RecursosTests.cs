@@ -12,5 +12,7 @@ public class RecursosTests
         Assert.Equal("Abastecer", LanguageResourcesFertil.Abastecer);
         Assert.Equal("Capacidade do Tanque (Kg)", LanguageResourcesFertil.CapacidadeTanqueKg);
         Assert.StartsWith("\x89PNG", System.Text.Encoding.Latin1.GetString(FertilRecurso.imgVoltar, 0, 4));
+        // The placeholder art can be seen: grey, with no alpha channel to make it transparent (PNG colour type 0).
+        Assert.Equal(0, FertilRecurso.imgVoltar[25]);
     }
 }

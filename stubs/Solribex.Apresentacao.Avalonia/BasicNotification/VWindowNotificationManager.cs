@@ -4,6 +4,7 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Notifications;
+using Avalonia.Controls.Primitives;
 using Avalonia.Layout;
 using Avalonia.Media;
 using Avalonia.Threading;
@@ -45,8 +46,12 @@ public class VWindowNotificationManager
 
     public NotificationCard? Show(INotification notificacao)
     {
-        if (cartoes.Parent == null)
-            Sobreposicao.Camada(janela)?.Children.Add(cartoes);
+        if (cartoes.Parent == null && Sobreposicao.Camada(janela) is { } camada)
+        {
+            // The layer puts what adorns nothing at its top-left: the cards adorn the whole window, and take their corner in it.
+            AdornerLayer.SetAdornedElement(cartoes, TopLevel.GetTopLevel(camada));
+            camada.Children.Add(cartoes);
+        }
         var cor = notificacao.Type switch
         {
             NotificationType.Error => Colors.DarkRed,

@@ -21,6 +21,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
     private Timer? relogio;
     private SynchronizationContext? contexto;
     private int doseSelecionada = 1;
+    private bool pausado;
 
     public ControladorFertilSimulado()
     {
@@ -91,6 +92,9 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
 
     /// <summary>On, moving, with at least one section applying.</summary>
     public bool Trabalhando => StatusControlador.Status && Velocidade > 0 && LarguraAtiva > 0;
+
+    /// <summary>The work's recording paused: no worked area is counted.</summary>
+    public bool Pausado { get => pausado; set => Definir(ref pausado, value); }
 
     /// <summary>Ground speed in km/h.</summary>
     private float Velocidade => StatusControlador.Velocidade.Value;
@@ -299,7 +303,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         StatusControlador.Horario += dt;
         Indicadores.DistanciaPercorrida += (float)km;
         Indicadores.AreaPercorrida = Indicadores.AreaPercorrida.Value + (float)(km * LarguraTotal / 10);
-        if (Trabalhando)
+        if (Trabalhando && !Pausado)
         {
             Indicadores.AreaTrabalhada = Indicadores.AreaTrabalhada.Value + (float)(km * LarguraAtiva / 10);
             Indicadores.TempoProdutivo = Indicadores.TempoProdutivo.Value + segundos;

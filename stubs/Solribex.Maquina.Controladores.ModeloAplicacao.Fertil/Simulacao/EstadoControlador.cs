@@ -61,6 +61,9 @@ public sealed class MotorFertil : Notificador
 
     public string Nome { get; init; } = "Motor 1";
 
+    /// <summary>A list that shows the motor with no template reads its name.</summary>
+    public override string ToString() => Nome;
+
     /// <summary>The highest RPM this motor can turn at.</summary>
     public float RpmMaximoMotor { get; set; } = 200;
 

@@ -159,7 +159,8 @@ public class TratarAlarme
 
 public class ModeloApresentacaoListaDeAlarmes : ModeloApresentacaoBase
 {
-    public const int ItensPorPagina = 6;
+    /// <summary>As many rows as the list's layout shows under its header (410 px: a 70 px header and 82 px rows).</summary>
+    public const int ItensPorPagina = 4;
     private readonly ObservableCollection<BibliotecaAlarme>? alarmes;
     private int currentPage = 1;
     private int totalPages = 1;

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Mathematics.Model.Dimensions.Area;
 using Solribex.Mathematics.Model.Dimensions.Speed;
 using Solribex.Mathematics.Model.Dimensions.Time;
@@ -29,19 +30,15 @@ public abstract class Reflexo : INotifyPropertyChanged
         };
 }
 
-public sealed class RelogioSistema
+/// <summary>The controller's clock, which moves as the controller's time does.</summary>
+public sealed class StatusSistema(StatusControlador status)
 {
-    public DateTime DataHora => DateTime.Now;
+    public RelogioHidraulico Relogio { get; } = new(status);
 }
 
-public sealed class StatusSistema
+public sealed class MonitorSistema(StatusControlador status)
 {
-    public RelogioSistema Relogio { get; } = new();
-}
-
-public sealed class MonitorSistema
-{
-    public StatusSistema Status { get; } = new();
+    public StatusSistema Status { get; } = new(status);
 }
 
 public class ModeloApresentacaoSeletorFertilEletricoMapas : ModeloApresentacaoBase
@@ -53,9 +50,10 @@ public class ModeloApresentacaoSeletorFertilEletricoMapas : ModeloApresentacaoBa
     {
         this.modeloAplicacao = modeloAplicacao;
         ComandoFinalizar = new Comando(() => modeloAplicacao.Ligado = false);
+        Monitor = new MonitorSistema(modeloAplicacao.Simulador.StatusControlador);
     }
 
-    public MonitorSistema Monitor { get; } = new();
+    public MonitorSistema Monitor { get; }
 
     /// <summary>Raised once the controller is connected.</summary>
     public event EventHandler? MonitorInicializado;
@@ -200,7 +198,19 @@ public class ModeloApresentacaoNavegacaoEletrico : ModeloApresentacaoBase
 
     public bool velocidadeRodando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.StatusControlador.Velocidade.Value > 0;
 
-    public bool gravando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.Trabalhando;
+    public bool gravando => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.Trabalhando && !PausarTrabalho;
+
+    /// <summary>Pauses and resumes the work's recording: while paused the controller counts no worked area.</summary>
+    public bool PausarTrabalho
+    {
+        get => ModeloAplicacaoControladorFertilMotorEletrico.Simulador.Pausado;
+        set
+        {
+            ModeloAplicacaoControladorFertilMotorEletrico.Simulador.Pausado = value;
+            Notificar();
+            Notificar(nameof(gravando));
+        }
+    }
 
     public int ForceVistaAerea { get => forceVistaAerea; set => Definir(ref forceVistaAerea, value); }
 
