@@ -1,8 +1,9 @@
 // The host's part: builds one container from the screens' registration and the stubs' own registrations,
-// opens a 1280x800 window on the start screen (or on the screen named by the first argument), lets a model's
-// command open another registered screen, and Voltar go back.
+// opens a 1280x800 window on the start screen (and on it the screen named by the first argument), lets a model's
+// command open another registered screen, and Voltar or the Escape key go back.
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Input;
 using Avalonia.Themes.Fluent;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.DependencyInversion;
@@ -32,6 +33,7 @@ public sealed class JanelaPrincipal : Window
     public const string TelaInicialPadrao = "ApresentacaoTelaInicialFertil";
 
     private readonly Stack<Control> anteriores = new();
+    private readonly Navegador navegador;
 
     public JanelaPrincipal(IServiceProvider servicos, IReadOnlyList<Type> telas)
     {
@@ -40,7 +42,7 @@ public sealed class JanelaPrincipal : Window
         Width = 1280;
         Height = 800;
         Title = "Fertil";
-        var navegador = (Navegador)servicos.GetService(typeof(Navegador))!;
+        navegador = (Navegador)servicos.GetService(typeof(Navegador))!;
         navegador.AbrirSolicitado += Abrir;
         navegador.VoltarSolicitado += Voltar;
     }
@@ -65,10 +67,9 @@ public sealed class JanelaPrincipal : Window
             .Where(t => typeof(Control).IsAssignableFrom(t)).Distinct().ToList();
         var janela = new JanelaPrincipal(ContainerBuilder.Build(registros.ToArray()), telas);
         ((ControladorFertilSimulado)janela.Servicos.GetService(typeof(ControladorFertilSimulado))!).IniciarRelogio();
-        var nome = telaInicial ?? TelaInicialPadrao;
-        var tela = telas.FirstOrDefault(t => t.Name == nome)
-            ?? throw new ArgumentException($"No registered screen is named {nome}.");
-        janela.Abrir(tela);
+        foreach (var nome in new[] { TelaInicialPadrao, telaInicial ?? TelaInicialPadrao }.Distinct())
+            janela.Abrir(telas.FirstOrDefault(t => t.Name == nome)
+                ?? throw new ArgumentException($"No registered screen is named {nome}."));
         return janela;
     }
 
@@ -82,10 +83,19 @@ public sealed class JanelaPrincipal : Window
         Content = (Control)Servicos.GetService(tipo)!;
     }
 
-    public void Voltar()
+    /// <summary>Goes back to the screen shown before; asked by a model, only if the screen shown is that model's
+    /// (a screen inside a module's frame keeps the user in the module).</summary>
+    public void Voltar(object? modelo = null)
     {
-        if (anteriores.Count > 0)
+        if (anteriores.Count > 0 && (modelo == null || (Content as Control)?.DataContext == modelo))
             Content = anteriores.Pop();
+    }
+
+    protected override void OnKeyDown(KeyEventArgs e)
+    {
+        base.OnKeyDown(e);
+        if (e.Key == Key.Escape && !e.Handled)
+            navegador.Voltar();
     }
 
     private static Type? ModeloDe(Type tela)

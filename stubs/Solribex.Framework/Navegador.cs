@@ -10,13 +10,14 @@ public sealed class Navegador
     /// <summary>Raised with the type of a presentation model (or of a screen) whose screen is to be shown.</summary>
     public event Action<Type>? AbrirSolicitado;
 
-    public event Action? VoltarSolicitado;
+    /// <summary>Raised with the presentation model whose screen asks to go back, or null for the screen shown.</summary>
+    public event Action<object?>? VoltarSolicitado;
 
     public void Abrir(Type modeloOuTela) => AbrirSolicitado?.Invoke(modeloOuTela);
 
     public void Abrir<T>() => Abrir(typeof(T));
 
-    public void Voltar() => VoltarSolicitado?.Invoke();
+    public void Voltar(object? modelo = null) => VoltarSolicitado?.Invoke(modelo);
 }
 
 /// <summary>A command that runs an action, and can be told that whether it may run has changed.</summary>

@@ -12,7 +12,7 @@ public abstract class ModeloApresentacaoBase : INotifyPropertyChanged, IDisposab
     protected ModeloApresentacaoBase(Navegador navegador)
     {
         Navegador = navegador;
-        ComandoVoltar = new Comando(navegador.Voltar);
+        ComandoVoltar = new Comando(() => navegador.Voltar(this));
         SynchronizationContext = SynchronizationContext.Current ?? new SynchronizationContext();
     }
 

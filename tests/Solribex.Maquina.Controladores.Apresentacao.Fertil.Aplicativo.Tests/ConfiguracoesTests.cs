@@ -37,7 +37,7 @@ public class ConfiguracoesTests
     private static Func<bool> Voltou(Fertil.Host.JanelaPrincipal janela)
     {
         var voltou = false;
-        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += () => voltou = true;
+        janela.Servicos.GetRequiredService<Solribex.Presentation.View.Navegador>().VoltarSolicitado += _ => voltou = true;
         return () => voltou;
     }
 

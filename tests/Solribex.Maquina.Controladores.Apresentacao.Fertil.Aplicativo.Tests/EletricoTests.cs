@@ -286,6 +286,13 @@ public class EletricoTests
             foreach (var texto in caminho)
                 TocarMenu(janela, configuracao, texto);
             Assert.IsType(tipo, sub.Content);
+            // The shared screens' Voltar (the model's ComandoVoltar) keeps the user in the module.
+            if (((Control)sub.Content!).GetVisualDescendants().OfType<Button>().FirstOrDefault(b => b.Command != null
+                    && b.Command == (((Control)sub.Content).DataContext as Solribex.Maquina.Controladores.ModeloApresentacao.ModeloApresentacaoBase)?.ComandoVoltar) is { } voltar)
+            {
+                janela.Tocar(voltar);
+                Assert.Same(tela, janela.Content);
+            }
         }
 
         TocarMenu(janela, configuracao, "Navegação");

@@ -56,7 +56,7 @@ public class HidraulicoTests
     private static Func<bool> Voltou(Window janela)
     {
         var voltou = false;
-        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<Navegador>().VoltarSolicitado += () => voltou = true;
+        ((Fertil.Host.JanelaPrincipal)janela).Servicos.GetRequiredService<Navegador>().VoltarSolicitado += _ => voltou = true;
         return () => voltou;
     }
 

@@ -1,5 +1,7 @@
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Fertil.Host;
@@ -76,6 +78,19 @@ public class MenusTests
                 janela.Voltar();
             }
         }
+    }
+
+    [AvaloniaFact]
+    public void EscapeVoltaDeCadaTelaEATelaAbertaPeloNomeTemATelaInicialAtras()
+    {
+        var janela = Hospedagem.Abrir(nameof(ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil));
+        Tocar<VCustomButton>(janela, b => b.VText == "Seções");
+        Assert.IsType<Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoSecao>(janela.Content);
+
+        janela.KeyPress(Key.Escape, RawInputModifiers.None, PhysicalKey.Escape, null);
+        Assert.IsType<ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil>(janela.Content);
+        janela.KeyPress(Key.Escape, RawInputModifiers.None, PhysicalKey.Escape, null);
+        Assert.IsType<ApresentacaoTelaInicialFertil>(janela.Content);
     }
 
     private static void Tocar<T>(Window janela, Func<T, bool> qual) where T : Control
