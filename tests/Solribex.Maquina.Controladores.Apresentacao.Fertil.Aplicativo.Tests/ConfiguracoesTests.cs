@@ -72,6 +72,17 @@ public class ConfiguracoesTests
     }
 
     [AvaloniaFact]
+    public void SecoesMostraARecusaDoConversorAoDigitarLetras()
+    {
+        var (_, tela) = PeloMenu<Solribex.Maquina.Apresentacao.ApresentacaoAplicativos.TelasConfiguracoes.ApresentacaoConfiguracaoSecao>("ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil", "Seções");
+        var caixa = tela.Achar<TextBox>("QuantidadeSecoes");
+        caixa.Text = "abc";
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.Equal(["'abc' não é um número."], DataValidationErrors.GetErrors(caixa)!);
+    }
+
+    [AvaloniaFact]
     public void ReservatorioSalvaCapacidadeEAlarmeDoTanque()
     {
         var (janela, tela) = PeloMenu<ApresentacaoConfiguracaoDoReservatorio>("ApresentacaoTelaSelecaoInstalacaoInstalacaoFertil", "Tanque");
@@ -97,6 +108,22 @@ public class ConfiguracoesTests
         Assert.Equal(90, Controlador(janela).Produto1.PulsosPorGiro);
         Assert.Equal(2, Controlador(janela).Motor.Proporcional);
         Assert.True(Mostra(tela, "Calibração Completa"));
+    }
+
+    [AvaloniaFact]
+    public void AplicativoMotorECalibracaoMostramOsMotoresDoControlador()
+    {
+        float MotoresMostrados<T>() where T : Control
+        {
+            var (_, tela) = Hospedagem.Mostrar<T>();
+            Dispatcher.UIThread.RunJobs();
+            var textos = tela.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
+            return float.Parse(textos[textos.FindIndex(t => t?.StartsWith("Quantidade de motor", StringComparison.OrdinalIgnoreCase) == true) + 1]!, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        var motores = new ControladorFertilSimulado().Configuracao.Hidraulico.Motores.Count;
+        Assert.Equal([motores, motores, motores], [MotoresMostrados<ApresentacaoConfiguracaoDoAplicativo>(), MotoresMostrados<ApresentacaoConfiguracaoFertilMotor>(),
+            MotoresMostrados<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloHidraulico.Calibrar.ApresentacaoTesteCalibracaoHidraulico>()]);
     }
 
     [AvaloniaFact]

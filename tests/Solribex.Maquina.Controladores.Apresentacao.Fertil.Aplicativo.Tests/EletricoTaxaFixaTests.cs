@@ -53,12 +53,16 @@ public class EletricoTaxaFixaTests
     }
 
     [AvaloniaFact]
-    public void ConfiguracoesGpsSalvamSoDepoisDeUmaMudanca()
+    public void ConfiguracoesGpsMostramOControladorESalvamNeleSoDepoisDeUmaMudanca()
     {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa>();
+        var janela = Hospedagem.Abrir(nameof(ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa));
+        var gps = Controlador(janela).Gps;
+        var tela = (Control)janela.Content!;
         var salvar = tela.Achar<VTextButton>("SaveButton");
         Dispatcher.UIThread.RunJobs();
         Assert.False(salvar.IsEffectivelyEnabled);
+        object?[] Escolhas() => ((Control)janela.Content!).GetVisualDescendants().OfType<VComboBox>().Select(c => c.SelectedItem).ToArray();
+        Assert.Equal([gps.TipoAntena, gps.Porta, gps.TaxaTransmissao], Escolhas());
 
         tela.GetVisualDescendants().OfType<VComboBox>().Last().SelectedItem = 115200;
         Dispatcher.UIThread.RunJobs();
@@ -66,8 +70,12 @@ public class EletricoTaxaFixaTests
 
         janela.Tocar(salvar);
         Dispatcher.UIThread.RunJobs();
-        Assert.Equal(115200, tela.ModeloApresentacao.Salvo.Baudrate);
+        Assert.Equal(115200, gps.TaxaTransmissao);
         Assert.False(salvar.IsEffectivelyEnabled);
+
+        janela.Abrir(typeof(ApresentacaoConfiguracoesGpsFertilEletricoTaxaFixa));
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal([gps.TipoAntena, gps.Porta, 115200], Escolhas());
     }
 
     [AvaloniaFact]

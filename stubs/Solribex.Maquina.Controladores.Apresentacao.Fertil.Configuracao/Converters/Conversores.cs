@@ -1,8 +1,11 @@
 // Stand-in for the configuration module's converters: numbers to text and back (the text boxes parse what is
 // typed, with a dot or a comma; a text that is no number is reported as a validation error), kilograms,
-// hectares and hectares per hour to text, a picture's bytes to a Bitmap, and "every field is filled".
+// hectares and hectares per hour to text, a picture's bytes to a Bitmap, and "every field is filled"; and a text
+// box for a number that shows its converter's refusal.
 using System.Collections;
 using System.Globalization;
+using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Data;
 using Avalonia.Data.Converters;
 using Avalonia.Media.Imaging;
@@ -40,7 +43,7 @@ public abstract class ConversorNumeroTexto : IValueConverter
             return tipo != targetType || !targetType.IsValueType ? null : BindingOperations.DoNothing;
         var estilo = inteiro ? NumberStyles.Integer : NumberStyles.Float;
         if (!double.TryParse(texto.Replace(',', '.'), estilo, CultureInfo.InvariantCulture, out var numero))
-            return new BindingNotification(new FormatException($"'{texto}' não é um número."), BindingErrorType.DataValidationError);
+            return new BindingNotification(new DataValidationException($"'{texto}' não é um número."), BindingErrorType.DataValidationError);
         if (tipo == typeof(object) || tipo == typeof(string))
             return numero;
         return System.Convert.ChangeType(numero, tipo, CultureInfo.InvariantCulture);
@@ -53,6 +56,25 @@ public abstract class ConversorNumeroTexto : IValueConverter
         IConvertible c => System.Convert.ToDouble(c, CultureInfo.InvariantCulture),
         _ => null,
     };
+}
+
+/// <summary>
+/// A text box for a number. Avalonia's binding reports a notification that ConvertBack returns as a failed cast of
+/// the notification; this box shows the error inside it, the refusal of its converter, as its validation error.
+/// </summary>
+public class CaixaDeNumero : TextBox
+{
+    protected override Type StyleKeyOverride => typeof(TextBox);
+
+    /// <summary>The converter of the Text binding.</summary>
+    public IValueConverter? Conversor { get; set; }
+
+    protected override void UpdateDataValidation(AvaloniaProperty property, BindingValueType state, Exception? error)
+    {
+        if (property == TextProperty && Conversor?.ConvertBack(Text, typeof(object), null, CultureInfo.InvariantCulture) is BindingNotification { Error: { } recusa })
+            error = recusa;
+        base.UpdateDataValidation(property, state, error);
+    }
 }
 
 public class ConvertFloatToString : ConversorNumeroTexto

@@ -29,7 +29,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         foreach (var secao in Secoes)
             secao.PropertyChanged += (_, _) => Recalcular();
         ConfiguracaoControlador = new ConfiguracaoControlador(new SessaoDeTrabalho(Secoes));
-        Configuracao = new ConfiguracaoFertil(new ConfiguracaoHidraulico([Motor]));
+        Configuracao = new ConfiguracaoFertil(new ConfiguracaoHidraulico(Secoes, Motor));
         AtualizarParametros();
         Comando.DoseProduto1 = Produto1.Dose1;
         Recalcular();

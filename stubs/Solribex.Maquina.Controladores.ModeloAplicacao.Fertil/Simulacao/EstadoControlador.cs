@@ -303,11 +303,11 @@ public sealed class ConfiguracaoControlador
     public SessaoDeTrabalho SessaoDeTrabalho { get; }
 }
 
-public sealed class ConfiguracaoHidraulico
+/// <summary>The drive's motors: one for each section, as the screens count them ("motor(es) … (Seções)"), each the
+/// controller's one simulated motor.</summary>
+public sealed class ConfiguracaoHidraulico(IReadOnlyCollection<ConfiguracaoSecao> secoes, MotorFertil motor)
 {
-    public ConfiguracaoHidraulico(IReadOnlyList<MotorFertil> motores) => Motores = motores;
-
-    public IReadOnlyList<MotorFertil> Motores { get; }
+    public IReadOnlyList<MotorFertil> Motores => secoes.Select(_ => motor).ToList();
 }
 
 public sealed class ConfiguracaoFertil

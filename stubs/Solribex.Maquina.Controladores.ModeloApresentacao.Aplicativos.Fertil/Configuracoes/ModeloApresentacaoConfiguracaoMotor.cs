@@ -1,6 +1,6 @@
-// Stand-in for the motor-maintenance presentation model: shows the motor (section) count, edits the encoder's
-// pulses per revolution, the PID gains and the initial PWM (%); Calibrar sends them to the controller's motor
-// and shows the screen's "Calibração Completa" popup.
+// Stand-in for the motor-maintenance presentation model: shows the controller's motor count (a motor a section),
+// edits the encoder's pulses per revolution, the PID gains and the initial PWM (%); Calibrar sends them to the
+// controller's motor and shows the screen's "Calibração Completa" popup.
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Presentation.View;
@@ -25,7 +25,7 @@ public class ModeloApresentacaoConfiguracaoMotor : ModeloApresentacaoBase
             (controlador.Produto1.PulsosPorGiro, motor.Proporcional, motor.Integral, motor.Derivativa, motor.PotenciaInicialPwm);
     }
 
-    public int QuantidadeMotores => controlador.Secoes.Count;
+    public int QuantidadeMotores => controlador.Configuracao.Hidraulico.Motores.Count;
 
     public float PulsosPorVolta { get => pulsosPorVolta; set => Definir(ref pulsosPorVolta, value); }
 

@@ -109,12 +109,14 @@ public class ModeloApresentacaoTesteRPMMaximoEletricoTaxaFixa : ModeloApresentac
 public class ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa : ModeloApresentacaoBase
 {
     private readonly Comando comandoSalvar;
+    private readonly ConfiguracaoGpsFertil gps;
     private string? tipoAntena, porta;
     private int? baudrate;
     private bool alterado;
 
-    public ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa(Navegador navegador) : base(navegador)
+    public ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa(Navegador navegador, ControladorFertilSimulado controlador) : base(navegador)
     {
+        gps = controlador.Gps;
         comandoSalvar = new Comando(Salvar, () => alterado);
     }
 
@@ -130,27 +132,25 @@ public class ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa : ModeloApresent
 
     public int? BaundrateSelecionado { get => baudrate; set => Alterar(ref baudrate, value); }
 
-    /// <summary>The settings last saved.</summary>
-    public (string? TipoAntena, string? Porta, int? Baudrate) Salvo { get; private set; }
-
     public ICommand ComandoSalvar => comandoSalvar;
 
     /// <summary>
-    /// Fills the choices, then reads the receiver's settings once the screen is up: only the baud rate is known
-    /// (9600) until antenna and port are chosen.
+    /// Fills the choices (the controller's port among them), then reads the receiver's settings from the controller
+    /// once the screen is up.
     /// </summary>
     public void InicializarValores()
     {
         foreach (var antena in new[] { "Interna", "Externa" })
             ListaTipoAntena.Add(antena);
-        foreach (var p in new[] { "COM1", "COM2", "COM3", "COM4" })
+        foreach (var p in new[] { "COM1", "COM2", "COM3", "COM4" }.Union([gps.Porta]))
             ListaPortasSeriais.Add(p);
         foreach (var b in new[] { 4800, 9600, 19200, 38400, 57600, 115200 })
             ListaBaundrate.Add(b);
         Avalonia.Threading.Dispatcher.UIThread.Post(() =>
         {
-            baudrate = 9600;
-            Salvo = (tipoAntena, porta, baudrate);
+            (tipoAntena, porta, baudrate) = (gps.TipoAntena, gps.Porta, gps.TaxaTransmissao);
+            Notificar(nameof(TipoAntenaSelecionado));
+            Notificar(nameof(PortaSerialSelecionada));
             Notificar(nameof(BaundrateSelecionado));
         }, Avalonia.Threading.DispatcherPriority.ApplicationIdle);
     }
@@ -165,7 +165,9 @@ public class ModeloApresentacaoConfiguracoesGpsEletricoTaxaFixa : ModeloApresent
 
     private void Salvar()
     {
-        Salvo = (tipoAntena, porta, baudrate);
+        gps.TipoAntena = tipoAntena ?? gps.TipoAntena;
+        gps.Porta = porta ?? gps.Porta;
+        gps.TaxaTransmissao = baudrate ?? gps.TaxaTransmissao;
         alterado = false;
         comandoSalvar.NotificarPodeExecutar();
         ShowPopupSalvar?.Execute(null);
