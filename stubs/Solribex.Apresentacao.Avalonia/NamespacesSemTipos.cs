@@ -1,5 +1,6 @@
 // Stand-in for the parts of the Solribex control library that the screens import with `using` but take nothing
 // from: each namespace only needs to exist.
+namespace Solribex.Apresentacao.Avalonia.Anexos { internal static class Vazio { } }
 namespace Solribex.Apresentacao.Avalonia.Behaviours.DrawerBehaviour { internal static class Vazio { } }
 namespace Solribex.Apresentacao.Avalonia.Converters { internal static class Vazio { } }
 namespace Solribex.Apresentacao.Avalonia.EventArgs { internal static class Vazio { } }

@@ -45,10 +45,7 @@ public sealed class ConfiguracaoSecao : Notificador
     /// <summary>Width in metres.</summary>
     public float? Largura { get => largura; set => Definir(ref largura, value); }
 
-    public bool Ativo { get => ativo; set => Definir(ref ativo, value, nameof(IconeSecao1)); }
-
-    /// <summary>Which icon the section button shows: the "applying" one while the section is on.</summary>
-    public bool IconeSecao1 => Ativo;
+    public bool Ativo { get => ativo; set => Definir(ref ativo, value); }
 
     public bool Selecionado { get => selecionado; set => Definir(ref selecionado, value); }
 

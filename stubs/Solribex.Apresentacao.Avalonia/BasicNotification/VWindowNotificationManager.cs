@@ -40,9 +40,6 @@ public class VWindowNotificationManager
         }
     }
 
-    /// <summary>The cards now shown.</summary>
-    public IEnumerable<NotificationCard> Cartoes => cartoes.Children.OfType<NotificationCard>();
-
     public NotificationCard? Show(INotification notificacao)
     {
         if (cartoes.Parent == null)

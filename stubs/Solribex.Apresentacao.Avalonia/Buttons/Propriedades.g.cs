@@ -509,18 +509,6 @@ public partial class VStatusButton
 
     public static readonly StyledProperty<TemplateType> VTemplateTypeProperty = AvaloniaProperty.Register<VStatusButton, TemplateType>(nameof(VTemplateType));
     public TemplateType VTemplateType { get => GetValue(VTemplateTypeProperty); set => SetValue(VTemplateTypeProperty, value); }
-
-    public static readonly StyledProperty<IBrush?> VCheckedBackground1Property = AvaloniaProperty.Register<VStatusButton, IBrush?>(nameof(VCheckedBackground1));
-    public IBrush? VCheckedBackground1 { get => GetValue(VCheckedBackground1Property); set => SetValue(VCheckedBackground1Property, value); }
-
-    public static readonly StyledProperty<IBrush?> VUncheckedBackground1Property = AvaloniaProperty.Register<VStatusButton, IBrush?>(nameof(VUncheckedBackground1));
-    public IBrush? VUncheckedBackground1 { get => GetValue(VUncheckedBackground1Property); set => SetValue(VUncheckedBackground1Property, value); }
-
-    public static readonly StyledProperty<IBrush?> VCheckedTextForegroundProperty = AvaloniaProperty.Register<VStatusButton, IBrush?>(nameof(VCheckedTextForeground));
-    public IBrush? VCheckedTextForeground { get => GetValue(VCheckedTextForegroundProperty); set => SetValue(VCheckedTextForegroundProperty, value); }
-
-    public static readonly StyledProperty<IBrush?> VUncheckedTextForegroundProperty = AvaloniaProperty.Register<VStatusButton, IBrush?>(nameof(VUncheckedTextForeground));
-    public IBrush? VUncheckedTextForeground { get => GetValue(VUncheckedTextForegroundProperty); set => SetValue(VUncheckedTextForegroundProperty, value); }
 }
 }
 

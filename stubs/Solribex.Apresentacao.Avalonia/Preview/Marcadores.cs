@@ -5,19 +5,3 @@ namespace Solribex.Apresentacao.Avalonia.Preview;
 public enum EmptyEnum
 {
 }
-
-public sealed class EmptyCommands
-{
-}
-
-public sealed class EmptyValueParameter
-{
-}
-
-public sealed class VoidAtualizacao
-{
-}
-
-public sealed class VoidSolicitacao
-{
-}

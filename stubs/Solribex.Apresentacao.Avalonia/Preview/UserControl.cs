@@ -69,8 +69,6 @@ namespace Solribex.Apresentacao.Avalonia.Preview
 
         public virtual bool ConectarEventosApresentacao() => true;
 
-        public virtual bool ConectarEventosMaquinaHMI(Action<string> writeOutputToHmi, Action<string> errorToHMI, Action<string> inputValidockAction) => true;
-
         protected virtual void ModeloApresentacaoOnPropertyChanged(object sender, ModelEventArgs e)
         {
         }

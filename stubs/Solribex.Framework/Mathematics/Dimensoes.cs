@@ -1,27 +1,17 @@
 // Stand-in for Solribex.Mathematics' units: a quantity in one unit, held as a float `Value` (the converters read
-// `num.Value.Value` into a float). Each converts from and to a plain float, and to the other unit of its kind
-// where a caller needs it.
+// `num.Value.Value` into a float); those the controller stand-in sets convert from a plain float.
 using System.Globalization;
 
 namespace Solribex.Mathematics.Model.Dimensions
 {
     /// <summary>A percentage (0-100).</summary>
-    public readonly record struct Percent(float Value)
-    {
-        public static implicit operator Percent(float valor) => new(valor);
-
-        public override string ToString() => Value.ToString(CultureInfo.InvariantCulture) + "%";
-    }
+    public readonly record struct Percent(float Value);
 }
 
 namespace Solribex.Mathematics.Model.Dimensions.Area
 {
     public readonly record struct Hectare(float Value)
     {
-        public const float MetrosQuadradosPorHectare = 10_000f;
-
-        public static Hectare DeMetrosQuadrados(double m2) => new((float)(m2 / MetrosQuadradosPorHectare));
-
         public static implicit operator Hectare(float valor) => new(valor);
 
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture) + " ha";
@@ -30,22 +20,13 @@ namespace Solribex.Mathematics.Model.Dimensions.Area
 
 namespace Solribex.Mathematics.Model.Dimensions.Length
 {
-    public readonly record struct Kilometre(float Value)
-    {
-        public static Kilometre DeMetros(double metros) => new((float)(metros / 1000));
-
-        public static implicit operator Kilometre(float valor) => new(valor);
-
-        public override string ToString() => Value.ToString(CultureInfo.InvariantCulture) + " km";
-    }
+    public readonly record struct Kilometre(float Value);
 }
 
 namespace Solribex.Mathematics.Model.Dimensions.Speed
 {
     public readonly record struct KilometrePerHour(float Value)
     {
-        public static KilometrePerHour DeMetrosPorSegundo(double ms) => new((float)(ms * 3.6));
-
         public static implicit operator KilometrePerHour(float valor) => new(valor);
 
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture) + " km/h";
@@ -56,11 +37,7 @@ namespace Solribex.Mathematics.Model.Dimensions.Time
 {
     public readonly record struct Second(float Value)
     {
-        public static Second De(TimeSpan tempo) => new((float)tempo.TotalSeconds);
-
         public static implicit operator Second(float valor) => new(valor);
-
-        public static implicit operator Second(TimeSpan tempo) => De(tempo);
 
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture) + " s";
     }

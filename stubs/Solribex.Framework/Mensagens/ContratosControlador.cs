@@ -1,6 +1,6 @@
 // Stand-in for the controller and machine message contracts the screens name: the identity of a controller
-// type, of a work and of a device session, the variable-rate column, the empty update/request markers and the
-// device monitor the fixed-rate screens bind to. Plain data, as the callers use them.
+// type, of a work and of a device session, the variable-rate column and the device monitor the fixed-rate screens
+// bind to. Plain data, as the callers use them.
 using System.Collections.ObjectModel;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloBase.TiposAplicacao;
 
@@ -24,9 +24,6 @@ namespace Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados
 {
     public sealed class SessaoDoDispositivo
     {
-        public Guid Id { get; init; } = Guid.NewGuid();
-
-        public DateTime Inicio { get; init; } = DateTime.Now;
     }
 }
 
@@ -39,19 +36,6 @@ namespace Solribex.Maquina.Controladores.Mensagens.Fertil
         Coluna1,
         Coluna2,
         Coluna3,
-    }
-}
-
-namespace Solribex.Maquina.Controladores.Mensagens.Fertil.ModuloEletrico.ModuloPrincipal
-{
-    /// <summary>Marks an update that carries nothing.</summary>
-    public sealed class VoidAtualizacao
-    {
-    }
-
-    /// <summary>Marks a request that carries nothing.</summary>
-    public sealed class VoidSolicitacao
-    {
     }
 }
 

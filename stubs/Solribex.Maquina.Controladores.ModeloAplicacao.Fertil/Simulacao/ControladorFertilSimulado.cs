@@ -228,7 +228,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         Calibracao.GirosAlvo = giros;
         Calibracao.GirosContados = 0;
         Calibracao.PesoTotalCalibracao = null;
-        Calibracao.KgPorGiroCalculado = null;
         Calibracao.EmAndamento = true;
         Recalcular();
     }
@@ -247,7 +246,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         if (Calibracao.GirosContados <= 0 || pesoKg <= 0)
             return Produto1.KgPorGiro;
         var fator = (float)(pesoKg / Calibracao.GirosContados);
-        Calibracao.KgPorGiroCalculado = fator;
         Produto1.KgPorGiro = fator;
         AtualizarParametros();
         Recalcular();
@@ -287,7 +285,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         else if (Trabalhando)
         {
             Produto1.AplicadoKg += kg;
-            Indicadores.ProdutoAplicado = Produto1.AplicadoKg;
         }
 
         // Distance, position, area and time.

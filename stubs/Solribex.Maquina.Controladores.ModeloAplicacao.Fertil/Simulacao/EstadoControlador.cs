@@ -222,7 +222,7 @@ public sealed class ComandoFertil : Notificador
 public sealed class IndicadoresTrabalho : Notificador
 {
     private Hectare areaTrabalhada, areaPercorrida;
-    private float distanciaPercorrida, rendimento, quantidadeProduto1, produtoAplicado;
+    private float distanciaPercorrida, rendimento, quantidadeProduto1;
     private Second tempoProdutivo, translado, tempoParado;
 
     public Hectare AreaTrabalhada { get => areaTrabalhada; set => Definir(ref areaTrabalhada, value); }
@@ -245,9 +245,6 @@ public sealed class IndicadoresTrabalho : Notificador
     public float QuantidadeProduto1 { get => quantidadeProduto1; set => Definir(ref quantidadeProduto1, value, nameof(ProdutoNoTanque)); }
 
     public float ProdutoNoTanque => QuantidadeProduto1;
-
-    /// <summary>Product 1 applied on the field (kg).</summary>
-    public float ProdutoAplicado { get => produtoAplicado; set => Definir(ref produtoAplicado, value); }
 }
 
 /// <summary>The maximum-RPM test: running or not, and the highest RPM the motor reached.</summary>
@@ -271,7 +268,7 @@ public sealed class CalibracaoFertil : Notificador
     private float rpmAtual, rpmCalibracao;
     private int girosAlvo;
     private double girosContados;
-    private float? pesoTotalCalibracao, kgPorGiroCalculado;
+    private float? pesoTotalCalibracao;
 
     public bool EmAndamento { get => emAndamento; set => Definir(ref emAndamento, value); }
 
@@ -285,8 +282,6 @@ public sealed class CalibracaoFertil : Notificador
     public double GirosContados { get => girosContados; set => Definir(ref girosContados, value); }
 
     public float? PesoTotalCalibracao { get => pesoTotalCalibracao; set => Definir(ref pesoTotalCalibracao, value); }
-
-    public float? KgPorGiroCalculado { get => kgPorGiroCalculado; set => Definir(ref kgPorGiroCalculado, value); }
 }
 
 public sealed class SessaoDeTrabalho
