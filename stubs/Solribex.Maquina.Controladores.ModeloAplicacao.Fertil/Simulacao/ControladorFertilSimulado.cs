@@ -30,7 +30,7 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         foreach (var secao in Secoes)
             secao.PropertyChanged += (_, _) => Recalcular();
         ConfiguracaoControlador = new ConfiguracaoControlador(new SessaoDeTrabalho(Secoes));
-        Configuracao = new ConfiguracaoFertil(new ConfiguracaoHidraulico([Motor]));
+        Configuracao = new ConfiguracaoFertil(new ConfiguracaoHidraulico(Secoes, Motor));
         AtualizarParametros();
         Comando.DoseProduto1 = Produto1.Dose1;
         Recalcular();
@@ -232,7 +232,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         Calibracao.GirosAlvo = giros;
         Calibracao.GirosContados = 0;
         Calibracao.PesoTotalCalibracao = null;
-        Calibracao.KgPorGiroCalculado = null;
         Calibracao.EmAndamento = true;
         Recalcular();
     }
@@ -251,7 +250,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         if (Calibracao.GirosContados <= 0 || pesoKg <= 0)
             return Produto1.KgPorGiro;
         var fator = (float)(pesoKg / Calibracao.GirosContados);
-        Calibracao.KgPorGiroCalculado = fator;
         Produto1.KgPorGiro = fator;
         AtualizarParametros();
         Recalcular();
@@ -291,7 +289,6 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         else if (Trabalhando)
         {
             Produto1.AplicadoKg += kg;
-            Indicadores.ProdutoAplicado = Produto1.AplicadoKg;
         }
 
         // Distance, position, area and time.

@@ -225,7 +225,7 @@ public sealed class ComandoFertil : Notificador
 public sealed class IndicadoresTrabalho : Notificador
 {
     private Hectare areaTrabalhada, areaPercorrida;
-    private float distanciaPercorrida, rendimento, quantidadeProduto1, produtoAplicado;
+    private float distanciaPercorrida, rendimento, quantidadeProduto1;
     private Second tempoProdutivo, translado, tempoParado;
 
     public Hectare AreaTrabalhada { get => areaTrabalhada; set => Definir(ref areaTrabalhada, value); }
@@ -248,9 +248,6 @@ public sealed class IndicadoresTrabalho : Notificador
     public float QuantidadeProduto1 { get => quantidadeProduto1; set => Definir(ref quantidadeProduto1, value, nameof(ProdutoNoTanque)); }
 
     public float ProdutoNoTanque => QuantidadeProduto1;
-
-    /// <summary>Product 1 applied on the field (kg).</summary>
-    public float ProdutoAplicado { get => produtoAplicado; set => Definir(ref produtoAplicado, value); }
 }
 
 /// <summary>The maximum-RPM test: running or not, and the highest RPM the motor reached.</summary>
@@ -274,7 +271,7 @@ public sealed class CalibracaoFertil : Notificador
     private float rpmAtual, rpmCalibracao;
     private int girosAlvo;
     private double girosContados;
-    private float? pesoTotalCalibracao, kgPorGiroCalculado;
+    private float? pesoTotalCalibracao;
 
     public bool EmAndamento { get => emAndamento; set => Definir(ref emAndamento, value); }
 
@@ -288,8 +285,6 @@ public sealed class CalibracaoFertil : Notificador
     public double GirosContados { get => girosContados; set => Definir(ref girosContados, value); }
 
     public float? PesoTotalCalibracao { get => pesoTotalCalibracao; set => Definir(ref pesoTotalCalibracao, value); }
-
-    public float? KgPorGiroCalculado { get => kgPorGiroCalculado; set => Definir(ref kgPorGiroCalculado, value); }
 }
 
 public sealed class SessaoDeTrabalho
@@ -306,11 +301,11 @@ public sealed class ConfiguracaoControlador
     public SessaoDeTrabalho SessaoDeTrabalho { get; }
 }
 
-public sealed class ConfiguracaoHidraulico
+/// <summary>The drive's motors: one for each section, as the screens count them ("motor(es) … (Seções)"), each the
+/// controller's one simulated motor.</summary>
+public sealed class ConfiguracaoHidraulico(IReadOnlyCollection<ConfiguracaoSecao> secoes, MotorFertil motor)
 {
-    public ConfiguracaoHidraulico(IReadOnlyList<MotorFertil> motores) => Motores = motores;
-
-    public IReadOnlyList<MotorFertil> Motores { get; }
+    public IReadOnlyList<MotorFertil> Motores => secoes.Select(_ => motor).ToList();
 }
 
 public sealed class ConfiguracaoFertil
