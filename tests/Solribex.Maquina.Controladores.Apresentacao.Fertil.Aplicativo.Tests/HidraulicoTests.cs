@@ -234,6 +234,22 @@ public class HidraulicoTests
         Assert.True(Mostra(tela, controlador.Produto1.PercentualTanque.ToString("F2")));
     }
 
+    [AvaloniaFact]
+    public void TesteVolumeParaNosGirosPedidosEDaGirosVezesKgPorGiro()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteVolumeHidraulico>();
+        var controlador = Controlador(janela);
+        Digitar(tela.Achar<VTextBoxWithLabel>("girosInput"), "10");
+        Digitar(tela.Achar<VTextBoxWithLabel>("rpmInput"), "70");
+        janela.Tocar(tela.Achar<VTextButton>("iniciarButton"));
+        while (controlador.Calibracao.EmAndamento)
+            controlador.Avancar(TimeSpan.FromSeconds(1));
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.Equal(10, controlador.Calibracao.GirosContados, 3);
+        Assert.Equal((10 * controlador.Produto1.KgPorGiro).ToString("F2"), tela.Achar<TextBlock>("volumeText").Text);
+    }
+
     private static (Window, ApresentacaoTesteCalibracaoHidraulico, ControladorFertilSimulado) Calibracao(float rpm)
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteCalibracaoHidraulico>();

@@ -267,6 +267,9 @@ public sealed class ControladorFertilSimulado : Notificador, IDisposable
         var alvo = Motor.Travado ? 0 : AlvoRpm();
         Motor.RpmReal = Motor.RpmReal < alvo ? Math.Min(alvo, Motor.RpmReal + passo) : Math.Max(alvo, Motor.RpmReal - passo);
         var giros = Motor.RpmReal * dt.TotalMinutes;
+        // A calibration test turns the revolutions it was asked for, and no more.
+        if (Calibracao.EmAndamento)
+            giros = Math.Min(giros, Math.Max(0, Calibracao.GirosAlvo - Calibracao.GirosContados));
         Motor.Giros += giros;
         Motor.Pulsos += (long)Math.Round(giros * Produto1.PulsosPorGiro);
         if (TesteRpm.EmAndamento)
