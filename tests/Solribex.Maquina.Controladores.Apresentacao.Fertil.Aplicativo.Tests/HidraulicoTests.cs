@@ -197,21 +197,6 @@ public class HidraulicoTests
     }
 
     [AvaloniaFact]
-    public void Navegacao2DSairPedeConfirmacao()
-    {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
-        var voltou = Voltou(janela);
-        var menu = tela.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
-        Abrir(janela, menu);
-
-        janela.Tocar(menu.GetVisualDescendants().OfType<VButton>().Last());
-        Assert.False(voltou());
-        janela.Tocar(janela.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible && b.VText == "Sim"));
-        Dispatcher.UIThread.RunJobs();
-        Assert.True(voltou());
-    }
-
-    [AvaloniaFact]
     public void TrabalhoSimulaVelocidadeSelecionaDoseEMostraLargura()
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTrabalhoHidraulico>();

@@ -140,8 +140,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
                 VerticalAlignment.Center,
                 CriarBotaoMenu("IconConfiguracao", 80, BotaoConfiguracao_OnTapped),
                 CriarBotaoMenu("IconTanque", 50, BotaoTanque_OnTapped),
-                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped),
-                CriarBotaoMenu("IconOperacao", 50, SairAplicacao_Clicked)));
+                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped)));
         painelOpcoes.Children.Add(ExpanderSupEsquerdo);
         barra.Children.Add(painelOpcoes);
 
