@@ -164,13 +164,22 @@ public class HidraulicoTests
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
         var controlador = Controlador(janela);
 
-        janela.Tocar(tela.Achar<CustomButton>("powerButton"));
-        janela.Tocar(tela.Achar<VToggleButton>("BotaoCorteAutomatico"));
+        var ligar = tela.Achar<CustomButton>("powerButton");
+        var corte = tela.Achar<VToggleButton>("BotaoCorteAutomatico");
+
+        janela.Tocar(ligar);
+        janela.Tocar(corte);
         Assert.True(controlador.StatusControlador is { Status: true, CorteSecao: true });
+        Assert.True(ligar.IsChecked);
+        Assert.True(corte.IsChecked);
 
         janela.Tocar(tela.GetVisualDescendants().OfType<Border>().First(b => b.Name == "NumSecoe"));
         Assert.False(controlador.Secoes[0].Ativo);
         Assert.False(controlador.StatusControlador.CorteSecao);
+        Assert.False(corte.IsChecked);
+
+        controlador.Ligar(false);
+        Assert.False(ligar.IsChecked);
     }
 
     [AvaloniaFact]
@@ -192,8 +201,13 @@ public class HidraulicoTests
         controlador.Ligar(true);
         controlador.DefinirVelocidadeSimulada(10);
         controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
         Dispatcher.UIThread.RunJobs();
         Assert.Equal(controlador.Sensores.RpmRealUm.ToString("F2"), tela.Achar<InformationFrame>("Frame4").DadoString);
+        Assert.Equal(10, tela.GetVisualDescendants().OfType<Solribex.Apresentacao.Graficos.Avalonia.TachometerUI>().Single().Valor);
+        Assert.Equal(controlador.Produto1.PercentualTanque, tela.Achar<Solribex.Apresentacao.Avalonia.ProgressBars.VIndicatorBarWithPercentage>("IndicadorBar1").VBarValue, 3);
+        Assert.Single(mapa.Poligonos);
+        Assert.Equal(controlador.StatusControlador.Posicao.Latitude, Assert.IsType<Solribex.Mathematics.Model.GeoMapping.PontoGeo>(mapa.SelectedVehiclePosicaoGps).Y);
     }
 
     [AvaloniaFact]

@@ -224,6 +224,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
             ZIndex = 1
         };
         BotaoCorteAutomatico.Bind(Button.CommandProperty, Vinculo("ModeloAplicacao.ComandoCorteAutomatico"));
+        BotaoCorteAutomatico.Bind(ToggleButton.IsCheckedProperty, Vinculo("ModeloAplicacao.CorteAutomatico", BindingMode.OneWay));
         VincularIcone(BotaoCorteAutomatico, VToggleButton.VNormalIconOneProperty, "IconCorte");
         VincularIcone(BotaoCorteAutomatico, VToggleButton.VPressedIconOneProperty, "IconCorte");
         painel.Children.Add(BotaoCorteAutomatico);

@@ -231,57 +231,24 @@ public static class PlanejamentoTaxaVariada
     }
 }
 
-/// <summary>
-/// The work map: the strips the machine applied, one polygon per step of the controller's clock while it worked,
-/// as wide as the sections applying, valued with the real dose.
-/// </summary>
+/// <summary>The work map: the strips the machine applied.</summary>
 public class ModeloApresentacaoMapaTrabalhoEletrico : ModeloApresentacaoBase
 {
-    private const double MetrosPorGrau = 111_320;
-    private readonly ControladorFertilSimulado controlador;
-    private PosicaoGps? anterior;
-
     public ModeloApresentacaoMapaTrabalhoEletrico(Navegador navegador, ModeloAplicacaoControladorFertilMotorEletrico modeloAplicacao)
         : base(navegador)
     {
         ModeloAplicacaoControladorFertilMotorEletrico = modeloAplicacao;
-        controlador = modeloAplicacao.Simulador;
-        controlador.StatusControlador.PropertyChanged += AoMudarPosicao;
+        ColecaoDeInformacaoShapePoligono = new FaixasTrabalhadas(modeloAplicacao.Simulador);
         modeloAplicacao.CarregarShapeSolicitado += (_, _) => Notificar(nameof(ColecaoDeInformacaoShapePoligono));
     }
 
     public ModeloAplicacaoControladorFertilMotorEletrico ModeloAplicacaoControladorFertilMotorEletrico { get; }
 
-    public ObservableCollection<InformacaoShapePoligono> ColecaoDeInformacaoShapePoligono { get; } = new();
+    public FaixasTrabalhadas ColecaoDeInformacaoShapePoligono { get; }
 
     public System.Collections.IEnumerable? DispositivosTrabalhandoPorAplicacao => null;
 
-    private void AoMudarPosicao(object? sender, PropertyChangedEventArgs e)
-    {
-        if (e.PropertyName != nameof(StatusControlador.Horario))
-            return;
-        var posicao = controlador.StatusControlador.Posicao;
-        var atual = new PosicaoGps { Latitude = posicao.Latitude, Longitude = posicao.Longitude };
-        if (anterior != null && controlador.Trabalhando)
-            ColecaoDeInformacaoShapePoligono.Add(Faixa(anterior, atual, controlador.LarguraAtiva, controlador.Sensores.DoseRealUm));
-        anterior = atual;
-    }
-
-    private InformacaoShapePoligono Faixa(PosicaoGps de, PosicaoGps ate, float larguraM, float dose)
-    {
-        var cos = Math.Cos(de.Latitude * Math.PI / 180);
-        var (dx, dy) = ((ate.Longitude - de.Longitude) * cos, ate.Latitude - de.Latitude);
-        var comprimento = Math.Sqrt(dx * dx + dy * dy);
-        if (comprimento == 0)
-            comprimento = 1;
-        var meia = larguraM / 2 / MetrosPorGrau;
-        var (nx, ny) = (-dy / comprimento * meia, dx / comprimento * meia);
-        PontoGeo Ponto(PosicaoGps p, double sinal) => new(p.Longitude + sinal * nx / cos, p.Latitude + sinal * ny);
-        var anel = new[] { Ponto(de, 1), Ponto(ate, 1), Ponto(ate, -1), Ponto(de, -1), Ponto(de, 1) };
-        return new InformacaoShapePoligono(ColecaoDeInformacaoShapePoligono.Count, [anel], [dose]);
-    }
-
-    public override void Dispose() => controlador.StatusControlador.PropertyChanged -= AoMudarPosicao;
+    public override void Dispose() => ColecaoDeInformacaoShapePoligono.Dispose();
 }
 
 /// <summary>The variable-rate map screen: the planning's polygons, a legend of its doses, the dose of the polygon tapped.</summary>

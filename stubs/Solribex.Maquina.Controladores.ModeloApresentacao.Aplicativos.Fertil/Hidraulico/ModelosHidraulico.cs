@@ -11,7 +11,10 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Alarmes;
+using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.Trabalhos.Dados;
+using Solribex.Mathematics.Model.Dimensions.Speed;
 using Solribex.Mathematics.Model.Dimensions.Time;
+using Solribex.Mathematics.Model.GeoMapping;
 using Solribex.Presentation.View;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
@@ -153,8 +156,47 @@ public sealed class TrabalhoNavegacaoHidraulico : VistaControlador
     public float Rendimento => indicadores.Rendimento;
 }
 
+/// <summary>Where the controller says the machine is (<c>Posicionamento.Gps</c>): speed, heading and position.</summary>
+public sealed class PosicionamentoHidraulico : VistaControlador
+{
+    private readonly StatusControlador status;
+
+    public PosicionamentoHidraulico(StatusControlador status)
+    {
+        this.status = status;
+        Seguir(status, status.Posicao);
+    }
+
+    public PosicionamentoHidraulico Gps => this;
+
+    public KilometrePerHour? Velocidade => status.Velocidade;
+
+    /// <summary>Heading in degrees, 0 = north.</summary>
+    public double Direcao => status.Heading;
+
+    public PontoGeo Posicao => new(status.Posicao.Longitude, status.Posicao.Latitude);
+}
+
+/// <summary>The devices the map shows beside the worked area; the map stand-in draws none of them.</summary>
+public sealed class ModeloMapaHidraulico
+{
+    public ModeloMapaHidraulico Aplicacao => this;
+
+    public ModeloMapaHidraulico Controladores => this;
+
+    public ModeloMapaHidraulico Dispositivos => this;
+
+    public System.Collections.IEnumerable? DispositivosTrabalhandoPorAplicacao => null;
+
+    public System.Collections.IEnumerable Implementos { get; } = Array.Empty<object>();
+
+    public object? Selecionado => null;
+
+    public System.Collections.IEnumerable Veiculos { get; } = Array.Empty<object>();
+}
+
 /// <summary>What the 2-D navigation's layout binds under <c>ModeloAplicacao</c>.</summary>
-public sealed class ModeloAplicacaoNavegacaoHidraulico
+public sealed class ModeloAplicacaoNavegacaoHidraulico : VistaControlador
 {
     public ModeloAplicacaoNavegacaoHidraulico(ModeloAplicacaoControladorFertilMotorHidraulico modelo)
     {
@@ -162,6 +204,9 @@ public sealed class ModeloAplicacaoNavegacaoHidraulico
         Configuracao = new ConfiguracaoNavegacaoHidraulico(modelo);
         Controlador = new LeituraNavegacaoHidraulico(modelo);
         Trabalho = new TrabalhoNavegacaoHidraulico(modelo.InformacoesTrabalho);
+        Posicionamento = new PosicionamentoHidraulico(modelo.Simulador.StatusControlador);
+        ColecaoDeInformacaoShapePoligono = new FaixasTrabalhadas(modelo.Simulador);
+        Seguir(modelo.Simulador, modelo.Simulador.StatusControlador, modelo.Produto);
     }
 
     public ModeloAplicacaoControladorFertilMotorHidraulico Modelo { get; }
@@ -176,9 +221,25 @@ public sealed class ModeloAplicacaoNavegacaoHidraulico
 
     public ICommand ComandoCorteAutomatico => Modelo.ComandoAlterarCorteSecao;
 
+    /// <summary>The controller's automatic section cut is on.</summary>
+    public bool CorteAutomatico => Modelo.Simulador.StatusControlador.CorteSecao;
+
     public bool Ligado => Modelo.Ligado;
 
     public System.Collections.ObjectModel.ObservableCollection<ConfiguracaoSecao> Secoes => Modelo.Simulador.Secoes;
+
+    public PosicionamentoHidraulico Posicionamento { get; }
+
+    /// <summary>The worked area.</summary>
+    public FaixasTrabalhadas ColecaoDeInformacaoShapePoligono { get; }
+
+    /// <summary>Guidance lines and marks: the controller has none.</summary>
+    public IEnumerable<InformacaoShapeLinha> ColecaoDeInformacaoShapeLinha { get; } = [];
+
+    public IEnumerable<InformacaoShapePonto> ColecaoDeInformacaoShapePonto { get; } = [];
+
+    /// <summary>The lines under the machine follow it while it works.</summary>
+    public bool AtualizarLinhasVeiculoSelecionado => Modelo.Simulador.Trabalhando;
 }
 
 public class ModeloApresentacaoNavegacaoHidraulico : ModeloApresentacaoBase
@@ -194,16 +255,13 @@ public class ModeloApresentacaoNavegacaoHidraulico : ModeloApresentacaoBase
         ComandoSair = new Comando(navegador.Voltar);
         ComandoLigar = new Comando(() => modeloAplicacao.Ligado = !modeloAplicacao.Ligado);
         ComandoSelecionarDose = new Comando(p => modeloAplicacao.SelecionarDose(Convert.ToInt32(p, CultureInfo.InvariantCulture)));
-        modeloAplicacao.PropertyChanged += (_, e) =>
-        {
-            if (e.PropertyName == nameof(ModeloAplicacaoControladorFertil.Ligado))
-                Notificar(nameof(ModeloAplicacao));
-        };
     }
 
     public ModeloAplicacaoControladorFertilMotorHidraulico ModeloAplicacaoControladorFertilMotorHidraulico { get; }
 
     public ModeloAplicacaoNavegacaoHidraulico ModeloAplicacao { get; }
+
+    public ModeloMapaHidraulico ModeloMapa { get; } = new();
 
     public ICommand? ComandoInicializar { get; }
 
