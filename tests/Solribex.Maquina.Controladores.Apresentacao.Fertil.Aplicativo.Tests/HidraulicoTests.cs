@@ -164,13 +164,22 @@ public class HidraulicoTests
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
         var controlador = Controlador(janela);
 
-        janela.Tocar(tela.Achar<CustomButton>("powerButton"));
-        janela.Tocar(tela.Achar<VToggleButton>("BotaoCorteAutomatico"));
+        var ligar = tela.Achar<CustomButton>("powerButton");
+        var corte = tela.Achar<VToggleButton>("BotaoCorteAutomatico");
+
+        janela.Tocar(ligar);
+        janela.Tocar(corte);
         Assert.True(controlador.StatusControlador is { Status: true, CorteSecao: true });
+        Assert.True(ligar.IsChecked);
+        Assert.True(corte.IsChecked);
 
         janela.Tocar(tela.GetVisualDescendants().OfType<Border>().First(b => b.Name == "NumSecoe"));
         Assert.False(controlador.Secoes[0].Ativo);
         Assert.False(controlador.StatusControlador.CorteSecao);
+        Assert.False(corte.IsChecked);
+
+        controlador.Ligar(false);
+        Assert.False(ligar.IsChecked);
     }
 
     [AvaloniaFact]
@@ -192,23 +201,13 @@ public class HidraulicoTests
         controlador.Ligar(true);
         controlador.DefinirVelocidadeSimulada(10);
         controlador.Avancar(TimeSpan.FromSeconds(1));
+        controlador.Avancar(TimeSpan.FromSeconds(1));
         Dispatcher.UIThread.RunJobs();
         Assert.Equal(controlador.Sensores.RpmRealUm.ToString("F2"), tela.Achar<InformationFrame>("Frame4").DadoString);
-    }
-
-    [AvaloniaFact]
-    public void Navegacao2DSairPedeConfirmacao()
-    {
-        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
-        var voltou = Voltou(janela);
-        var menu = tela.Achar<ButtonContentExpander>("ExpanderSupEsquerdo");
-        Abrir(janela, menu);
-
-        janela.Tocar(menu.GetVisualDescendants().OfType<VButton>().Last());
-        Assert.False(voltou());
-        janela.Tocar(janela.GetVisualDescendants().OfType<VButton>().Last(b => b.IsEffectivelyVisible && b.VText == "Sim"));
-        Dispatcher.UIThread.RunJobs();
-        Assert.True(voltou());
+        Assert.Equal(10, tela.GetVisualDescendants().OfType<Solribex.Apresentacao.Graficos.Avalonia.TachometerUI>().Single().Valor);
+        Assert.Equal(controlador.Produto1.PercentualTanque, tela.Achar<Solribex.Apresentacao.Avalonia.ProgressBars.VIndicatorBarWithPercentage>("IndicadorBar1").VBarValue, 3);
+        Assert.Single(mapa.Poligonos);
+        Assert.Equal(controlador.StatusControlador.Posicao.Latitude, Assert.IsType<Solribex.Mathematics.Model.GeoMapping.PontoGeo>(mapa.SelectedVehiclePosicaoGps).Y);
     }
 
     [AvaloniaFact]
@@ -232,6 +231,22 @@ public class HidraulicoTests
         Assert.True(controlador.StatusControlador.Status);
         Assert.True(Mostra(tela, "12"));
         Assert.True(Mostra(tela, controlador.Produto1.PercentualTanque.ToString("F2")));
+    }
+
+    [AvaloniaFact]
+    public void TesteVolumeParaNosGirosPedidosEDaGirosVezesKgPorGiro()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteVolumeHidraulico>();
+        var controlador = Controlador(janela);
+        Digitar(tela.Achar<VTextBoxWithLabel>("girosInput"), "10");
+        Digitar(tela.Achar<VTextBoxWithLabel>("rpmInput"), "70");
+        janela.Tocar(tela.Achar<VTextButton>("iniciarButton"));
+        while (controlador.Calibracao.EmAndamento)
+            controlador.Avancar(TimeSpan.FromSeconds(1));
+        Dispatcher.UIThread.RunJobs();
+
+        Assert.Equal(10, controlador.Calibracao.GirosContados, 3);
+        Assert.Equal((10 * controlador.Produto1.KgPorGiro).ToString("F2"), tela.Achar<TextBlock>("volumeText").Text);
     }
 
     private static (Window, ApresentacaoTesteCalibracaoHidraulico, ControladorFertilSimulado) Calibracao(float rpm)

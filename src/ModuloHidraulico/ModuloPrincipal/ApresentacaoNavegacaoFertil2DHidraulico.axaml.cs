@@ -140,8 +140,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
                 VerticalAlignment.Center,
                 CriarBotaoMenu("IconConfiguracao", 80, BotaoConfiguracao_OnTapped),
                 CriarBotaoMenu("IconTanque", 50, BotaoTanque_OnTapped),
-                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped),
-                CriarBotaoMenu("IconOperacao", 50, SairAplicacao_Clicked)));
+                CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped)));
         painelOpcoes.Children.Add(ExpanderSupEsquerdo);
         barra.Children.Add(painelOpcoes);
 
@@ -225,6 +224,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
             ZIndex = 1
         };
         BotaoCorteAutomatico.Bind(Button.CommandProperty, Vinculo("ModeloAplicacao.ComandoCorteAutomatico"));
+        BotaoCorteAutomatico.Bind(ToggleButton.IsCheckedProperty, Vinculo("ModeloAplicacao.CorteAutomatico", BindingMode.OneWay));
         VincularIcone(BotaoCorteAutomatico, VToggleButton.VNormalIconOneProperty, "IconCorte");
         VincularIcone(BotaoCorteAutomatico, VToggleButton.VPressedIconOneProperty, "IconCorte");
         painel.Children.Add(BotaoCorteAutomatico);
