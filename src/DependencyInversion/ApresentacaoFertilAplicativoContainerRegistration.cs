@@ -114,7 +114,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Dependen
             yield return CreateTransient<ApresentacaoInformacaoDoSistemaHidraulico>();
             yield return CreateTransient<ApresentacaoSeletorFertilHidraulicoMapas>();
             yield return CreateTransient<ApresentacaoConfiguracaoFertilHidraulico>();
-            yield return CreateTransient<ApresentacaoStatusHidraulico>();
+            // The status screen (GPS, pilot, motor and tank cards) is one screen for both modules.
+            yield return CreateTransient<ApresentacaoStatusEletrico>();
             yield return CreateTransient<ApresentacaoTrabalhoHidraulico>();
             yield return CreateTransient<ApresentacaoTesteVolumeHidraulico>();
             yield return CreateTransient<TelasGeraisDeConfiguracao.ApresentacaoConfiguracaoTanque>();
