@@ -34,6 +34,7 @@ using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloFertil.Sensor
 using Solribex.Maquina.Controladores.ModeloAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Resources;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.Simulacao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.ModuloHidraulicoAplicativo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.Utils;
 using Solribex.Maquina.Mensagens.ModuloOperacao.ApontamentosAlarme.Dados;
@@ -125,6 +126,25 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         }
     }
 
+    /// <summary>The dose chips light the dose the controller applies (<c>DoseSelecionada</c>, 1 to 3).</summary>
+    public bool DoseUmSelecionada => DoseSelecionada == 1;
+
+    public bool DoseDoisSelecionada => DoseSelecionada == 2;
+
+    public bool DoseTresSelecionada => DoseSelecionada == 3;
+
+    private int? DoseSelecionada => ModeloApresentacao?.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.DoseSelecionada;
+
+    private void OnControladorPropertyChanged(object? sender, PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName != nameof(ControladorFertilSimulado.DoseSelecionada))
+            return;
+
+        OnPropertyChanged(nameof(DoseUmSelecionada));
+        OnPropertyChanged(nameof(DoseDoisSelecionada));
+        OnPropertyChanged(nameof(DoseTresSelecionada));
+    }
+
     protected void OnPropertyChanged([CallerMemberName] string? propertyName = null)
     {
         // Gets called with the property name automatically filled in by the compiler
@@ -166,6 +186,8 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarme += ShowPopupAlarme;
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarmeResumido += ShowPopupAlarmeResumido;
+        this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.PropertyChanged += OnControladorPropertyChanged;
+        OnControladorPropertyChanged(this, new PropertyChangedEventArgs(nameof(ControladorFertilSimulado.DoseSelecionada)));
 
         // No controller yet: the menu is disabled and the initialize command runs. Because of ?.,
         // nothing runs if that command is unset.
@@ -197,6 +219,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarme -= ShowPopupAlarme;
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarmeResumido -= ShowPopupAlarmeResumido;
+        this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.PropertyChanged -= OnControladorPropertyChanged;
 
         // Timers are stopped before their handlers are detached, so no tick reaches this control
         // after it unloads.

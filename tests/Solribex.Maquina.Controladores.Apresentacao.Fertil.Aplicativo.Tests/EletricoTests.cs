@@ -74,6 +74,8 @@ public class EletricoTests
 
         Assert.Equal("123", tela.Achar<TextBlock>("doseReal").Text);
         Assert.Equal("130", tela.Achar<TextBlock>("doseTeorica").Text);
+        // The header's icons (speed, area, yield) are found.
+        Assert.All(tela.GetVisualDescendants().OfType<Avalonia.Controls.Shapes.Path>().Where(p => p.Parent is StackPanel), p => Assert.NotNull(p.Data));
     }
 
     [AvaloniaFact]
@@ -441,12 +443,15 @@ public class EletricoTests
         janela.Tocar(pausar);
         controlador.Avancar(TimeSpan.FromSeconds(10));
         Assert.Equal(0f, controlador.Indicadores.AreaTrabalhada.Value);
+        Assert.True(pausar.IsChecked);
+        Assert.NotNull(pausar.GetVisualDescendants().OfType<Avalonia.Controls.Shapes.Path>().Single().Data);
         Assert.Equal("#80FFFC", host.CorEstadoEquipamento);
 
         Thread.Sleep(600); // the user taps again later: a second tap at once would be a double tap
         janela.Tocar(pausar);
         controlador.Avancar(TimeSpan.FromSeconds(10));
         Assert.True(controlador.Indicadores.AreaTrabalhada.Value > 0);
+        Assert.False(pausar.IsChecked);
         Assert.Equal("#54FF9F", host.CorEstadoEquipamento);
     }
 

@@ -183,6 +183,22 @@ public class HidraulicoTests
     }
 
     [AvaloniaFact]
+    public void Navegacao2DAcendeADoseDoControladorEADoseTocada()
+    {
+        var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
+        var controlador = Controlador(janela);
+        var doses = new[] { "RbDoseUm", "RbDoseDois", "RbDoseTres" }.Select(tela.Achar<GroupButton>).ToArray();
+
+        Dispatcher.UIThread.RunJobs();
+        controlador.SelecionarDose(3); // as the work panel does
+        Assert.Equal([false, false, true], doses.Select(d => d.IsChecked == true));
+
+        janela.Tocar(doses[1]);
+        Assert.Equal(2, controlador.DoseSelecionada);
+        Assert.Equal([false, true, false], doses.Select(d => d.IsChecked == true));
+    }
+
+    [AvaloniaFact]
     public void Navegacao2DPerspectivaZoomEPaineis()
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoNavegacaoFertil2DHidraulico>();
@@ -238,8 +254,10 @@ public class HidraulicoTests
     {
         var (janela, tela) = Hospedagem.Mostrar<ApresentacaoTesteVolumeHidraulico>();
         var controlador = Controlador(janela);
-        Digitar(tela.Achar<VTextBoxWithLabel>("girosInput"), "10");
-        Digitar(tela.Achar<VTextBoxWithLabel>("rpmInput"), "70");
+        // The test settings saved by the application settings (Instalação → Aplicativo).
+        (controlador.Calibracao.GirosAlvo, controlador.Calibracao.RpmCalibracao) = (10, 70);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal(("10", "70"), (tela.Achar<VTextBoxWithLabel>("girosInput").VText, tela.Achar<VTextBoxWithLabel>("rpmInput").VText));
         janela.Tocar(tela.Achar<VTextButton>("iniciarButton"));
         while (controlador.Calibracao.EmAndamento)
             controlador.Avancar(TimeSpan.FromSeconds(1));

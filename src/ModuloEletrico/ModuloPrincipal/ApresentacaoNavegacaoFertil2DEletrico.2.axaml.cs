@@ -258,7 +258,8 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
             [!VToggleButton.VNormalIconOneProperty] = new DynamicResourceExtension("IconeDados"),
             VPressedBackground = Cor(0xFFA52A2A),
             VPressedBorderBrush = Cor(0xFF000000),
-            [!VToggleButton.VPressedIconOneProperty] = new DynamicResourceExtension("IconeDados")
+            [!VToggleButton.VPressedIconOneProperty] = new DynamicResourceExtension("IconeDados"),
+            [!ToggleButton.IsCheckedProperty] = new Binding("ModeloApresentacao.PausarTrabalho") { Mode = BindingMode.OneWay }
         };
         botaoPausar.Tapped += PausarGravar_OnTapped;
 

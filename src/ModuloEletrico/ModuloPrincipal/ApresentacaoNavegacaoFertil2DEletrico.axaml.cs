@@ -338,7 +338,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             Resources["TextForegroundConverter"] = new TextForegroundConverter();
             // The art of these icons is missing: a plain square stands in for each.
             var iconeProvisorio = StreamGeometry.Parse("M0,0 H24 V24 H0 Z");
-            foreach (var chave in new[] { "IconOpcoesAberto", "IconOpcoesFechado", "IconPower", "tanqueSVG" })
+            foreach (var chave in new[] { "IconOpcoesAberto", "IconOpcoesFechado", "IconPower", "tanqueSVG", "IconeDados", "velocimetroSVG", "areaSVG", "hectareSVG" })
                 Resources[chave] = iconeProvisorio;
         }
     }

@@ -1,6 +1,7 @@
 // Stand-in for the presentation model of the hydraulic volume test: the motor turns the given number of
 // revolutions at the given RPM into a container, and the screen shows the volume (kg) that left the tank,
-// revolutions turned times the product's kg per revolution.
+// revolutions turned times the product's kg per revolution. It starts from, and follows, the test settings the
+// controller holds (saved by the application settings).
 using System.Windows.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Fertil.ModeloAplicacaoControlador;
 using Solribex.Presentation.View;
@@ -9,8 +10,8 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Fertil.M
 
 public class ModeloApresentacaoTesteVolumeHidraulico : ModeloApresentacaoBase
 {
-    private int quantidadeGiros = 50;
-    private float rpmTeste = 60;
+    private int quantidadeGiros;
+    private float rpmTeste;
 
     public ModeloApresentacaoTesteVolumeHidraulico(Navegador navegador, ModeloAplicacaoControladorFertilMotorHidraulico modeloAplicacao)
         : base(navegador)
@@ -18,10 +19,16 @@ public class ModeloApresentacaoTesteVolumeHidraulico : ModeloApresentacaoBase
         ModeloAplicacaoControladorFertilMotorHidraulico = modeloAplicacao;
         ComandoIniciarTeste = new Comando(() => modeloAplicacao.Simulador.IniciarCalibracao(RpmTeste, QuantidadeGiros));
         ComandoPararTeste = new Comando(modeloAplicacao.Simulador.PararCalibracao);
-        modeloAplicacao.Valores.PropertyChanged += (_, e) =>
+        var valores = modeloAplicacao.Valores;
+        (quantidadeGiros, rpmTeste) = (valores.GirosAlvo, valores.RpmCalibracao);
+        valores.PropertyChanged += (_, e) =>
         {
-            if (e.PropertyName == nameof(modeloAplicacao.Valores.GirosContados))
+            if (e.PropertyName == nameof(valores.GirosContados))
                 Notificar(nameof(Volume));
+            else if (e.PropertyName == nameof(valores.GirosAlvo))
+                QuantidadeGiros = valores.GirosAlvo;
+            else if (e.PropertyName == nameof(valores.RpmCalibracao))
+                RpmTeste = valores.RpmCalibracao;
         };
     }
 
