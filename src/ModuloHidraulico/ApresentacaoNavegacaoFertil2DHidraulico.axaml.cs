@@ -133,13 +133,16 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
 
     public bool DoseTresSelecionada => DoseSelecionada == 3;
 
-    private int? DoseSelecionada => ModeloApresentacao?.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.DoseSelecionada;
+    private int DoseSelecionada => ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.DoseSelecionada;
 
     private void OnControladorPropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName != nameof(ControladorFertilSimulado.DoseSelecionada))
-            return;
+        if (e.PropertyName == nameof(ControladorFertilSimulado.DoseSelecionada))
+            NotificarDoses();
+    }
 
+    private void NotificarDoses()
+    {
         OnPropertyChanged(nameof(DoseUmSelecionada));
         OnPropertyChanged(nameof(DoseDoisSelecionada));
         OnPropertyChanged(nameof(DoseTresSelecionada));
@@ -187,7 +190,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarme += ShowPopupAlarme;
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.ShowPopupAlarmeResumido += ShowPopupAlarmeResumido;
         this.ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico.Simulador.PropertyChanged += OnControladorPropertyChanged;
-        OnControladorPropertyChanged(this, new PropertyChangedEventArgs(nameof(ControladorFertilSimulado.DoseSelecionada)));
+        NotificarDoses();
 
         // No controller yet: the menu is disabled and the initialize command runs. Because of ?.,
         // nothing runs if that command is unset.
