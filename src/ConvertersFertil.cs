@@ -159,7 +159,7 @@ public static class ConvertersFertil
             return $"{hourPrefix}h:{minutePrefix}m";
         }
 
-        return $"00:00";
+        return $"00h:00m";
     });
 
     public static FuncValueConverter<DrawingColor?, IBrush> ColorToIbrushConverter { get; } = new(num =>

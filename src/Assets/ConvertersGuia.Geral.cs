@@ -64,7 +64,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets
 
                 return stringTotal;
             }
-            return "00:00";
+            return "00h:00m";
         });
 
         public static FuncValueConverter<System.Drawing.Color?, IBrush> ColorToIbrushConverter { get; } = new FuncValueConverter<System.Drawing.Color?, IBrush>(num =>
