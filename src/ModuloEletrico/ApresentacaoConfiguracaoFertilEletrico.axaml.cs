@@ -189,7 +189,6 @@ public partial class ApresentacaoConfiguracaoFertilEletrico : Solribex.Apresenta
         foreach (var botao in ListaBotoesMenuSub)
         {
             botao.IsVisible = false;
-            Dispose();
         }
     }
 
