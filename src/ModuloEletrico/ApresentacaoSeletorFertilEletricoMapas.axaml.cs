@@ -132,6 +132,9 @@ public partial class ApresentacaoSeletorFertilEletricoMapas : UserControl<Modelo
             apresentacaoNavegacaoFertil3DEletrico.ShowScreenAction += FuncaoScreenAction;
             apresentacaoOperacaoFertilEletrico.ShowScreenAction += FuncaoScreenAction;
             apresentacaoRelatorioFertilEletrico.ShowScreenAction += FuncaoScreenAction;
+
+            ModeloApresentacao.MonitorInicializado -= OnMonitorInicializado;
+            ModeloApresentacao.MonitorInicializado += OnMonitorInicializado;
         }
 
         protected override void OnUnloaded(RoutedEventArgs e)
