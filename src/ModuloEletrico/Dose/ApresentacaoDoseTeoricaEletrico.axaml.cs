@@ -170,33 +170,36 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
         {
             if (TaxaFixa)
             {
-                ModeloApresentacao.
-                    ModeloAplicacaoControladorFertilMotorEletrico.
-                    ParametrosEditavel.
-                    Dose1 = float.Parse(Dose1Valor,
-                                  CultureInfo.InvariantCulture);
+                if (!float.TryParse(Dose1Valor, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var dose1)
+                    || !float.TryParse(Dose2Valor, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var dose2)
+                    || !float.TryParse(Dose3Valor, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var dose3))
+                    return;
 
                 ModeloApresentacao.
                     ModeloAplicacaoControladorFertilMotorEletrico.
                     ParametrosEditavel.
-                    Dose2 = float.Parse(Dose2Valor,
-                                      CultureInfo.InvariantCulture);
+                    Dose1 = dose1;
+
+                ModeloApresentacao.
+                    ModeloAplicacaoControladorFertilMotorEletrico.
+                    ParametrosEditavel.
+                    Dose2 = dose2;
                 
                 ModeloApresentacao.
                     ModeloAplicacaoControladorFertilMotorEletrico.
                     ParametrosEditavel.
-                    Dose3 = float.Parse(Dose3Valor,
-                                      CultureInfo.InvariantCulture);
+                    Dose3 = dose3;
 
                 ModeloApresentacao.
                     ModeloAplicacaoControladorFertilMotorEletrico.
                     ComandoAlteraParametroFertil.
                     Execute(null);
                 
-                ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual.DoseProduto1 =
-                    ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.
-                        ParametrosEditavel.
-                        Dose1!.Value;
+                if (ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual is not null)
+                    ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual.DoseProduto1 =
+                        ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.
+                            ParametrosEditavel.
+                            Dose1!.Value;
 
                 ModeloApresentacao.
                     ModeloAplicacaoControladorFertilMotorEletrico.
@@ -236,8 +239,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
                 filter = "*";
             }
             var file= await openFileDialog.OpenAsync(allowMultiple:false,filters:new List<string> {filter});
-            MemoryStream dbf= new MemoryStream();
-            MemoryStream shp=new MemoryStream();
+            dbf= new MemoryStream();
+            shp=new MemoryStream();
             foreach (var fileDictionary in file)
             {
                 dbf = (MemoryStream)fileDictionary.Value.CopyToMemoryStream();
