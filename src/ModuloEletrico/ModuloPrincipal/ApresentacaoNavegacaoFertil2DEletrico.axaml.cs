@@ -210,7 +210,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             }
             else
             {
-                ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual.TaxaVariadaColunaP1 = Maquina.Controladores.Mensagens.Fertil.TaxaVariadaColuna.Coluna1;
+                ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAtual.TaxaVariadaColunaP1 = default(Maquina.Controladores.Mensagens.Fertil.TaxaVariadaColuna);
 
                 ModeloApresentacao.ModeloAplicacaoControladorFertilMotorEletrico.ComandoAlterarComando.Execute(null);
 
