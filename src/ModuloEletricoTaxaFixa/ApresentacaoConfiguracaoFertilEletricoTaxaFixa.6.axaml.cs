@@ -128,6 +128,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
         {
             case "ModuloConfiguracaoMotorEletrico":
                 BarraSeletorMotor.IsVisible = true;
+                BarraSeletorMotor.UpdateLayout();
                 BarraSeletorMotor.Width =
                     BarraSeletorMotor.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -139,6 +140,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoDose":
                 BarraSeletorDose.IsVisible = true;
+                BarraSeletorDose.UpdateLayout();
 
                 BarraSeletorDose.Width
                     = BarraSeletorDose.ContainerFromIndex(0)!.Bounds.Width + 40;
@@ -151,6 +153,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoCalibracao":
                 BarraSeletorCalibrar.IsVisible = true;
+                BarraSeletorCalibrar.UpdateLayout();
 
                 BarraSeletorCalibrar.Width = BarraSeletorCalibrar.ContainerFromIndex(0)!
                     .Bounds.Width + 40;
@@ -163,6 +166,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoOperacao":
                 BarraSeletorOperacao.IsVisible = true;
+                BarraSeletorOperacao.UpdateLayout();
                 BarraSeletorOperacao.Width =
                     BarraSeletorOperacao.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -174,6 +178,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoDados":
                 BarraSeletorDados.IsVisible = true;
+                BarraSeletorDados.UpdateLayout();
                 BarraSeletorDados.Width =
                     BarraSeletorDados.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -185,6 +190,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoMapa":
                 BarraSeletorGPS.IsVisible = true;
+                BarraSeletorGPS.UpdateLayout();
                 BarraSeletorGPS.Width =
                     BarraSeletorGPS.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -196,6 +202,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoVeiculo":
                 BarraSeletorVeiculo.IsVisible = true;
+                BarraSeletorVeiculo.UpdateLayout();
                 BarraSeletorVeiculo.Width =
                     BarraSeletorVeiculo.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -207,6 +214,7 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
 
             case "ModuloConfiguracaoSistema":
                 BarraSeletorSistema.IsVisible = true;
+                BarraSeletorSistema.UpdateLayout();
                 BarraSeletorSistema.Width =
                     BarraSeletorSistema.ContainerFromIndex(0)!.Bounds.Width + 40;
 
@@ -507,8 +515,9 @@ public partial class ApresentacaoConfiguracaoFertilEletricoTaxaFixa : UserContro
             OpenLength = 366
         }, "BarraEsquerdaExpander");
 
-        var imagemSistema = new Bitmap(AssetLoader.Open(new Uri(
-            "avares://Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo/Assets/sistema.png")));
+        using var streamImagemSistema = AssetLoader.Open(new Uri(
+            "avares://Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo/Assets/sistema.png"));
+        var imagemSistema = new Bitmap(streamImagemSistema);
 
         BottaoSistema = CriarBotaoOpcao(escopo, "BottaoSistema", "BtnSistemas", BottaoSistemaOnTapped, "Sistema");
         BottaoSistema.VImageOneHeight = 32;

@@ -587,7 +587,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
 
         private static Bitmap CarregarImagem(string arquivo)
         {
-            return new Bitmap(AssetLoader.Open(new Uri("avares://Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo/Assets/" + arquivo)));
+            using var streamImagem = AssetLoader.Open(new Uri("avares://Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo/Assets/" + arquivo));
+            return new Bitmap(streamImagem);
         }
     }
 }
