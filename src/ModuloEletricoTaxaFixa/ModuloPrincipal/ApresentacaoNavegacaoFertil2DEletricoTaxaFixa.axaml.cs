@@ -135,8 +135,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             };
             ExpanderSupEsquerdo.Items.Add(painelBotoesOpcoes);
             painelBotoesOpcoes.Children.Add(CriarBotaoMenu("IconConfiguracao", 80, BotaoConfiguracao_OnTapped));
-            painelBotoesOpcoes.Children.Add(CriarBotaoMenu("IconDados", 50, BotaoOperacao_OnTapped));
-            painelBotoesOpcoes.Children.Add(CriarBotaoMenu("IconOperacao", 50, BotaoDados_OnTapped));
+            painelBotoesOpcoes.Children.Add(CriarBotaoMenu("IconDados", 50, BotaoDados_OnTapped));
+            painelBotoesOpcoes.Children.Add(CriarBotaoMenu("IconOperacao", 50, BotaoOperacao_OnTapped));
 
             var gradeDoses = new Grid
             {
@@ -396,8 +396,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             MenuVistaExpander = new ButtonContentExpander
             {
                 HorizontalAlignment = HorizontalAlignment.Right,
-                CbBackgroundChecked = new ImmutableSolidColorBrush(0x000000B2),
-                CbBackgroundUnchecked = new ImmutableSolidColorBrush(0x000000B2),
+                CbBackgroundChecked = new ImmutableSolidColorBrush(0xB2000000),
+                CbBackgroundUnchecked = new ImmutableSolidColorBrush(0xB2000000),
                 CbCheckedIconForeground = new ImmutableSolidColorBrush(0xFF9DFDFF),
                 CbUncheckedIconForeground = new ImmutableSolidColorBrush(0xFF43B6DB),
                 ExpandDirection = ButtonExpandDirection.Right,
