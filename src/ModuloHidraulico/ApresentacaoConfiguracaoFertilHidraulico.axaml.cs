@@ -175,7 +175,6 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
         foreach (var botao in ListaBotoesMenuSub)
         {
             botao.IsVisible = false;
-            Dispose();
         }
     }
     private void FuncaoMenuPrincipal()
