@@ -154,21 +154,6 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
     
-    protected override void OnInitialized()
-    {
-        base.OnInitialized();
-
-        var topLevel = TopLevel.GetTopLevel(this);
-        // Notification host tied to this control's top level. It shows at most three cards at
-        // once, in the bottom-left corner, inset by 100 on every side.
-        manager = new VWindowNotificationManager(topLevel)
-        {
-            MaxItems = 3,
-            Position = VNotificationPosition.BottomLeft,
-            Margin = Thickness.Parse("100")
-        };
-    }
-    
     protected override void OnAttachedToLogicalTree(LogicalTreeAttachmentEventArgs e)
     {
         base.OnAttachedToLogicalTree(e);
@@ -180,10 +165,20 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : UserControl<Model
     protected override void OnLoaded(RoutedEventArgs e)
     {
         base.OnLoaded(e);
+
+        var topLevel = TopLevel.GetTopLevel(this);
+        // Notification host tied to this control's top level. It shows at most three cards at
+        // once, in the bottom-left corner, inset by 100 on every side.
+        manager ??= new VWindowNotificationManager(topLevel)
+        {
+            MaxItems = 3,
+            Position = VNotificationPosition.BottomLeft,
+            Margin = Thickness.Parse("100")
+        };
             
         // Hides the system bars where the platform exposes an insets manager. Where it is null,
         // the step is skipped.
-        var insetsManager = TopLevel.GetTopLevel(this)?.InsetsManager;
+        var insetsManager = topLevel?.InsetsManager;
         if (insetsManager != null)
             insetsManager.IsSystemBarVisible = false;
         

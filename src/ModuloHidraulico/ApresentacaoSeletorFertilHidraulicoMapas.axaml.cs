@@ -93,14 +93,6 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
   {
     base.OnInitialized();
 
-    var topLevel = TopLevel.GetTopLevel(this);
-    manager = new VWindowNotificationManager(topLevel)
-    {
-      MaxItems = 3,
-      Position = VNotificationPosition.TopCenter,
-      Margin = Thickness.Parse("110")
-    };
-
     IconsBarraStatus
     .Add(new PathIcon()
     {
@@ -115,6 +107,13 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
   protected override void OnLoaded(RoutedEventArgs e)
   {
     base.OnLoaded(e);
+    var topLevel = TopLevel.GetTopLevel(this);
+    manager ??= new VWindowNotificationManager(topLevel)
+    {
+      MaxItems = 3,
+      Position = VNotificationPosition.TopCenter,
+      Margin = Thickness.Parse("110")
+    };
     ModeloApresentacao.ModeloAplicacaoControladorFertilMotorHidraulico
     .ShowPopupAlarme += new
       Action<ApontamentoAlarmeAlterada<SensoresFertil>>
