@@ -180,7 +180,11 @@ public partial class ApresentacaoTesteCalibracaoHidraulico :
 
 			if (!string.IsNullOrEmpty(this.pesoColetadoInput.VText))
 			{
-				pesoC = float.Parse(this.pesoColetadoInput.VText, CultureInfo.CurrentCulture);
+				if (!float.TryParse(this.pesoColetadoInput.VText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out pesoC))
+				{
+					this.TesteNumero--;
+					return;
+				}
 			}
 
 			this.ModeloApresentacao.PesoTotalColetadoCompleto += pesoC;
@@ -200,7 +204,11 @@ public partial class ApresentacaoTesteCalibracaoHidraulico :
 
 			if (!string.IsNullOrEmpty(this.pesoColetadoInput.VText))
 			{
-				pesoC = float.Parse(this.pesoColetadoInput.VText, CultureInfo.CurrentCulture);
+				if (!float.TryParse(this.pesoColetadoInput.VText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out pesoC))
+				{
+					this.TesteNumero--;
+					return;
+				}
 			}
 
 			if (this.testeNumero != 1)
