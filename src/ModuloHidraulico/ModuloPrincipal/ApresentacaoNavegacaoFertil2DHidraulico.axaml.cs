@@ -442,7 +442,7 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
 
         MenuVistaExpander = CriarExpansor(
             "MenuVistaExpander",
-            0x000000B2,
+            0xB2000000,
             "IconeVistaAberto",
             "IconVistaFechada",
             VinculoAncestral("ExibirMenuVista", TreeType.Logical, BindingMode.TwoWay),
