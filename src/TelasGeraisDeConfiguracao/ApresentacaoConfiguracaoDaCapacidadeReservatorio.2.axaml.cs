@@ -103,6 +103,7 @@ public partial class ApresentacaoConfiguracaoDaCapacidadeReservatorio : Solribex
 
     private void PopupSalvarFechar_OnClick(object sender, RoutedEventArgs e)
     {
+        e.Handled = true;
         try
         {
             if (this.Modelo != null)
