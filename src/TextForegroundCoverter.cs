@@ -6,7 +6,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo
 {
     public class TextForegroundCoverter : IValueConverter
     {
-        public static readonly TextForegroundConverter Instance = new TextForegroundConverter();
+        public static readonly TextForegroundCoverter Instance = new TextForegroundCoverter();
 
         public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
