@@ -133,6 +133,17 @@ public class EletricoTaxaFixaTests
         controlador.Sensores.DoseRealUm = 142;
         Dispatcher.UIThread.RunJobs();
         Assert.Equal(142, tela.Achar<VIndicatorBarWithDynamicColor>("IndicadorBar2").VBarValue);
+
+        var pedidas = new List<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas>();
+        tela.ShowScreenAction += pedidas.Add;
+        foreach (var icone in new[] { "IconDados", "IconOperacao" })
+        {
+            tela.MenuOpcoesFechar = true;
+            Dispatcher.UIThread.RunJobs();
+            janela.Tocar(Achar<VButton>(tela, b => b.VNormalIconOne == tela.FindResource(icone)));
+        }
+        Assert.Equal([Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas.ApresentacaoDados,
+            Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletricoTaxaFixa.TiposTelas.ApresentacaoOperacao], pedidas);
     }
 
     [AvaloniaFact]

@@ -60,6 +60,9 @@ public class EletricoTests
 
         Assert.True(controlador.Comando.TaxaVariada);
         Assert.False(tela.Achar<StackPanel>("taxaVariadaOff").IsVisible);
+
+        janela.Tocar(tela.Achar<VToggleSwitch>("taxaVariadaSwitch"));
+        Assert.NotEqual(Solribex.Maquina.Controladores.Mensagens.Fertil.TaxaVariadaColuna.Coluna1, controlador.Comando.TaxaVariadaColunaP1);
     }
 
     [AvaloniaFact]
@@ -331,6 +334,12 @@ public class EletricoTests
     {
         var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>();
         var controlador = Controlador(janela);
+        var salvas = (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3);
+
+        tela.Achar<Control>("Dose2").GetVisualDescendants().OfType<TextBox>().First().Text = "";
+        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+        Assert.Equal(salvas, (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3));
+        Thread.Sleep(600); // the user taps again later: a second tap at once would be a double tap
 
         foreach (var (nome, valor) in new[] { ("Dose1", "110"), ("Dose2", "160"), ("Dose3", "210") })
             tela.Achar<Control>(nome).GetVisualDescendants().OfType<TextBox>().First().Text = valor;

@@ -289,6 +289,9 @@ public class HidraulicoTests
             controlador.Avancar(TimeSpan.FromSeconds(1));
         Dispatcher.UIThread.RunJobs();
 
+        Digitar(tela.Achar<VTextBoxWithLabel>("pesoColetadoInput"), ",");
+        janela.Tocar(tela.Achar<VButton>("novoTesteButton"));
+        Assert.Equal(1, tela.TesteNumero);
         Digitar(tela.Achar<VTextBoxWithLabel>("pesoColetadoInput"), "2");
         janela.Tocar(tela.Achar<VButton>("novoTesteButton"));
         Assert.Equal(2, tela.TesteNumero);
