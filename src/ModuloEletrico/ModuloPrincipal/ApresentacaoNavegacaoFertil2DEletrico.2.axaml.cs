@@ -723,9 +723,12 @@ public partial class ApresentacaoNavegacaoFertil2DEletrico : UserControl<ModeloA
 
     private static IBrush Cor(uint argb) => new ImmutableSolidColorBrush(argb);
 
-    private static Bitmap CarregarImagem(string caminho) =>
-        new(AssetLoader.Open(new Uri(
-            $"avares://{typeof(ApresentacaoNavegacaoFertil2DEletrico).Assembly.GetName().Name}{caminho}")));
+    private static Bitmap CarregarImagem(string caminho)
+    {
+        using var streamImagem = AssetLoader.Open(new Uri(
+            $"avares://{typeof(ApresentacaoNavegacaoFertil2DEletrico).Assembly.GetName().Name}{caminho}"));
+        return new(streamImagem);
+    }
 
     private object? RecursoEstatico(string chave) =>
         this.FindResource(chave) ?? Application.Current?.FindResource(chave);

@@ -611,8 +611,11 @@ public partial class ApresentacaoNavegacaoFertil2DHidraulico : INotifyPropertyCh
     private static void VincularIcone(Control controle, AvaloniaProperty propriedade, string chave) =>
         controle.Bind(propriedade, controle.GetResourceObservable(chave));
 
-    private static Bitmap CarregarImagem(string caminho) =>
-        new(AssetLoader.Open(new Uri(caminho, UriKind.Relative), new Uri(EnderecoLayout)));
+    private static Bitmap CarregarImagem(string caminho)
+    {
+        using var streamImagem = AssetLoader.Open(new Uri(caminho, UriKind.Relative), new Uri(EnderecoLayout));
+        return new(streamImagem);
+    }
 
     private static IBrush Pincel(uint argb) => new ImmutableSolidColorBrush(argb);
 
