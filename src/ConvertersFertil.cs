@@ -134,8 +134,7 @@ public static class ConvertersFertil
     {
         if (num is not null)
         {
-            var output = num.Value;
-            return output.Value.ToString(CultureInfo.InvariantCulture);
+            return num.Value.Value.ToString(CultureInfo.InvariantCulture);
         }
 
         return "0";

@@ -39,8 +39,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets
         {
             if (num != null)
             {
-                var aux = num.Value;
-                return aux.Value.ToString(CultureInfo.InvariantCulture);
+                return num.Value.Value.ToString(CultureInfo.InvariantCulture);
             }
             return "0";
         });
@@ -49,13 +48,13 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.Assets
         {
             if (num != null)
             {
-                var aux = num.Value.Value;
+                var segundos = num.Value.Value;
 
-                int hours = (int)(aux / 3600);
+                int hours = (int)(segundos / 3600);
 
-                aux = aux % 3600;
+                segundos = segundos % 3600;
 
-                int minutes = (int)(aux / 60);
+                int minutes = (int)(segundos / 60);
 
                 var stringTotal = hours < 10 ? $"0{hours}" : $"{hours}";
                 stringTotal += "h:";
