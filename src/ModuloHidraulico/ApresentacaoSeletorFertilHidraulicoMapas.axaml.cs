@@ -35,7 +35,7 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
     apresentacaoOperacaoFertilHidraulico;
 
   private readonly ApresentacaoRelatorioHidraulico
-    apresentacaMapaFertilHidraulico;
+    apresentacaoRelatorioHidraulico;
 
   private readonly ApresentacaoConfiguracaoDoReservatorioHidraulico
     apresentacaoConfiguracaoDoReservatorioHidraulico;
@@ -59,7 +59,7 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
     ApresentacaoTrabalhoHidraulico
       apresentacaoOperacaoFertilHidraulico,
     ApresentacaoRelatorioHidraulico
-      apresentacaMapaFertilHidraulico, ApresentacaoConfiguracaoDoReservatorioHidraulico
+      apresentacaoRelatorioHidraulico, ApresentacaoConfiguracaoDoReservatorioHidraulico
       apresentacaoConfiguracaoDoReservatorioHidraulico)
     : base()
   {
@@ -70,14 +70,14 @@ public partial class ApresentacaoSeletorFertilHidraulicoMapas
       apresentacaoNavegacaoFertil2DHidraulico;
     this.apresentacaoOperacaoFertilHidraulico =
       apresentacaoOperacaoFertilHidraulico;
-    this.apresentacaMapaFertilHidraulico = apresentacaMapaFertilHidraulico;
+    this.apresentacaoRelatorioHidraulico = apresentacaoRelatorioHidraulico;
     this.apresentacaoConfiguracaoDoReservatorioHidraulico =
       apresentacaoConfiguracaoDoReservatorioHidraulico;
     this.apresentacaoNavegacaoFertil2DHidraulico.ShowScreenAction +=
       FuncaoScreenAction;
     this.apresentacaoOperacaoFertilHidraulico.ShowScreenAction +=
       FuncaoScreenAction;
-    this.apresentacaMapaFertilHidraulico.ShowScreenAction +=
+    this.apresentacaoRelatorioHidraulico.ShowScreenAction +=
       FuncaoScreenAction;
     this.apresentacaoConfiguracaoFertilHidraulico.ShowScreenAction +=
       FuncaoScreenAction;
