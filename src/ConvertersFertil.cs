@@ -144,13 +144,13 @@ public static class ConvertersFertil
     {
         if (num is not null)
         {
-            float timeLeft = num.Value.Value;
+            float segundos = num.Value.Value;
 
-            var hour = (int)timeLeft / 3600;
+            var hour = (int)segundos / 3600;
 
-            timeLeft %= 3600;
+            segundos %= 3600;
 
-            var minute = (int)timeLeft / 60;
+            var minute = (int)segundos / 60;
 
             var hourPrefix = hour < 10 ? $"0{hour}" : $"{hour}";
             var minutePrefix = minute < 10 ? $"0{minute}" : $"{minute}";

@@ -166,9 +166,9 @@ public partial class ApresentacaoConfiguracaoFertilHidraulico
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
-    private void FuncaoNavegacaoScreen(TiposTelas obj)
+    private void FuncaoNavegacaoScreen(TiposTelas tela)
     {
-        ShowScreenAction?.Invoke(obj);
+        ShowScreenAction?.Invoke(tela);
     }
     private void ClearBotoesMenuEsquerdo()
     {

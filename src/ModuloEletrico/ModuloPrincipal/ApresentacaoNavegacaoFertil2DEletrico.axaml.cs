@@ -232,8 +232,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
                     {
                         Dispatcher.UIThread.Invoke(() =>
                         {
-                            if(Enum.TryParse(typeof(Avalonia.Controls.Notifications.NotificationType), "Error", out var a))
-                            manager?.Show(new Notification(lastAlarm.TipoAlarme, "Doses altas, diminua a velocidade." , (Avalonia.Controls.Notifications.NotificationType)a, null, null));
+                            if(Enum.TryParse(typeof(Avalonia.Controls.Notifications.NotificationType), "Error", out var tipo))
+                            manager?.Show(new Notification(lastAlarm.TipoAlarme, "Doses altas, diminua a velocidade." , (Avalonia.Controls.Notifications.NotificationType)tipo, null, null));
                             else
                             manager?.Show(new Notification(lastAlarm.TipoAlarme, "Doses altas, diminua a velocidade.", Avalonia.Controls.Notifications.NotificationType.Information, null, null));
                         });
@@ -242,8 +242,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
                     {
                         Dispatcher.UIThread.Invoke(() =>
                         {
-                            if(Enum.TryParse(typeof(Avalonia.Controls.Notifications.NotificationType), "Warning", out var a))
-                            manager?.Show(new Notification(lastAlarm.TipoAlarme, "Abasteça o tanque do produto.", (Avalonia.Controls.Notifications.NotificationType)a,null, null));
+                            if(Enum.TryParse(typeof(Avalonia.Controls.Notifications.NotificationType), "Warning", out var tipo))
+                            manager?.Show(new Notification(lastAlarm.TipoAlarme, "Abasteça o tanque do produto.", (Avalonia.Controls.Notifications.NotificationType)tipo,null, null));
                             else
                             manager?.Show(new Notification(lastAlarm.TipoAlarme, "Abasteça o tanque do produto.", NotificationType.Information, null, null));
                         });

@@ -21,8 +21,8 @@ public partial class ApresentacaoOperacaoFertilEletrico
     public Action<OpcoesDeMenuTelas> ShowTelaConfiguracaoAction { get; set; } = null!;
 
     /// <inheritdoc />
-    protected virtual void OnShowScreenAction(TiposTelas obj)
+    protected virtual void OnShowScreenAction(TiposTelas tela)
     {
-        ShowScreenAction?.Invoke(obj);
+        ShowScreenAction?.Invoke(tela);
     }
 }

@@ -28,7 +28,7 @@ public partial class ApresentacaoTesteRPMMaximoEletricoTaxaFixa :
 
         string iniciarTest = "Testar";
 
-        var bx = new MessageBoxCustomParams
+        var parametros = new MessageBoxCustomParams
         {
             ButtonDefinitions = new List<ButtonDefinition> {
                        new ButtonDefinition { Name = "Não" },
@@ -45,10 +45,10 @@ public partial class ApresentacaoTesteRPMMaximoEletricoTaxaFixa :
             Topmost = false
         };
 
-        var box = VMessageBoxManager.GetMessageBoxCustom(bx);
-        var test = await box.ShowAsPopupAsync(this).WithSync();
+        var box = VMessageBoxManager.GetMessageBoxCustom(parametros);
+        var botaoEscolhido = await box.ShowAsPopupAsync(this).WithSync();
         
-        if (test == iniciarTest)
+        if (botaoEscolhido == iniciarTest)
             ModeloApresentacao.ComandoIniciarTesteFertilTestRpm.Execute(null);
     }
 }

@@ -70,9 +70,9 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEl
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        protected virtual void OnShowScreenAction(TiposTelas obj)
+        protected virtual void OnShowScreenAction(TiposTelas tela)
         {
-            ShowScreenAction?.Invoke(obj);
+            ShowScreenAction?.Invoke(tela);
         }
 
         private void ComandoDoseUm_Tapped(object sender, TappedEventArgs e)
