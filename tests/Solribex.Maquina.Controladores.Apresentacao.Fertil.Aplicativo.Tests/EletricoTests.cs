@@ -335,15 +335,16 @@ public class EletricoTests
         var (janela, tela) = MostrarComTelas<Solribex.Maquina.Controladores.Apresentacao.Fertil.Aplicativo.ModuloEletrico.Dose.ApresentacaoDoseTeoricaEletrico>();
         var controlador = Controlador(janela);
         var salvas = (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3);
+        var salvar = Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" });
 
         tela.Achar<Control>("Dose2").GetVisualDescendants().OfType<TextBox>().First().Text = "";
-        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+        janela.Tocar(salvar);
         Assert.Equal(salvas, (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3));
         Thread.Sleep(600); // the user taps again later: a second tap at once would be a double tap
 
         foreach (var (nome, valor) in new[] { ("Dose1", "110"), ("Dose2", "160"), ("Dose3", "210") })
             tela.Achar<Control>(nome).GetVisualDescendants().OfType<TextBox>().First().Text = valor;
-        janela.Tocar(Achar<Control>(tela, c => c is VTextButtonWithLeftIcon { VText: "Salvar" } || c is VTextButton { VText: "Salvar" }));
+        janela.Tocar(salvar);
 
         Assert.Equal((110f, 160f, 210f), (controlador.Produto1.Dose1, controlador.Produto1.Dose2, controlador.Produto1.Dose3));
         Assert.Equal(110f, controlador.Comando.DoseProduto1);
